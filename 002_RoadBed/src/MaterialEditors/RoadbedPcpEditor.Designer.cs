@@ -1,0 +1,222 @@
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace MaterialEditors
+{
+    internal partial class RoadbedPcpEditor
+    {
+        #region Methods
+        private void InitializeComponent()
+        {
+            DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
+            this.labelCoefficient = new Label();
+            this.materialDataSet1 = new DataSet();
+            this.dataMaterials = new DataTable();
+            this.colE = new DataColumn();
+            this.coln = new DataColumn();
+            this.colm = new DataColumn();
+            this.groupBox1 = new GroupBox();
+            this.materialControl = new DataGridView();
+            this.menosE = new DataGridViewTextBoxColumn();
+            this.dlbe = new DataGridViewTextBoxColumn();
+            this.menosExp = new DataGridViewTextBoxColumn();
+            this.tableLayoutPanel = new TableLayoutPanel();
+            this.cbShiftParameter = new ComboBox();
+            this.helpProvider = new HelpTooltips.HelpProvider();
+            this.lblGamma = new Label();
+            this.tbGamma = new TextBox();
+            ((ISupportInitialize)(this.materialDataSet1)).BeginInit();
+            ((ISupportInitialize)(this.dataMaterials)).BeginInit();
+            this.groupBox1.SuspendLayout();
+            ((ISupportInitialize)(this.materialControl)).BeginInit();
+            this.tableLayoutPanel.SuspendLayout();
+            this.SuspendLayout();
+            this.labelCoefficient.AutoSize = true;
+            this.labelCoefficient.Dock = DockStyle.Fill;
+            this.helpProvider.SetHelpDescription(this.labelCoefficient, Localization.ResourceLookup.GetString(274684));
+            this.helpProvider.SetHelpLink(this.labelCoefficient, "");
+            this.helpProvider.SetHelpTitle(this.labelCoefficient, Localization.ResourceLookup.GetString(274742));
+            this.labelCoefficient.Location = new Point(3, 0);
+            this.labelCoefficient.Name = Localization.ResourceLookup.GetString(274764);
+            this.labelCoefficient.Size = new Size(318, 27);
+            this.labelCoefficient.TabIndex = 1;
+            this.labelCoefficient.Text = Localization.ResourceLookup.GetString(274782);
+            this.labelCoefficient.TextAlign = ContentAlignment.MiddleLeft;
+            this.materialDataSet1.DataSetName = Localization.ResourceLookup.GetString(274804);
+            this.materialDataSet1.Tables.AddRange(new DataTable[] {this.dataMaterials});
+            this.dataMaterials.Columns.AddRange(new DataColumn[] {
+            this.colE,
+            this.coln,
+            this.colm});
+            this.dataMaterials.TableName = Localization.ResourceLookup.GetString(274818);
+            this.colE.AllowDBNull = false;
+            this.colE.Caption = Localization.ResourceLookup.GetString(274824);
+            this.colE.ColumnName = Localization.ResourceLookup.GetString(274912);
+            this.colE.DataType = typeof(double);
+            this.colE.DefaultValue = 0.0;
+            this.coln.AllowDBNull = false;
+            this.coln.Caption = Localization.ResourceLookup.GetString(274928);
+            this.coln.ColumnName = Localization.ResourceLookup.GetString(275032);
+            this.coln.DataType = typeof(double);
+            this.coln.DefaultValue = 0.0;
+            this.colm.AllowDBNull = false;
+            this.colm.Caption = Localization.ResourceLookup.GetString(275046);
+            this.colm.ColumnName = Localization.ResourceLookup.GetString(275152);
+            this.colm.DataType = typeof(double);
+            this.colm.DefaultValue = 0.0;
+            this.groupBox1.Controls.Add(this.materialControl);
+            this.groupBox1.Dock = DockStyle.Top;
+            this.helpProvider.SetHelpDescription(this.groupBox1, Localization.ResourceLookup.GetString(275170));
+            this.helpProvider.SetHelpLink(this.groupBox1, "");
+            this.helpProvider.SetHelpTitle(this.groupBox1, Localization.ResourceLookup.GetString(275226));
+            this.groupBox1.Location = new Point(0, 0);
+            this.groupBox1.Margin = new Padding(3, 4, 3, 4);
+            this.groupBox1.Name = Localization.ResourceLookup.GetString(275262);
+            this.groupBox1.Padding = new Padding(3, 4, 3, 4);
+            this.groupBox1.Size = new Size(649, 101);
+            this.groupBox1.TabIndex = 0;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = Localization.ResourceLookup.GetString(275284);
+            this.materialControl.AllowUserToAddRows = false;
+            this.materialControl.AllowUserToDeleteRows = false;
+            this.materialControl.AllowUserToResizeRows = false;
+            this.materialControl.AutoGenerateColumns = false;
+            this.materialControl.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            this.materialControl.BackgroundColor = SystemColors.Window;
+            this.materialControl.BorderStyle = BorderStyle.None;
+            this.materialControl.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.materialControl.Columns.AddRange(new DataGridViewColumn[] {
+            this.menosE,
+            this.dlbe,
+            this.menosExp});
+            this.materialControl.DataMember = Localization.ResourceLookup.GetString(275320);
+            this.materialControl.DataSource = this.materialDataSet1;
+            dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle1.BackColor = SystemColors.Window;
+            dataGridViewCellStyle1.Font = new Font(Localization.ResourceLookup.GetString(275326), 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            dataGridViewCellStyle1.ForeColor = SystemColors.ControlText;
+            dataGridViewCellStyle1.SelectionBackColor = SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = DataGridViewTriState.True;
+            this.materialControl.DefaultCellStyle = dataGridViewCellStyle1;
+            this.materialControl.Dock = DockStyle.Fill;
+            this.helpProvider.SetHelpDescription(this.materialControl, "");
+            this.helpProvider.SetHelpLink(this.materialControl, "");
+            this.helpProvider.SetHelpTitle(this.materialControl, "");
+            this.materialControl.Location = new Point(3, 20);
+            this.materialControl.Margin = new Padding(3, 4, 3, 4);
+            this.materialControl.MultiSelect = false;
+            this.materialControl.Name = Localization.ResourceLookup.GetString(275342);
+            this.materialControl.RowHeadersVisible = false;
+            this.materialControl.SelectionMode = DataGridViewSelectionMode.CellSelect;
+            this.materialControl.Size = new Size(643, 77);
+            this.materialControl.TabIndex = 0;
+            this.materialControl.DataError += new DataGridViewDataErrorEventHandler(this.dataMaterials_DataError);
+            this.menosE.DataPropertyName = Localization.ResourceLookup.GetString(275366);
+            this.menosE.HeaderText = Localization.ResourceLookup.GetString(275382);
+            this.menosE.Name = Localization.ResourceLookup.GetString(275470);
+            this.menosE.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.menosE.ToolTipText = Localization.ResourceLookup.GetString(275536);
+            this.dlbe.DataPropertyName = Localization.ResourceLookup.GetString(275624);
+            this.dlbe.HeaderText = Localization.ResourceLookup.GetString(275638);
+            this.dlbe.Name = Localization.ResourceLookup.GetString(275736);
+            this.dlbe.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dlbe.ToolTipText = Localization.ResourceLookup.GetString(275792);
+            this.menosExp.DataPropertyName = Localization.ResourceLookup.GetString(275896);
+            this.menosExp.HeaderText = Localization.ResourceLookup.GetString(275914);
+            this.menosExp.Name = Localization.ResourceLookup.GetString(276002);
+            this.menosExp.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.menosExp.ToolTipText = Localization.ResourceLookup.GetString(276070);
+            this.tableLayoutPanel.ColumnCount = 3;
+            this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+            this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30F));
+            this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 20F));
+            this.tableLayoutPanel.Controls.Add(this.labelCoefficient, 0, 0);
+            this.tableLayoutPanel.Controls.Add(this.tbGamma, 2, 1);
+            this.tableLayoutPanel.Controls.Add(this.lblGamma, 0, 1);
+            this.tableLayoutPanel.Controls.Add(this.cbShiftParameter, 1, 0);
+            this.tableLayoutPanel.Dock = DockStyle.Top;
+            this.helpProvider.SetHelpDescription(this.tableLayoutPanel, "");
+            this.helpProvider.SetHelpLink(this.tableLayoutPanel, "");
+            this.helpProvider.SetHelpTitle(this.tableLayoutPanel, "");
+            this.tableLayoutPanel.Location = new Point(0, 101);
+            this.tableLayoutPanel.Name = Localization.ResourceLookup.GetString(276158);
+            this.tableLayoutPanel.RowCount = 2;
+            this.tableLayoutPanel.RowStyles.Add(new RowStyle());
+            this.tableLayoutPanel.RowStyles.Add(new RowStyle());
+            this.tableLayoutPanel.Size = new Size(649, 61);
+            this.tableLayoutPanel.TabIndex = 9;
+            this.cbShiftParameter.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.tableLayoutPanel.SetColumnSpan(this.cbShiftParameter, 2);
+            this.cbShiftParameter.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbShiftParameter.FormattingEnabled = true;
+            this.helpProvider.SetHelpDescription(this.cbShiftParameter, "");
+            this.helpProvider.SetHelpLink(this.cbShiftParameter, "");
+            this.helpProvider.SetHelpTitle(this.cbShiftParameter, "");
+            this.cbShiftParameter.Location = new Point(327, 3);
+            this.cbShiftParameter.Name = Localization.ResourceLookup.GetString(276196);
+            this.cbShiftParameter.Size = new Size(319, 24);
+            this.cbShiftParameter.TabIndex = 2;
+            this.helpProvider.BasePath = "";
+            this.lblGamma.AutoSize = true;
+            this.lblGamma.Dock = DockStyle.Fill;
+            this.helpProvider.SetHelpDescription(this.lblGamma, Localization.ResourceLookup.GetString(276218));
+            this.helpProvider.SetHelpLink(this.lblGamma, "");
+            this.helpProvider.SetHelpTitle(this.lblGamma, Localization.ResourceLookup.GetString(276276));
+            this.lblGamma.Location = new Point(3, 27);
+            this.lblGamma.Name = Localization.ResourceLookup.GetString(276298);
+            this.lblGamma.Size = new Size(318, 34);
+            this.lblGamma.TabIndex = 10;
+            this.lblGamma.Text = Localization.ResourceLookup.GetString(276314);
+            this.lblGamma.TextAlign = ContentAlignment.MiddleLeft;
+            this.tbGamma.Dock = DockStyle.Fill;
+            this.helpProvider.SetHelpDescription(this.tbGamma, Localization.ResourceLookup.GetString(276350));
+            this.helpProvider.SetHelpLink(this.tbGamma, "");
+            this.helpProvider.SetHelpTitle(this.tbGamma, Localization.ResourceLookup.GetString(276408));
+            this.tbGamma.Location = new Point(521, 31);
+            this.tbGamma.Margin = new Padding(3, 4, 3, 4);
+            this.tbGamma.Name = Localization.ResourceLookup.GetString(276430);
+            this.tbGamma.Size = new Size(125, 23);
+            this.tbGamma.TabIndex = 11;
+            this.AutoScaleDimensions = new SizeF(7F, 16F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.Add(this.tableLayoutPanel);
+            this.Controls.Add(this.groupBox1);
+            this.helpProvider.SetHelpDescription(this, "");
+            this.helpProvider.SetHelpLink(this, "");
+            this.helpProvider.SetHelpTitle(this, "");
+            this.Margin = new Padding(3, 5, 3, 5);
+            this.Name = Localization.ResourceLookup.GetString(276448);
+            this.Size = new Size(649, 238);
+            ((ISupportInitialize)(this.materialDataSet1)).EndInit();
+            ((ISupportInitialize)(this.dataMaterials)).EndInit();
+            this.groupBox1.ResumeLayout(false);
+            ((ISupportInitialize)(this.materialControl)).EndInit();
+            this.tableLayoutPanel.ResumeLayout(false);
+            this.tableLayoutPanel.PerformLayout();
+            this.ResumeLayout(false);
+        }
+        #endregion
+
+        #region Data
+        private System.Windows.Forms.Label labelCoefficient;
+        private System.Data.DataSet materialDataSet1;
+        private System.Data.DataTable dataMaterials;
+        private System.Data.DataColumn colE;
+        private System.Data.DataColumn coln;
+        private System.Data.DataColumn colm;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.DataGridView materialControl;
+        private System.Windows.Forms.DataGridViewTextBoxColumn menosE;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dlbe;
+        private System.Windows.Forms.DataGridViewTextBoxColumn menosExp;
+        private TableLayoutPanel tableLayoutPanel;
+        private HelpTooltips.HelpProvider helpProvider;
+        private ComboBox cbShiftParameter;
+        private TextBox tbGamma;
+        private Label lblGamma;
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+namespace RoadBed.Calculations.BitumSelector
+{
+	/// <summary>
+	/// Values 0 and 1 are explicit, so they stay stable if stored or cast from int.
+	/// </summary>
+	public enum SafetyPercent
+	{
+		sp98 = 0,
+		sp50 = 1
+	}
+}
