@@ -1,0 +1,78 @@
+using System.IO;
+using System.Text;
+using ICSharpCode.SharpZipLib.Zip;
+using RoadBed.Report;
+using RoadBed.Report.Export;
+using RoadBed.Report.Templates;
+using Xunit;
+
+namespace RoadBed.Tests
+{
+    public class ReportTests
+    {
+        static string Unicode(string text)
+        {
+            var builder = new StringBuilder();
+            foreach (char ch in text)
+                builder.AppendFormat(@"\u{0:d}?", (int)ch);
+            return builder.ToString();
+        }
+
+        [Fact]
+        public void RtfExportWritesTextAndTable()
+        {
+            var document = new ReportDocument();
+            document.AddLine("Title", TextAlignment.CenterTop, true);
+            TableNode table = document.AddTable();
+            table.AddCell(0, 0, "E");
+            table.AddCell(0, 1, "120");
+            table.AddCell(1, 0, 1, 2, "merged");
+            string file = Path.GetTempFileName();
+
+            RtfExport.Export(file, document, false);
+
+            string rtf = File.ReadAllText(file, Encoding.Default);
+            Assert.StartsWith(@"{\rtf1", rtf);
+            Assert.EndsWith("}", rtf);
+            Assert.Contains(@"\qc", rtf);
+            Assert.Contains(@"\b" + Unicode("Title"), rtf);
+            Assert.Contains(@"\trowd", rtf);
+            Assert.Contains(Unicode("120"), rtf);
+            Assert.Contains(Unicode("merged"), rtf);
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(rtf, @"\\row\b").Count);
+        }
+
+        class NameReport : TemplateReportBuilder
+        {
+            protected override void InitalizeValues()
+            {
+                DefaultContext.Values.AppendValue("Name", "Road <1>");
+            }
+        }
+
+        [Fact]
+        public void TemplateReportBuilderFillsPlaceholders()
+        {
+            string template = Path.GetTempFileName(), output = Path.GetTempFileName();
+            using (var zip = new ZipOutputStream(File.Create(template)))
+            {
+                foreach (var entry in new[] { new[] { "content.xml", "<doc><p>{{Name}}</p><p>{{Other}}</p></doc>" }, new[] { "mimetype", "text" } })
+                {
+                    zip.PutNextEntry(new ZipEntry(entry[0]));
+                    byte[] data = Encoding.UTF8.GetBytes(entry[1]);
+                    zip.Write(data, 0, data.Length);
+                }
+            }
+
+            new NameReport().Execute(template, output);
+
+            using (var zip = new ZipFile(output))
+            {
+                string content = new StreamReader(zip.GetInputStream(zip.GetEntry("content.xml"))).ReadToEnd();
+                Assert.Contains("<p>Road &lt;1&gt;</p>", content);
+                Assert.Contains("<p>{{Other}}</p>", content);
+                Assert.Equal("text", new StreamReader(zip.GetInputStream(zip.GetEntry("mimetype"))).ReadToEnd());
+            }
+        }
+    }
+}
