@@ -19,6 +19,8 @@ using System.Management;
 using System.IO;
 
 using HaspAssistant.Properties;
+using HaspLicence = Data.NamedValue;
+using FormChooseLicence = Forms.LicenceSelectionForm;
 
 namespace HaspAssistant
 {
@@ -899,9 +901,9 @@ namespace HaspAssistant
 							if (((string)id).EndsWith(StringTable.Get(3294)) && dict.TryGetValue(StringTable.Get(3310), out object count) && (int)count > 0)
 							{
 								HaspLicence licence = new HaspLicence();
-								licence.CompanyId = null;
-								licence.CompanyName = Resources.sPersonal;
-								licence.LicenceId = (string)id;
+								licence.Category = null;
+								licence.Name = Resources.sPersonal;
+								licence.Label = (string)id;
 								data.Add(licence);
 							}
 						}
@@ -940,9 +942,9 @@ namespace HaspAssistant
 														if (count > 0)
 														{
 															HaspLicence licence = new HaspLicence();
-															licence.CompanyId = companyId;
-															licence.CompanyName = companyName;
-															licence.LicenceId = id;
+															licence.Category = companyId;
+															licence.Name = companyName;
+															licence.Label = id;
 															data.Add(licence);
 														}
 													}
@@ -1181,7 +1183,7 @@ namespace HaspAssistant
 		void AuthorizeLicence(HaspLicence licence)
 		{
             string url = StringTable.Get(3848);
-			DateTime currentTime = BranevoApi.Worker.Online.ToUniversalTime();
+			DateTime currentTime = App.Timing.ExpiryClock.RefreshDeadline.ToUniversalTime();
 			string timeSend = currentTime.ToString(StringTable.Get(3964));
 			string txMachineName = Product;
 			string txHostAddress = GetLocalAddress().ToString();
@@ -1205,23 +1207,23 @@ namespace HaspAssistant
                 Uri.EscapeUriString(txHDId),
                 Uri.EscapeUriString(txGUID),
                 Uri.EscapeUriString(txMachineName),
-                Uri.EscapeUriString(licence.LicenceId)
+                Uri.EscapeUriString(licence.Label)
             });
-            if (licence.CompanyId != null)
+            if (licence.Category != null)
             {
                 parametersNoCompany = StringTable.Get(4304);
-                parameters += string.Format(DecodeString(parametersNoCompany), Uri.EscapeUriString(licence.CompanyId));
+                parameters += string.Format(DecodeString(parametersNoCompany), Uri.EscapeUriString(licence.Category));
             }
 			Dictionary<string, object> json = ProcessRequest(StringTable.Get(4340), new Uri(DecodeString(url) + parameters));
 			if (json != null)
 			{
-				if (licence.CompanyId == null)
+				if (licence.Category == null)
 				{
 					MessageBox.Show(Resources.sActivateUser, Trademark, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
 				else
 				{
-					MessageBox.Show(String.Format(Resources.sActivateCompany, licence.CompanyName), Trademark, MessageBoxButtons.OK, MessageBoxIcon.Information);
+					MessageBox.Show(String.Format(Resources.sActivateCompany, licence.Name), Trademark, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
 			}
         }
@@ -1248,7 +1250,7 @@ namespace HaspAssistant
                     for (int k = licenceList.Count - 1; k >= 0; k--)
                     {
                         HaspLicence item = licenceList[k];
-                        if (licenceFeatures.TryGetValue(item.LicenceId, out item.ModuleName) == false)
+                        if (licenceFeatures.TryGetValue(item.Label, out item.Value) == false)
                         {
                             licenceList.RemoveAt(k);
                         }

@@ -74,6 +74,21 @@ namespace LicenseActivation
             modePath = Path.Combine(Application.StartupPath, StringLookup.mo(7156));
         }
 
+        /// <summary>
+        /// Shows the window with the mode the mode file holds and the current sign-in.
+        /// </summary>
+        public ActivationForm()
+        {
+            InitializeComponent();
+
+            rbElvora.Checked = LoadPersonalFlag();
+            rbLpElvora.Checked = LoadCompanyFlag();
+            rbLpNetwork.Checked = LoadLocalFlag();
+            rbLocalManager.Checked = LoadRemoteFlag();
+
+            UpdateAccountInfo();
+        }
+
         [DllImport("user32.dll", EntryPoint = "SetForegroundWindow")]
         private static extern bool SetForegroundWindow(IntPtr handle);
 
@@ -488,17 +503,18 @@ namespace LicenseActivation
 
         /// <summary>
         /// Creates the key if it is missing so that DeleteValue always has a target. Deleting a
-        /// name that does not exist throws, and the empty catch absorbs it.
+        /// name that does not exist throws, and the empty catch absorbs it, as it does a key that
+        /// cannot be opened.
         /// </summary>
         public static void DeleteProtectedSetting(string name)
         {
-            RegistryKey key = Registry.CurrentUser.OpenSubKey(Unscramble(StringLookup.mo(2200)), true);
-
-            if (key == null)
-                key = Registry.CurrentUser.CreateSubKey(Unscramble(StringLookup.mo(2268)));
-
             try
             {
+                RegistryKey key = Registry.CurrentUser.OpenSubKey(Unscramble(StringLookup.mo(2200)), true);
+
+                if (key == null)
+                    key = Registry.CurrentUser.CreateSubKey(Unscramble(StringLookup.mo(2268)));
+
                 key.DeleteValue(name);
             }
             catch
@@ -887,9 +903,21 @@ namespace LicenseActivation
             return null;
         }
 
+        /// <summary>
+        /// The address is built before SendRequest's own catch. An address that cannot be built
+        /// (Unscramble throws on text that is not its Base64 form) fails the request like any
+        /// other, with null.
+        /// </summary>
         private static IDictionary<string, object> GetOnlineProfile()
         {
-            return SendRequest(StringLookup.mo(3088), new Uri(Unscramble(StringLookup.mo(3098))));
+            try
+            {
+                return SendRequest(StringLookup.mo(3088), new Uri(Unscramble(StringLookup.mo(3098))));
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         /// <summary>
