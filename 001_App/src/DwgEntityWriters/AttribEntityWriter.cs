@@ -220,7 +220,7 @@ namespace DwgEntityWriters
 		private void WriteCommonData(Dictionary<object, int> handles, BitWriter bw)
 		{
 			DwgEntity entity = (DwgEntity)attribs[this.attribIndex];
-			int curHandle = __n333e1921b13271dbadee724e(null, handles);
+			int curHandle = GetHandle(null, handles);
 
 			bw.WriteBit(0);
 			bw.WriteTwoBits(0);
@@ -303,7 +303,7 @@ namespace DwgEntityWriters
 		private void WriteCommonHandles(Dictionary<object, int> handles, BitWriter bw)
 		{
 			DwgEntity attrib = (DwgEntity)attribs[this.attribIndex];
-			int curHandle = __n333e1921b13271dbadee724e(null, handles);
+			int curHandle = GetHandle(null, handles);
 
 			bw.WriteHandleReference(3, curHandle, handles[this.block]);
 			// This branch must match the handle-consecutive bit written in WriteCommonData, or a
@@ -346,7 +346,7 @@ namespace DwgEntityWriters
 		/// <param name="obj">null</param>
 		/// <param name="handles">字典</param>
 		/// <returns>句柄</returns>
-		public override int __n333e1921b13271dbadee724e(Object obj, Dictionary<Object, int> handles)
+		public override int GetHandle(Object obj, Dictionary<Object, int> handles)
 		{
 			return handles[attribs[this.attribIndex]];
 		}

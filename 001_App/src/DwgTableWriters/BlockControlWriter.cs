@@ -85,7 +85,7 @@ namespace DwgTableWriters
 		/// <param name="obj">要写入的对象</param>
 		/// <param name="handles">对象字典</param>
 		/// <returns>对象的句柄</returns>
-		public override int __n333e1921b13271dbadee724e(Object obj, Dictionary<Object, int> handles)
+		public override int GetHandle(Object obj, Dictionary<Object, int> handles)
 		{
 			// The block control object always takes handle 1, matching FixedHandle.
 			return 1;

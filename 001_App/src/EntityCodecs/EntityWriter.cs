@@ -65,7 +65,7 @@ namespace EntityCodecs
                 }
             }
             writer.WriteBitLong(0);
-            if ((int)writer.Version() > 6)
+            if ((int)writer.Version > 6)
             {
                 writer.WriteBit((byte)(owner.HasField ? 0 : 1));
             }
@@ -150,14 +150,14 @@ namespace EntityCodecs
             {
                 writer.WriteHandleReference(3, handle, handles[block]);
             }
-            if ((int)writer.Version() > 6)
+            if ((int)writer.Version > 6)
             {
                 if (owner.HasField)
                 {
                     writer.WriteHandle(3, record.rq());
                 }
             }
-            if ((int)writer.Version() < 7)
+            if ((int)writer.Version < 7)
             {
                 writer.WriteHandle(3, 0);
                 int prevHandle = 0, nextHandle = 0;

@@ -66,7 +66,7 @@ namespace EntityRecords
             
             // Before AC1015 one bit says whether the neighbours are exactly handle-1 and handle+1;
             // from AC1015 on the bit is always 1.
-            if((int)owner.Version() < (int)ACadVersion.AC1015)
+            if((int)owner.Version < (int)ACadVersion.AC1015)
             {
                 if(_previousHandle == _handle - 1 && _nextHandle == _handle + 1)
                 {
@@ -114,7 +114,7 @@ namespace EntityRecords
             owner.WriteBit(0);
             owner.WriteBit(0);
             owner.WriteBitShort(0);
-            owner.WriteRawByte(BlockSelector.FromTfToC(_parent.Lineweight));
+            owner.WriteRawByte(BlockSelector.uo(_parent.Lineweight));
         }
                 
         protected override void WriteTrailerData(object currentClass, Dictionary<object, int> handles, BitWriter owner)
@@ -127,7 +127,7 @@ namespace EntityRecords
             // Throws KeyNotFoundException if the wrapped entity has no entry in handles.
             owner.WriteHandleReference(3, _handle, handles[_parent]);
             
-            if((int)owner.Version() < (int)ACadVersion.AC1015)
+            if((int)owner.Version < (int)ACadVersion.AC1015)
             {
                 owner.WriteHandle(3, 0x00);
                 // Same test as the flag bit in the header; both must agree or the neighbour

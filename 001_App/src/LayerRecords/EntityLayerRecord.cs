@@ -30,7 +30,7 @@ namespace LayerRecords
             owner.WriteBitLong(0);
             // Before AC1015 the neighbour flag is 0, so three explicit handles follow in the
             // trailer; from AC1015 on it is 1 and they are omitted.
-            if((int)owner.Version() < (int)ACadVersion.AC1015)
+            if((int)owner.Version < (int)ACadVersion.AC1015)
                 owner.WriteBit(0);
             else
                 owner.WriteBit(1);
@@ -50,7 +50,7 @@ namespace LayerRecords
             // The owner reference is taken from the handle of the entity passed in; throws
             // KeyNotFoundException if it has none.
             owner.WriteHandleReference(3, _handle, handles[dwgEntity]);
-            if((int)owner.Version() < (int)ACadVersion.AC1015)
+            if((int)owner.Version < (int)ACadVersion.AC1015)
             {
                 owner.WriteHandle(3, 0x00);
                 owner.WriteHandle(4, 0x00);

@@ -51,7 +51,7 @@ namespace LayerWriting
             b.WriteBitLong(0);
 
             // The extra bit is written only for format versions above 6.
-            if ((int)b.Version() > 6)
+            if ((int)b.Version > 6)
                 b.WriteBit(1);
 
             b.WriteTextString(layer.Name);
@@ -87,7 +87,7 @@ namespace LayerWriting
             // Owner is the layer table at fixed handle 2. The reference before the linetype is
             // fixed at 15.
             b.WriteHandle(4, 2);
-            if ((int)b.Version() < 7)
+            if ((int)b.Version < 7)
                 b.WriteHandle(3, 0);
             b.WriteHandle(5, 0);
             b.WriteHandle(5, 15);

@@ -30,7 +30,7 @@ namespace LayoutWriting
             var layout = (DwgLayout)a;
             b.WriteBitLong(1);
 
-            if ((int)b.Version() > 6)
+            if ((int)b.Version > 6)
                 b.WriteBit(1);
 
             b.WriteTextString(string.Empty);  // Page setup.
@@ -58,7 +58,7 @@ namespace LayoutWriting
             b.WritePoint2D(Vector2D.Empty);
             b.WritePoint2D(Vector2D.Empty);
 
-            if ((int)b.Version() < 7)
+            if ((int)b.Version < 7)
             {
                 b.WriteAsciiString(string.Empty);
             }
@@ -71,7 +71,7 @@ namespace LayoutWriting
             // The origin is written negated.
             b.WritePoint2D(-layout.PaperImageOrigin); // Paper image origin 
 
-            if ((int)b.Version() > 6)
+            if ((int)b.Version > 6)
             {
                 b.WriteBitShort(0);
                 b.WriteBitShort(0);
@@ -93,7 +93,7 @@ namespace LayoutWriting
             b.WritePoint3D(Vector3D.Empty);
             b.WritePoint3D(Vector3D.One);
 
-            if ((int)b.Version() > 6)
+            if ((int)b.Version > 6)
             {
                 // Only viewports in paper space are counted. The trailer writes one handle per
                 // viewport in the same order, so both must use the same filter.
@@ -118,10 +118,10 @@ namespace LayoutWriting
             // 0x1a is a fixed handle used both as the reference offset and as the owner handle.
             b.WriteHandleReference(4, handles[layout], 0x1a);
             b.WriteHandle(4, 0x1a);
-            if ((int)b.Version() < 7)
+            if ((int)b.Version < 7)
                 b.WriteHandle(3, 0);
 
-            if ((int)b.Version() > 6)
+            if ((int)b.Version > 6)
                 b.WriteHandle(5, 0);
                 
             b.WriteHandle(4, handles[layout.PaperSpace]);
@@ -143,7 +143,7 @@ namespace LayoutWriting
             b.WriteHandle(5, 0);
             b.WriteHandle(5, 0);
 
-            if ((int)b.Version() > 6)
+            if ((int)b.Version > 6)
             {
                 for (var n = 0; n < layout.PaperSpace.Count; n++)
                 {

@@ -20,7 +20,7 @@ namespace LinetypeWriting
             var linetype = (DwgLinetype)a;
             b.WriteBitLong(0);
 
-            if ((int)b.Version() > 6)
+            if ((int)b.Version > 6)
                 b.WriteBit(1);
 
             b.WriteTextString(linetype.Name);
@@ -84,7 +84,7 @@ namespace LinetypeWriting
 
             // The area is always exactly 256 bytes, zero padded or cut. Bytes are counted after
             // encoding, so multibyte text can be truncated.
-            var tsbytes = b.Encoding().GetBytes(textString.ToString());
+            var tsbytes = b.Encoding.GetBytes(textString.ToString());
             for (var n = 0; n < 256; n++)
             {
                 if (n < tsbytes.Length)
@@ -99,7 +99,7 @@ namespace LinetypeWriting
             if (!FeatureFlags.xn(284)) return;
             var linetype = (DwgLinetype)a;
             b.WriteHandle(4, 5);
-            if ((int)b.Version() < 7)
+            if ((int)b.Version < 7)
                 b.WriteHandle(3, 0);
             b.WriteHandle(5, 0);
             if (linetype.LinetypePattern != null)

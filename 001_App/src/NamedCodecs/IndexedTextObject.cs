@@ -28,7 +28,7 @@ namespace NamedCodecs
             writer.WriteBitLong(0);
             // The bit written here for versions above 6 must agree with the trailer, which writes
             // the owner-related handle with code 3 only for versions below 7.
-            if ((int)writer.Version() > 6)
+            if ((int)writer.Version > 6)
             {
                 writer.WriteBit(1);
             }
@@ -43,7 +43,7 @@ namespace NamedCodecs
         protected override void WriteTrailerData(object entity, Dictionary<object, int> handles, BitWriter writer)
         {
             writer.WriteHandle(4, 9);
-            if ((int)writer.Version() < 7)
+            if ((int)writer.Version < 7)
             {
                 writer.WriteHandle(3, 0);
             }

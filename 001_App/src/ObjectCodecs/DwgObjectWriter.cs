@@ -26,7 +26,7 @@ namespace ObjectCodecs
             bitWriter.WriteBitShort(Type);
             // The bit position is remembered so the real size can be patched in after the header
             // data is written.
-            int sizeBitPosition = bitWriter.BitLength();
+            int sizeBitPosition = bitWriter.BitLength;
             bitWriter.WriteRawLong(0);
             bitWriter.WriteHandle(0, handle);
             WriteExtraData(entity, bitWriter, handles);
@@ -34,7 +34,7 @@ namespace ObjectCodecs
             WriteHeaderData(entity, handles, bitWriter);
             // Everything written after this point (the trailer handles) falls outside the recorded
             // data size.
-            int dataBitLength = bitWriter.BitLength();
+            int dataBitLength = bitWriter.BitLength;
             WriteTrailerData(entity, handles, bitWriter);
             int size;
             byte[] bytes = bitWriter.GetBuffer(out size);
@@ -94,7 +94,7 @@ namespace ObjectCodecs
                         {
                             case 0:
                             {
-                                byte[] text = writer.Encoding().GetBytes((string)item.Value);
+                                byte[] text = writer.Encoding.GetBytes((string)item.Value);
                                 // Strings are cut to 65535 bytes so that their length fits in the
                                 // unsigned 16-bit prefix.
                                 if (text.Length > 65535)
@@ -107,7 +107,7 @@ namespace ObjectCodecs
                                     }
                                 }
                                 binaryWriter.Write((ushort)text.Length);
-                                binaryWriter.Write((byte)writer.CodePage());
+                                binaryWriter.Write((byte)writer.CodePage);
                                 binaryWriter.Write(text);
                                 break;
                             }

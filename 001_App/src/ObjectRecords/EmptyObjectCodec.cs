@@ -43,7 +43,7 @@ namespace ObjectRecords
         {
             owner.WriteBitLong(1);
             // This bit is written only from AC1015 on; older versions omit it.
-            if((int)owner.Version() >= (int)ACadVersion.AC1015)
+            if((int)owner.Version >= (int)ACadVersion.AC1015)
                 owner.WriteBit(1);
             owner.WriteBitLong(0);
             owner.WriteBitShort(1);
@@ -58,7 +58,7 @@ namespace ObjectRecords
             owner.WriteHandle(4, 12);
             // The extra handle is written only before AC1015, matching the version test in the
             // header.
-            if((int)owner.Version() < (int)ACadVersion.AC1015)
+            if((int)owner.Version < (int)ACadVersion.AC1015)
             {
                 owner.WriteHandle(3, 0x00);
             }

@@ -17,7 +17,7 @@ namespace OwnedCodecs
             writer.WriteBitLong(0);
             // Versions above 6 use a flag in place of an always-present owner handle; the flag is
             // set when there is no owner.
-            if ((int)writer.Version() > 6)
+            if ((int)writer.Version > 6)
             {
                 writer.WriteBool(GetOwnerHandle(entity, handles) == 0);
             }
@@ -31,7 +31,7 @@ namespace OwnedCodecs
             int owner = GetOwnerHandle(entity, handles);
             // This must match the header flag: for later versions the owner handle is written only
             // when it is non-zero, while earlier versions always write it, even when it is zero.
-            if ((int)writer.Version() > 6)
+            if ((int)writer.Version > 6)
             {
                 if (owner != 0)
                 {

@@ -20,7 +20,7 @@ namespace TextStyleCodecs
         {
             DwgStyle instance = (DwgStyle)obj;
             owner.WriteBitLong(0);
-            if((int)owner.Version() >= (int)ACadVersion.AC1015)
+            if((int)owner.Version >= (int)ACadVersion.AC1015)
                 owner.WriteBit(1);
             // Shape styles are written with an empty name; text styles use their own name.
             if(instance.IsShape)
@@ -56,7 +56,7 @@ namespace TextStyleCodecs
             // The owner handle must match StyleTableCodec.FixedHandle, the handle that table is
             // written under.
             owner.WriteHandle(4, StyleTableCodec.FixedHandle);
-            if((int)owner.Version() < (int)ACadVersion.AC1015)
+            if((int)owner.Version < (int)ACadVersion.AC1015)
                 owner.WriteHandle(3, 0);
             owner.WriteHandle(5, 0);
         }

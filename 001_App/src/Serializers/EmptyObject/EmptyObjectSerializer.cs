@@ -20,7 +20,7 @@ namespace Serializers.EmptyObject
         {
             writer.WriteBitLong(0);
             // Versions above 6 add one bit after the leading long.
-            bool isNewVersion = (int)writer.Version() > 6;
+            bool isNewVersion = (int)writer.Version > 6;
             if (isNewVersion)
             {
                 writer.WriteBit(1);
@@ -38,7 +38,7 @@ namespace Serializers.EmptyObject
             // Besides the first handle, these handles are all zero. Versions below 7 get one extra
             // handle.
             writer.WriteHandle(4, 92);
-            bool isOldVersion = (int)writer.Version() < 7;
+            bool isOldVersion = (int)writer.Version < 7;
             if (isOldVersion)
             {
                 writer.WriteHandle(3, 0);

@@ -20,7 +20,7 @@ namespace Serializers.MLineStyle
             DwgMLineStyle dwgMLineStyle = (DwgMLineStyle)obj;
             writer.WriteBitLong(1);
             // Versions above 6 carry one extra bit after the leading long; older versions omit it.
-            bool isNewVersion = (int)writer.Version() > 6;
+            bool isNewVersion = (int)writer.Version > 6;
             if (isNewVersion)
             {
                 writer.WriteBit(1);
@@ -94,7 +94,7 @@ namespace Serializers.MLineStyle
             writer.WriteHandle(4, 23);
             writer.WriteHandle(4, 23);
             // Only versions below 7 carry this extra handle.
-            bool isOldVersion = (int)writer.Version() < 7;
+            bool isOldVersion = (int)writer.Version < 7;
             if (isOldVersion)
             {
                 writer.WriteHandle(3, 0);

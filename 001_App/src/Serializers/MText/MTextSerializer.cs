@@ -38,7 +38,7 @@ namespace Serializers.MText
             writer.WriteBitShort(1);
             writer.WriteBitDouble(dwgMText.LineSpacingFactor);
             writer.WriteBit(0);
-            bool isNewVersion = (int)writer.Version() > 6;
+            bool isNewVersion = (int)writer.Version > 6;
             if (isNewVersion)
             {
                 BackgroundFillType backgroundFillType = dwgMText.BackgroundFillType;

@@ -65,7 +65,7 @@ namespace Serializers.MeshFace
             writer.WriteBit(0);
             writer.WriteTwoBits(0);
             writer.WriteBitLong(0);
-            bool isOldVersion = (int)writer.Version() < 7;
+            bool isOldVersion = (int)writer.Version < 7;
             if (isOldVersion)
             {
                 // In versions below 7 a set bit means the links are the neighboring handles, so
@@ -122,7 +122,7 @@ namespace Serializers.MeshFace
             writer.WriteBit(0);
             writer.WriteBit(0);
             writer.WriteBitShort(0);
-            writer.WriteRawByte(BlockSelector.ToLineweightIndex(this.entity.Lineweight));
+            writer.WriteRawByte(BlockSelector.uo(this.entity.Lineweight));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -137,7 +137,7 @@ namespace Serializers.MeshFace
             // The owner reference points at the parent mesh, so the mesh's handle must already be
             // in the map.
             writer.WriteHandleReference(3, this.handle, handles[this.entity]);
-            bool isOldVersion = (int)writer.Version() < 7;
+            bool isOldVersion = (int)writer.Version < 7;
             if (isOldVersion)
             {
                 writer.WriteHandle(3, 0);

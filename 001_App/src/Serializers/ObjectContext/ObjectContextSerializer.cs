@@ -18,7 +18,7 @@ namespace Serializers.ObjectContext
         protected override void WriteHeaderData(object obj, Dictionary<object, int> handles, BitWriter writer)
         {
             writer.WriteBitLong(1);
-            bool isNewVersion = (int)writer.Version() > 6;
+            bool isNewVersion = (int)writer.Version > 6;
             if (isNewVersion)
             {
                 writer.WriteBit(1);
@@ -31,7 +31,7 @@ namespace Serializers.ObjectContext
             writer.WriteHandle(4, 14);
             writer.WriteHandle(4, 14);
             // Versions below 7 carry one extra zero handle before the final reference.
-            bool isOldVersion = (int)writer.Version() < 7;
+            bool isOldVersion = (int)writer.Version < 7;
             if (isOldVersion)
             {
                 writer.WriteHandle(3, 0);

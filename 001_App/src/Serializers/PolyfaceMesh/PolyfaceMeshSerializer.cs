@@ -32,7 +32,7 @@ namespace Serializers.PolyfaceMesh
         {
             base.WriteObject(obj, handles, output, writer, map);
             DimensionRecord record = (DimensionRecord)obj;
-            DwgPolyfaceMesh dwgPolyfaceMesh = (DwgPolyfaceMesh)record.GetEntity();
+            DwgPolyfaceMesh dwgPolyfaceMesh = (DwgPolyfaceMesh)record.ru();
             // Vertex i gets the mesh handle plus 1 plus i. Face j comes after all vertices. The
             // closing record takes the next handle. Example: a mesh with handle 100, 3 vertices
             // and 8 indices uses 101–103 for vertices, 104–105 for faces and 106 for the closing
@@ -64,7 +64,7 @@ namespace Serializers.PolyfaceMesh
             DwgPolyfaceMesh dwgPolyfaceMesh = (DwgPolyfaceMesh)entity;
             writer.WriteBitShort((short)dwgPolyfaceMesh.VertecesCount);
             writer.WriteBitShort((short)(dwgPolyfaceMesh.IndecesCount / 4));
-            bool isNewVersion = (int)writer.Version() >= 7;
+            bool isNewVersion = (int)writer.Version >= 7;
             if (isNewVersion)
             {
                 writer.WriteBitLong(dwgPolyfaceMesh.VertecesCount + dwgPolyfaceMesh.IndecesCount / 4);
@@ -76,9 +76,9 @@ namespace Serializers.PolyfaceMesh
         {
             base.WriteTrailerData(obj, handles, writer);
             DimensionRecord record = (DimensionRecord)obj;
-            DwgPolyfaceMesh dwgPolyfaceMesh = (DwgPolyfaceMesh)record.GetEntity();
+            DwgPolyfaceMesh dwgPolyfaceMesh = (DwgPolyfaceMesh)record.ru();
             int firstHandle = handles[dwgPolyfaceMesh] + 1;
-            bool isOldVersion = (int)writer.Version() < 7;
+            bool isOldVersion = (int)writer.Version < 7;
             if (isOldVersion)
             {
                 writer.WriteHandle(4, firstHandle);

@@ -31,7 +31,7 @@ namespace Serializers.Polyline3D
         {
             base.WriteObject(obj, handles, output, writer, map);
             DimensionRecord record = (DimensionRecord)obj;
-            DwgPolyline3D dwgPolyline3D = (DwgPolyline3D)record.GetEntity();
+            DwgPolyline3D dwgPolyline3D = (DwgPolyline3D)record.ru();
             int handle = handles[dwgPolyline3D] + 1;
             for (int i = 0; i < dwgPolyline3D.Count; i++)
             {
@@ -51,7 +51,7 @@ namespace Serializers.Polyline3D
             DwgPolyline3D dwgPolyline3D = (DwgPolyline3D)entity;
             writer.WriteRawByte(0);
             writer.WriteRawByte(dwgPolyline3D.Closed ? (byte)1 : (byte)0);
-            bool isNewVersion = (int)writer.Version() >= 7;
+            bool isNewVersion = (int)writer.Version >= 7;
             if (isNewVersion)
             {
                 // Versions 7 and above store the number of owned vertices.
@@ -64,9 +64,9 @@ namespace Serializers.Polyline3D
         {
             base.WriteTrailerData(obj, handles, writer);
             DimensionRecord record = (DimensionRecord)obj;
-            DwgPolyline3D dwgPolyline3D = (DwgPolyline3D)record.GetEntity();
+            DwgPolyline3D dwgPolyline3D = (DwgPolyline3D)record.ru();
             int firstHandle = handles[dwgPolyline3D] + 1;
-            bool isOldVersion = (int)writer.Version() < 7;
+            bool isOldVersion = (int)writer.Version < 7;
             if (isOldVersion)
             {
                 writer.WriteHandle(4, firstHandle);

@@ -99,7 +99,8 @@ namespace Acax.Export.Dwg
             FastZip fastZip = new FastZip();
             // The zip is written recursively from the folder with no file filter, so everything
             // copied above goes into the package.
-            fastZip.CreateZip(stream, foldername, true, null, null, CompressionMethod.Deflated);
+            // FastZip deflates every entry (CompressionMethod.Deflated); it takes no method argument.
+            fastZip.CreateZip(stream, foldername, true, null, null);
 
             File.Delete(drawingPath);
             // Recursive delete removes the copied resources together with the folder.

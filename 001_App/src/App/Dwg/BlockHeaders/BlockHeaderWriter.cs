@@ -24,7 +24,7 @@ internal class BlockHeaderWriter : DwgObjectWriter
 		DwgBlock block = (DwgBlock)item;
 		DwgBlock modelSpace;
 		DwgBlock paperSpace;
-		BlockSelector.GetSpaceBlocks(block.Drawing, out modelSpace, out paperSpace);
+		BlockSelector.um(block.Drawing, out modelSpace, out paperSpace);
 		// Model space writes 2 and paper space 1 in this two-bit field; all other blocks write 0.
 		if (block == modelSpace)
 		{
@@ -39,7 +39,7 @@ internal class BlockHeaderWriter : DwgObjectWriter
 			writer.WriteTwoBits(0);
 		}
 		writer.WriteBitLong(0);
-		if ((int)writer.Version() > 6)
+		if ((int)writer.Version > 6)
 		{
 			writer.WriteBit(1);
 		}
@@ -70,14 +70,14 @@ internal class BlockHeaderWriter : DwgObjectWriter
 		DwgBlock block = (DwgBlock)item;
 		DwgBlock modelSpace;
 		DwgBlock paperSpace;
-		BlockSelector.GetSpaceBlocks(block.Drawing, out modelSpace, out paperSpace);
+		BlockSelector.um(block.Drawing, out modelSpace, out paperSpace);
 		// Only ordinary blocks reference the neighbouring handle; model and paper space skip it.
 		if (block != modelSpace && block != paperSpace)
 		{
 			int handle = handles[item];
 			writer.WriteHandleReference(3, handle + 1, handle);
 		}
-		if ((int)writer.Version() < 7)
+		if ((int)writer.Version < 7)
 		{
 			writer.WriteHandle(3, 0);
 			writer.WriteHandle(4, 0);

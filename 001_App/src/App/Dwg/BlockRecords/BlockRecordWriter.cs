@@ -29,7 +29,7 @@ internal class BlockRecordWriter : DwgObjectWriter
 		writer.WriteBitLong(0);
 		// Version values above 6 add an extra flag bit; the same comparison gates other fields
 		// further down.
-		if ((int)writer.Version() > 6)
+		if ((int)writer.Version > 6)
 		{
 			writer.WriteBit(1);
 		}
@@ -72,13 +72,13 @@ internal class BlockRecordWriter : DwgObjectWriter
 		writer.WriteBit(hasAttributes);
 		writer.WriteBool(block.IsXref);
 		writer.WriteBool(block.IsOverlaid);
-		if ((int)writer.Version() >= 6)
+		if ((int)writer.Version >= 6)
 		{
 			writer.WriteBool(block.IsUnloaded);
 		}
 		// The entity count is written only for newer versions and only for non-xref blocks,
 		// matching the per-entity handle list in the trailer.
-		if ((int)writer.Version() > 6 && !block.IsXref)
+		if ((int)writer.Version > 6 && !block.IsXref)
 		{
 			writer.WriteBitLong(block.Count);
 		}
@@ -104,7 +104,7 @@ internal class BlockRecordWriter : DwgObjectWriter
 		writer.WriteHandle(4, 1);
 		// Older versions carry a first and last entity handle pair; newer ones list every entity
 		// handle instead.
-		if ((int)writer.Version() < 7)
+		if ((int)writer.Version < 7)
 		{
 			writer.WriteHandle(3, 0);
 		}
@@ -112,7 +112,7 @@ internal class BlockRecordWriter : DwgObjectWriter
 		// Handles one and two above the block's own handle are referenced here; they must stay
 		// reserved for related objects.
 		writer.WriteHandle(3, handle + 1);
-		if ((int)writer.Version() < 7)
+		if ((int)writer.Version < 7)
 		{
 			// An empty block writes zero handles for both first and last entity.
 			if (block.Count > 0)

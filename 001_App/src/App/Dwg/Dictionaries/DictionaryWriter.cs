@@ -48,7 +48,7 @@ internal class DictionaryWriter : DwgObjectWriter
 		{
 			writer.WriteBitLong(1);
 		}
-		if ((int)writer.Version() > 6)
+		if ((int)writer.Version > 6)
 		{
 			writer.WriteBit(1);
 		}
@@ -69,7 +69,7 @@ internal class DictionaryWriter : DwgObjectWriter
 		{
 			writer.WriteHandle(4, ownerHandle);
 		}
-		if ((int)writer.Version() < 7)
+		if ((int)writer.Version < 7)
 		{
 			writer.WriteHandle(3, 0);
 		}

@@ -20,7 +20,7 @@ namespace App.Dwg.Hatching
             DwgHatch solid = (DwgHatch)entity;
             // Versions above 6 carry an extra block of fields before the elevation; all of them
             // are written as zero or empty here.
-            if ((int)dxf.Version() > 6)
+            if ((int)dxf.Version > 6)
             {
                 dxf.WriteBitLong(0);
                 dxf.WriteBitLong(0);

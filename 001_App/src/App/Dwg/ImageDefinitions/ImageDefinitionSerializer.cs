@@ -28,7 +28,7 @@ namespace App.Dwg.ImageDefinitions
             // Reactor count: one reactor per image plus one more, which matches the handle written
             // first in the trailer.
             dxf.WriteBitLong(m_inserts.Count + 1);
-            if ((int)dxf.Version() > 6)
+            if ((int)dxf.Version > 6)
             {
                 dxf.WriteBit(1);
             }
@@ -53,7 +53,7 @@ namespace App.Dwg.ImageDefinitions
                 // ImageReactorSerializer.GetHandle returns.
                 dxf.WriteHandle(4, handles[m_inserts[i]] + 1);
             }
-            if ((int)dxf.Version() < 7)
+            if ((int)dxf.Version < 7)
             {
                 dxf.WriteHandle(3, 0);
             }

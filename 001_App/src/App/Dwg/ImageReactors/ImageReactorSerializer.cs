@@ -17,7 +17,7 @@ namespace App.Dwg.ImageReactors
         protected override void WriteHeaderData(object obj, Dictionary<object, int> handles, BitWriter dxf)
         {
             dxf.WriteBitLong(0);
-            if ((int)dxf.Version() > 6)
+            if ((int)dxf.Version > 6)
             {
                 dxf.WriteBit(1);
             }
@@ -30,7 +30,7 @@ namespace App.Dwg.ImageReactors
             DwgImage image = (DwgImage)obj;
             // Points back to the image that owns it.
             dxf.WriteHandle(4, handles[image]);
-            if ((int)dxf.Version() < 7)
+            if ((int)dxf.Version < 7)
             {
                 dxf.WriteHandle(3, 0);
             }

@@ -80,7 +80,7 @@ namespace App.Dwg.Inserts
             dxf.WriteBool(insert.HasAttribs);
             // Versions above 6 write the attribute count here; older ones instead give first and
             // last attribute handles in the trailer.
-            if (((int)dxf.Version() > 6) && insert.HasAttribs)
+            if (((int)dxf.Version > 6) && insert.HasAttribs)
             {
                 List<IAttrib> attribs = new List<IAttrib>(insert.Attribs);
                 dxf.WriteBitLong(attribs.Count);
@@ -103,7 +103,7 @@ namespace App.Dwg.Inserts
                 List<IAttrib> attribs = new List<IAttrib>(insert.Attribs);
                 // Older versions link only the first and last attribute; this needs at least one
                 // attribute, or the first one read fails.
-                if ((int)dxf.Version() < 7)
+                if ((int)dxf.Version < 7)
                 {
                     dxf.WriteHandle(4, handles[attribs[0]]);
                     dxf.WriteHandle(4, handles[attribs[attribs.Count - 1]]);

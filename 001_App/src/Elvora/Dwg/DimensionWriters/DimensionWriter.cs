@@ -6,6 +6,7 @@ using Elvora.Dwg.Entities;
 using Elvora.Cad.Foundation;
 using BitStreams;
 using EntityCodecs;
+using ao;
 
 namespace Elvora.Dwg.DimensionWriters
 {
