@@ -74,6 +74,21 @@ namespace RoadBed.FoundationClasses
             m_Values[name] = value;
         }
 
+        // Удалить значение
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool RemoveValue(string name)
+        {
+            return m_Values.Remove(name);
+        }
+
+        // Скопировать все значения в другие данные (одноимённые там заменяются)
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CopyTo(CalculationData target)
+        {
+            foreach (KeyValuePair<string, object> pair in m_Values)
+                target.AppendValue(pair.Key, pair.Value);
+        }
+
         #endregion
 
         #region Конструктор (Public)

@@ -84,7 +84,7 @@ namespace RoadBed.FoundationClasses
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string FloatToStr(double value)
+        public static string FloatToStr(this double value)
         {
             // This uses the current culture, so the decimal separator follows the thread's
             // culture. Up to 12 decimals are written, and trailing zeros are dropped.
@@ -92,14 +92,14 @@ namespace RoadBed.FoundationClasses
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string FloatToStr(double value, int digits)
+        public static string FloatToStr(this double value, int digits)
         {
             // Math.Round rounds midpoints to even, so 0.125 at 2 digits becomes 0.12.
             return Math.Round(value, digits).ToString(String.Format("{{0:0.{0}}}", digits), CultureInfo.InvariantCulture);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static int CompareValue(double value1, double value2)
+        public static int CompareValue(this double value1, double value2)
         {
             return CompareValue(value1, value2, Epsilon);
         }
@@ -109,7 +109,7 @@ namespace RoadBed.FoundationClasses
         /// 1.002 against 1.0 gives 1.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static int CompareValue(double value1, double value2, double eps)
+        public static int CompareValue(this double value1, double value2, double eps)
         {
             double d = Math.Abs(value2 - value1);
 

@@ -1,4 +1,3 @@
-using RoadBed.FoundationClasses.DataClasses;
 
 namespace RoadBed.Calculations.BitumSelector
 {

@@ -64,37 +64,37 @@ namespace RoadBed.Calculations.Strength
 			CalculationOptions calculationOptions;
 			if (!result.TryGetValue("1fm8YTVQtuKZwi3b8BA", out calculationOptions))
 			{
-				result.AppendMessage(Resources.sCalculationErrorCalculationOptions);
+				result.AppendError(Resources.sCalculationErrorCalculationOptions);
 				return false;
 			}
 			IList<MaterialParametersLayer> constructions;
 			if (!result.TryGetValue("1fm8YTVQtuKZwi3b8a8", out constructions))
 			{
-				result.AppendMessage(Resources.sCalculationErrorConstruction);
+				result.AppendError(Resources.sCalculationErrorConstruction);
 				return false;
 			}
 			Category constructionCategory;
 			if (!result.TryGetValue("1fm8YTVQtuKZwi3b8EZ8nshvz9", out constructionCategory))
 			{
-				result.AppendMessage(Resources.sCalculationErrorCategory);
+				result.AppendError(Resources.sCalculationErrorCategory);
 				return false;
 			}
 			double safetyFactor;
 			if (!result.TryGetValue("1fm8YTVQtuKZwi3b8b9v4QBk", out safetyFactor))
 			{
-				result.AppendMessage(Resources.sCalculationErrorSafetyFactor);
+				result.AppendError(Resources.sCalculationErrorSafetyFactor);
 				return false;
 			}
 			ConstructionType constructionType;
 			if (!result.TryGetValue("1fm8YTVQ2wKG4YFWbeHg", out constructionType))
 			{
-				result.AppendMessage(Resources.sCalculationErrorConstructionType);
+				result.AppendError(Resources.sCalculationErrorConstructionType);
 				return false;
 			}
 			RoadBed.Calculations.Loadings.Loading loading;
 			if (!result.TryGetValue("1fm8YTVQ2wKG4i1veYfJ", out loading))
 			{
-				result.AppendMessage(Resources.sCalculationErrorLoading);
+				result.AppendError(Resources.sCalculationErrorLoading);
 				return false;
 			}
 			// The static check does not apply to rigid pavements. The result is recorded as not

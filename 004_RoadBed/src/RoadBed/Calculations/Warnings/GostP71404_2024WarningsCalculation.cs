@@ -223,7 +223,7 @@ namespace RoadBed.Calculations.Warnings
                                     break;
 
                                 case Category.V:
-                                    if (loadFactor.CompareValue(0.0, 65.0) != 0)
+                                    if (loadFactor.CompareValue(0.65) != 0)
                                     {
                                         result.AppendWarning(Resources.sCalculationWarningCategorySafetyMismatch);
                                     }

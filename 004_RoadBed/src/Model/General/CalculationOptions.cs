@@ -1,0 +1,56 @@
+using System;
+
+namespace RoadBed.Calculations.General
+{
+    // Параметры расчёта
+    [Flags]
+    public enum CalculationOptions : long
+    {
+        None = 0,
+        UseNomogrammForTwoLevelModuleCalculation = 0x0000000000000001,
+        UseMODN = 0x0000000000000002,
+        ShowWarnings = 0x0000000000000004,
+        CalcIsStatic = 0x0000000000000008,
+        CompareVariants = 0x0000000000000010,
+        PartialReplacement = 0x0000000000000020,
+        Loading = 0x0000000000000040,
+        CALCULATION_MIN_RADIUS_BY_SPEED = 0x0000000000000080,
+        CALCULATION_MIN_LENGTH_IN_CURVE = 0x0000000000000100,
+        CALCULATION_MIN_RADIUS_BY_LOCALISATION = 0x0000000000000200,
+        CALCULATION_REFERECE_PROFIL_BY_ALINEMENT = 0x0000000000000400,
+        PK_DISDANCE_BY_HEIGH_REFERENCE = 0x0000000000000800,
+        ANGLE_LIMIT_FOR_RANGE = 0x0000000000001000,
+        CALCULATION_NONE = 0x0000000000002000,
+        TransformationRequired = 0x0000000000004000,
+        AutomaticChooseConstruction = 0x0000000000008000,
+        CustomReinforcement = 0x0000000000010000,
+        UseModn = 0x0000000000020000,
+        UseGeosynteticsODM218_5_003_2010 = 0x0000000000040000,
+        UseGeosynteticsODM218_5_002_2008 = 0x0000000000080000,
+        AlternativeK = 0x0000000000100000,
+        ConstructionTensar = 0x0000000000200000,
+        Unknown = 0x0000000000400000,
+        Roadbed = 0x0000000000800000,
+        PlacedInterlayer = 0x0000000001000000,
+        UseEffectivityClass = 0x0000000002000000,
+        KeepShortNulls = 0x0000000004000000,
+        RemoveExtremeNulls = 0x0000000008000000,
+        RemoveIsolatedTriangles = 0x0000000010000000,
+        Do3DModelDump = 0x0000000020000000,
+        Geosynthetic = 0x0000000040000000,
+        SetNormative = 0x0000000080000000,
+        ShowAlignmentStations = 0x0000000100000000,
+        ShowAlignmentStations2Digits = 0x0000000200000000,
+        Show5DigitsInProfilers = 0x0000000400000000,
+        WhiteBackground = 0x0000000800000000,
+        CircleShinning = 0x0000001000000000,
+        ImperfectPerformance = 0x0000002000000000,
+        UseTensar = 0x0000004000000000,
+        BDDynLoadType = 0x0000008000000000,
+        GeosynteticsUnderSubgrade = 0x0000010000000000,
+        MinimalReplacement = 0x0000020000000000,
+        UseNewApproachForBases = 0x0000040000000000,
+        CompareByEffectivity = 0x0000080000000000,
+        NoWeakName = 0x0000100000000000,
+    }
+}

@@ -1,0 +1,43 @@
+namespace RoadBed.Calculations.General
+{
+    // Категория дороги
+    public enum Category
+    {
+        I = 0,
+        II = 1,
+        III = 2,
+        IV = 3,
+        V = 4,
+        IA = 5,
+        IB = 6,
+        IC = 7,
+        IIA = 8,
+        IIB = 9,
+        IIIA = 10,
+        IIIB = 11,
+        IVA = 12,
+        IVB = 13,
+        IV_AN = 14,
+        IV_BN = 15,
+        VA = 16,
+        VB = 17,
+        I_A = 18,
+        I_B = 19,
+        I_V = 20,
+        IV_AH = 21,
+        IV_BH = 22,
+        Unknown = 23,
+        Zero = 24,
+        One = 25,
+        Two = 26,
+        Three = 27,
+        Five = 28,
+        Six = 29,
+        Seven = 30,
+        Eight = 31,
+        Nine = 32,
+        eCategoryIA = 33,
+        eCategoryIB = 34,
+        eCategoryII = 35,
+    }
+}

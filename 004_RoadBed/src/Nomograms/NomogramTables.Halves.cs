@@ -1,0 +1,290 @@
+using System.Runtime.CompilerServices;
+using RoadBed.FoundationClasses;
+
+namespace Nomograms
+{
+    /// <summary>
+    /// The other halves of the nested nomograms that NomogramTables.cs calls. Where a chart's
+    /// digitised data is in the repo (CapacityNomogram, GravelNomogram) the half reads it the way
+    /// the sibling charts in NomogramTables.Nomogramms.cs do. Where no file holds a chart's data,
+    /// the chart has no lines and its lookup answers false (no value), as a failed lookup does.
+    /// </summary>
+    internal static partial class NomogramTables
+    {
+        private partial class CapacityNomogram
+        {
+            private static double[,] curve1Points;
+            private static double[,] curve2Points;
+            private static double[,] curve3Points;
+            private static double[,] curve4Points;
+            private static double[,] correctionFactors;
+            private static double[,] indexScales;
+
+            private static CapacityNomogram instance;
+
+            private static double[][,] curveSet;
+
+            private static double[] steps;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static CapacityNomogram GetInstance()
+            {
+                if (instance == null)
+                {
+                    instance = new CapacityNomogram();
+                }
+
+                return instance;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            protected override double[,] GetLine(int x)
+            {
+                return curveSet[x];
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public bool TryGetValueAndExtrapolation(double sleeperWidth, double x, out double z, out bool isExtrapolated)
+            {
+                IsExtrapolated = false;
+
+                var success = TryGetValueByLines(steps, (curveSet.Length - 2), (curveSet.Length - 1), sleeperWidth, x,
+                    out z);
+
+                isExtrapolated = success && IsExtrapolated;
+
+                return success;
+            }
+        }
+
+        private partial class GravelNomogram
+        {
+            private static double[,] dki;
+            private static double[,] dkj;
+            private static double[,] dkk;
+            private static double[,] dkl;
+            private static double[,] dkm;
+            private static double[,] dkn;
+            private static double[,] dko;
+            private static double[,] dkp;
+            private static double[,] dkq;
+            private static double[,] dkr;
+            private static double[,] dks;
+            private static double[,] dkt;
+            private static double[,] dku;
+            private static double[,] dkv;
+            private static double[,] dkw;
+            private static double[,] dkx;
+            private static double[,] dky;
+            private static double[,] dkz;
+            private static double[,] dla;
+            private static double[,] dlb;
+            private static double[,] dlc;
+            private static double[,] dld;
+            private static double[,] dle;
+            private static double[,] dlf;
+            private static double[,] dlg;
+            private static double[,] dlh;
+            private static double[,] dli;
+            private static double[,] dlj;
+            private static double[] dlk;
+            private static double[] dll;
+            private static double[][,] dlm;
+
+            private static GravelNomogram instance;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static GravelNomogram dln()
+            {
+                if (instance == null)
+                {
+                    instance = new GravelNomogram();
+                }
+
+                return instance;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            protected override double[,] GetLine(int index)
+            {
+                return dlm[index];
+            }
+
+            /// <summary>
+            /// Two-stage reading (Nomogramm.TryGetValue): the falling curves, which follow the
+            /// sixteen rising ones in dlm and pair with dlk, give the intermediate value for y; the
+            /// rising curves, paired with dll, then give the result for x. The two scales are the
+            /// last two entries of dlm. Nothing in the repo calls this chart.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public bool dlo(double x, double y, double depth, out double value, out bool isExtrapolated)
+            {
+                IsExtrapolated = false;
+                if (TryGetValue(dll, x, dlk, y, depth, dlm.Length - 2, dlm.Length - 1, dll.Length, out value))
+                {
+                    isExtrapolated = IsExtrapolated;
+                    return true;
+                }
+
+                isExtrapolated = false;
+                return false;
+            }
+        }
+
+        // The charts below have no digitised data anywhere in the repo: their lookups answer false.
+
+        private class ClayNomogram
+        {
+            private static readonly ClayNomogram instance = new ClayNomogram();
+
+            public static ClayNomogram djb() { return instance; }
+
+            public bool djc(double x, double y, double depth, out double value, out bool isExtrapolated)
+            {
+                value = 0;
+                isExtrapolated = false;
+                return false;
+            }
+        }
+
+        private class CurveTables
+        {
+            private static readonly CurveTables instance = new CurveTables();
+
+            public static CurveTables dhi() { return instance; }
+
+            public bool dhj(double x, double y, double depth, out double value, out bool isExtrapolated)
+            {
+                value = 0;
+                isExtrapolated = false;
+                return false;
+            }
+        }
+
+        private class SiltNomogram
+        {
+            private static readonly SiltNomogram instance = new SiltNomogram();
+
+            public static SiltNomogram dkg() { return instance; }
+
+            public bool dkh(double x, double y, out double value, out bool isExtrapolated)
+            {
+                value = 0;
+                isExtrapolated = false;
+                return false;
+            }
+        }
+
+        private class LowLoadNomogram
+        {
+            private static readonly LowLoadNomogram instance = new LowLoadNomogram();
+
+            public static LowLoadNomogram dly() { return instance; }
+
+            public bool dlz(int index, double argument, out double value, out bool isExtrapolated)
+            {
+                value = 0;
+                isExtrapolated = false;
+                return false;
+            }
+        }
+
+        private class MidLoadNomogram
+        {
+            private static readonly MidLoadNomogram instance = new MidLoadNomogram();
+
+            public static MidLoadNomogram dmj() { return instance; }
+
+            public bool dmk(int index, double argument, out double value, out bool isExtrapolated)
+            {
+                value = 0;
+                isExtrapolated = false;
+                return false;
+            }
+        }
+
+        private class HighLoadNomogram
+        {
+            private static readonly HighLoadNomogram instance = new HighLoadNomogram();
+
+            public static HighLoadNomogram dmu() { return instance; }
+
+            public bool dmv(int index, double argument, out double value, out bool isExtrapolated)
+            {
+                value = 0;
+                isExtrapolated = false;
+                return false;
+            }
+        }
+
+        private class TopNomogram
+        {
+            private static readonly TopNomogram instance = new TopNomogram();
+
+            public static TopNomogram dnc() { return instance; }
+
+            public bool dnd(int load, double x, out double value, out bool isExtrapolated)
+            {
+                value = 0;
+                isExtrapolated = false;
+                return false;
+            }
+        }
+
+        private class BottomNomogram
+        {
+            private static readonly BottomNomogram instance = new BottomNomogram();
+
+            public static BottomNomogram dnk() { return instance; }
+
+            public bool dnl(int load, double x, out double value, out bool isExtrapolated)
+            {
+                value = 0;
+                isExtrapolated = false;
+                return false;
+            }
+        }
+
+        private class WideNomogram
+        {
+            private static readonly WideNomogram instance = new WideNomogram();
+
+            public static WideNomogram dnw() { return instance; }
+
+            public bool dnx(double x, double y, out double value, out bool isExtrapolated)
+            {
+                value = 0;
+                isExtrapolated = false;
+                return false;
+            }
+        }
+
+        private class ShortSpanNomogram
+        {
+            private static readonly ShortSpanNomogram instance = new ShortSpanNomogram();
+
+            public static ShortSpanNomogram dof() { return instance; }
+
+            public bool dog(double x, double y, out double value, out bool isExtrapolated)
+            {
+                value = 0;
+                isExtrapolated = false;
+                return false;
+            }
+        }
+
+        private class BaseCourseNomogram
+        {
+            private static readonly BaseCourseNomogram instance = new BaseCourseNomogram();
+
+            public static BaseCourseNomogram GetInstance() { return instance; }
+
+            public bool TryGetValueAndExtrapolation(double x, double y, out double value, out bool isExtrapolated)
+            {
+                value = 0;
+                isExtrapolated = false;
+                return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,130 @@
+using System.Collections.Generic;
+using System.Linq;
+using RoadBed.Calculations;
+using RoadBed.Calculations.Construction;
+using RoadBed.Calculations.Drainage;
+using RoadBed.Calculations.General;
+using RoadBed.Calculations.Loadings;
+using RoadBed.Calculations.Materials;
+using RoadBed.Calculations.Warnings;
+using RoadBed.FoundationClasses;
+using Xunit;
+
+namespace RoadBed.Tests
+{
+    public class CalculationTests
+    {
+        // asphalt layers over 40 cm of average sand on a light clay loam, the way the construction editors build them
+        static List<MaterialParametersLayer> Layers(int asphaltCount)
+        {
+            var list = new List<MaterialParametersLayer>();
+            for (int i = 0; i < asphaltCount; i++)
+                list.Add(new MaterialParametersLayer(new RoadBedAsphalt("a" + i) { Name = "asphalt" + i }, default(LayerType), 5, 0, 1));
+            list.Add(new MaterialParametersLayer(new RoadBedNotLinkedGround("sand") { Name = "sand", GroundType = NotLinkedGroundType.AverageSand }, default(LayerType), 40, 0, 1));
+            list.Add(new MaterialParametersLayer(new RoadBedLinkedGround("ground") { Name = "ground", GroundType = LinkedGroundType.LightClayLoam }, default(LayerType), 100, 0, 1));
+            return list;
+        }
+
+        static CalculationResult Run(string name, DrainageType type, IList<MaterialParametersLayer> layers, out bool ok, string without = null)
+        {
+            var manager = new CalculationManager();
+            var general = new GeneralCalculation(manager);
+            manager.AddCalculation("GeneralCalculation", general);
+            manager.AddCalculation("PnstDrainageCalculation", new PnstDrainageCalculation(manager));
+            manager.AddCalculation("PnstTrenchCalculation", new PnstTrenchCalculation(manager));
+            manager.AddCalculation("RoadBedLagCalculation", new RoadBedLagCalculation(manager));
+            general.AppendValue("Zone", Zone.Zone_II_1);
+            general.AppendValue(RoadBedConsts.TERRA_TYPE, TerraType.Type1);
+            general.AppendValue("DrainageType", type);
+            general.AppendValue("calculationType", CalculationType.RoadBed);
+            general.AppendValue(CalculationKeys.AchievedCategory, Category.III);
+            general.AppendValue(CalculationKeys.CalculationOptions, default(CalculationOptions));
+            general.AppendValue(CalculationKeys.ConstructionOptions, default(ConstructionOptions));
+            if (layers != null)
+                general.AppendValue("MaterialParameters", layers);
+            general.AppendValue(RoadBedConsts.MOUND_ELEVATION, 1.0);
+            general.AppendValue(RoadBedConsts.FILTRATION_FACTOR, 5.0);
+            general.AppendValue(RoadBedConsts.FILTRATION_LENGTH, 10.0);
+            general.AppendValue(RoadBedConsts.TRENCH_WIDTH, 0.6);
+            general.AppendValue(RoadBedConsts.PIPE_HEIGHT, 0.3);
+            general.AppendValue(RoadBedConsts.PIPE_DIAMETER, 0.1);
+            general.AppendValue(RoadBedConsts.DRAINAGE_BLANKET_GRADE, 20.0);
+            if (without != null)
+                general.RemoveValue(without);
+            var result = new CalculationResult();
+            ok = manager.Execute(result, new[] { "GeneralCalculation", name });
+            return result;
+        }
+
+        [Fact]
+        public void DrainageLayerCheckFollowsTheTables()
+        {
+            bool ok;
+            var r = Run("PnstDrainageCalculation", DrainageType.Drainage, Layers(1), out ok);
+            Assert.True(ok);
+            // q = 2 l/m2 for zone II (q_const), Kp 1.5, the rest 1: qr = 2 * 1.5 / 1000
+            Assert.Equal(2.0, r.GetValue<double>(RoadBedConsts.DRAINAGE_Q), 6);
+            Assert.Equal(0.003, r.GetValue<double>(RoadBedConsts.DRAINAGE_Q_RESULT), 6);
+            // z = 0.3 - 0.05 + 9.7 * 0.02 = 0.444; hnas = -0.297 + sqrt(0.088209 + 0.06 - 0.0666)
+            Assert.Equal(-0.011327, r.GetValue<double>(RoadBedConsts.DRAINAGE_HNAS), 5);
+            Assert.Equal(13.8673, r.GetValue<double>(RoadBedConsts.DRAINAGE_HDR), 3);
+            Assert.True(r.GetValue<bool>(RoadBedConsts.DRAINAGE_CALCULATION_DONE));
+        }
+
+        [Fact]
+        public void TrenchAndLagChecksUseTheUnderdrainFactor()
+        {
+            bool ok;
+            var trench = Run("PnstTrenchCalculation", DrainageType.Trench, Layers(1), out ok);
+            Assert.True(ok);
+            Assert.Equal(2.4, trench.GetValue<double>(RoadBedConsts.TRENCH_Q), 6);
+            Assert.Equal(15.896, trench.GetValue<double>(RoadBedConsts.TRENCH_HDR), 3);
+            var lag = Run("RoadBedLagCalculation", DrainageType.Lag, Layers(1), out ok);
+            Assert.True(ok);
+            Assert.Equal(15.896, lag.GetValue<double>(RoadBedConsts.LAG_HDR), 3);
+        }
+
+        [Fact]
+        public void MissingInputsBecomeErrorsOnTheResult()
+        {
+            bool ok;
+            var r = Run("PnstDrainageCalculation", DrainageType.Drainage, null, out ok);
+            Assert.False(ok);
+            Assert.Contains("sCalculationErrorConstruction", r.GetErrors());
+            r = Run("PnstTrenchCalculation", DrainageType.Trench, Layers(1), out ok, RoadBedConsts.FILTRATION_FACTOR);
+            Assert.False(ok);
+            Assert.Contains(RoadBedConsts.FILTRATION_FACTOR, r.GetErrors().Single());
+        }
+
+        static CalculationResult Warnings(RoadBedType type, Category category, double safety, double q, int asphaltCount)
+        {
+            var manager = new CalculationManager();
+            var general = new GeneralCalculation(manager);
+            manager.AddCalculation("GeneralCalculation", general);
+            manager.AddCalculation("GostP71404_2024WarningsCalculation", new GostP71404_2024WarningsCalculation(manager));
+            general.AppendValue(CalculationKeys.CalculationOptions, CalculationOptions.ShowWarnings);
+            general.AppendValue(CalculationKeys.ConstructionOptions, default(ConstructionOptions));
+            general.AppendValue(CalculationKeys.Layers, (IList<ConstructionLayer>)new List<ConstructionLayer>(Layers(asphaltCount)));
+            general.AppendValue(CalculationKeys.RoadBedType, type);
+            general.AppendValue(CalculationKeys.TrafficAccumulation, new Loading("L1") { Q = q, P = 0.6 });
+            general.AppendValue(CalculationKeys.AchievedCategory, category);
+            general.AppendValue(CalculationKeys.AchievedSafetyFactor, safety);
+            general.AppendValue(CalculationKeys.LentaConstructionWear, 1.0);
+            var result = new CalculationResult();
+            Assert.True(manager.Execute(result, new[] { "GeneralCalculation", "GostP71404_2024WarningsCalculation" }));
+            return result;
+        }
+
+        [Fact]
+        public void WarningsFollowPavementTypeCategoryAndSafetyFactor()
+        {
+            var capital = Warnings(RoadBedType.Capital, Category.II, 0.90, 55, 2);
+            Assert.Contains("sCalculationWarningCategorySafetyMismatch", capital.GetWarnings());
+            Assert.Contains("sCalculationGostP71404_2024AsphaltVSOLayer", capital.GetWarnings());
+            // a transitional pavement of category V expects 0.65
+            var transitional = Warnings(RoadBedType.Transitional, Category.V, 0.90, 60, 1);
+            Assert.Contains("sCalculationWarningCategorySafetyMismatch", transitional.GetWarnings());
+            Assert.DoesNotContain("sCalculationWarningCategorySafetyMismatch", Warnings(RoadBedType.Transitional, Category.V, 0.65, 60, 1).GetWarnings());
+        }
+    }
+}
