@@ -76,6 +76,15 @@ namespace Elvora.Dwg
         /// <summary>The block new entities are drawn into; model space unless set.</summary>
         public DwgBlock ActiveSpace { get; set; }
 
+        private DwgStyle activeStyle;
+
+        /// <summary>The text style new texts take; Standard unless set (002's LayerSectionDrawer reads it).</summary>
+        public DwgStyle ActiveStyle
+        {
+            get { return activeStyle ?? Styles.Standard; }
+            set { activeStyle = value; }
+        }
+
         void ITransactable.BeginTransaction()
         {
             undoLevels.Add(new List<Action>());

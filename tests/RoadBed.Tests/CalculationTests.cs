@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using RoadBed.Calculations;
+using RoadBed.Calculations.BitumSelector;
 using RoadBed.Calculations.Construction;
 using RoadBed.Calculations.Drainage;
 using RoadBed.Calculations.General;
@@ -125,6 +126,26 @@ namespace RoadBed.Tests
             var transitional = Warnings(RoadBedType.Transitional, Category.V, 0.90, 60, 1);
             Assert.Contains("sCalculationWarningCategorySafetyMismatch", transitional.GetWarnings());
             Assert.DoesNotContain("sCalculationWarningCategorySafetyMismatch", Warnings(RoadBedType.Transitional, Category.V, 0.65, 60, 1).GetWarnings());
+        }
+
+        [Fact]
+        public void BitumenSelectionGradesTheSurfaceLayerFromTheStation()
+        {
+            var layers = new List<ConstructionLayer> {
+                new ConstructionLayer(new RoadBedAsphalt("a1"), LayerType.Fixed, 5, 0, 1),
+                new ConstructionLayer(new RoadBedAsphalt("a2"), LayerType.Fixed, 8, 0, 1),
+                new ConstructionLayer(new RoadBedStone("s1"), LayerType.Fixed, 20, 0, 1) };
+            var station = BitumSelectCalculation.MetheoItems[0];   // T98 54.3, TM98 -39.4
+            var r = new BitumSelectCalculation().Calculate(null, 0, 0, TrafficSpeed.Greater70, SafetyPercent.Percent98, layers, station, false);
+            var items = r.GetValue<IList<BitumSelectCalculation.CalculationItem>>("rItems");
+            Assert.Equal(2, items.Count);
+            Assert.Equal(5.0, items[1].H);
+            Assert.Equal(54.3, items[0].Tmax, 6);
+            // the first grade step at or above 54.3 is 58, the warmest low step at or below -39.4 is -40
+            Assert.Equal(58.0, items[0].XGost58400_2_2019);
+            Assert.Equal(-40.0, items[0].YGost58400_2_2019);
+            Assert.Equal(93.7, items[0].Gost58400_2_Summ, 6);
+            Assert.True(new BitumSelectCalculation().Calculate(null, 0, 0, TrafficSpeed.Greater70, SafetyPercent.Percent98, null, station, false).HasErrors);
         }
     }
 }

@@ -11,6 +11,8 @@ namespace RoadBed.Calculations
         public string RealValue { get; private set; }
         public string Kpr { get; private set; }
         public string Kprtr { get; private set; }
+        // Коэффициент запаса (задаёт расчёт, где он есть)
+        public string Kzap { get; set; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ResultCalculationItem(int layerIndex, string cryteria, string minValue, string realValue, string kpr, string kprtr)
@@ -21,6 +23,7 @@ namespace RoadBed.Calculations
             RealValue = realValue;
             Kpr = kpr;
             Kprtr = kprtr;
+            Kzap = string.Empty;
         }
     }
 }

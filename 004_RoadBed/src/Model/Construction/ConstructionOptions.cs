@@ -5,7 +5,8 @@ namespace RoadBed.Calculations.Construction
     // Параметры конструкции
     [Flags]
     public enum ConstructionOptions : ulong
-    {        None = 0,
+    {
+        None = 0,
         Undefined = 0,
         Empty = 0,
         HasCustomReinforcementModule = 0x0000000000000001,
@@ -56,22 +57,26 @@ namespace RoadBed.Calculations.Construction
         HaveNoReinforcement = 0x0000200000000000,
         HaveSubstratumCalculation = 0x0000400000000000,
         HaveHeightMinSimpleCalculation = 0x0000800000000000,
-        BDStickDeterminationByType = 0x0001000000000000,
-        BDStickDeterminationByPercentageOfTimeOfScattering = 0x0002000000000000,
-        BDStickDeterminationByStrnPercentagecheckability = 0x0004000000000000,
-        UseFailurePercent = 0x0008000000000000,
-        UseReliabilityFactor = 0x0010000000000000,
-        UseEdgeRutting = 0x0020000000000000,
-        UseStrnFactor = 0x0040000000000000,
-        OnSubGrade = 0x0080000000000000,
-        ExcavateA = 0x0100000000000000,
-        PlaceD = 0x0200000000000000,
-        OPTION_USE_START_THICKNESS = 0x0400000000000000,
-        OPTION_USE_LOWER_MATERIAL = 0x0800000000000000,
-        OPTION_USE_HAND_LOWER = 0x1000000000000000,
-        DontOptimizePrice = 0x2000000000000000,
-        FortifiedIsFail = 0x4000000000000000,
-        Strengthed = 0x8000000000000000,
-
+        OnSubGrade = 0x0001000000000000,
+        ExcavateA = 0x0002000000000000,
+        PlaceD = 0x0004000000000000,
+        OPTION_USE_START_THICKNESS = 0x0008000000000000,
+        OPTION_USE_LOWER_MATERIAL = 0x0010000000000000,
+        OPTION_USE_HAND_LOWER = 0x0020000000000000,
+        DontOptimizePrice = 0x0040000000000000,
+        FortifiedIsFail = 0x0080000000000000,
+        Strengthed = 0x0100000000000000,
+        Качениеcompression = 0x0200000000000000,
+        Изгибcompression = 0x0400000000000000,
+        Изгибextension = 0x0800000000000000,
+        Качениеextension = 0x1000000000000000,
+        // Флаги, которые ставит только импорт старых файлов (их никто не читает), делят 3 оставшихся бита.
+        BDStickDeterminationByType = 0x2000000000000000,
+        BDStickDeterminationByPercentageOfTimeOfScattering = 0x4000000000000000,
+        BDStickDeterminationByStrnPercentagecheckability = 0x8000000000000000,
+        UseEdgeRutting = 0x2000000000000000,
+        UseFailurePercent = 0x4000000000000000,
+        UseReliabilityFactor = 0x8000000000000000,
+        UseStrnFactor = 0x2000000000000000,
     }
 }

@@ -6,7 +6,8 @@ namespace RoadBed.Calculations.Construction
 {
     // Слой конструкции с расчётными параметрами материала.
     // Номера параметров: 0 Edeflect, 1 Ebend, 2 Edispl, 3 Estatic, 4 Gamma, 5 Phi, 6 Cn, 7 Phi static,
-    // 8 Cn static, 9 W, 10 M, 11 Alpha, 12 R0, 13 Btb, 14 стоимость, 15 AgeFactor / слой дренирует.
+    // 8 Cn static, 9 W, 10 M, 11 Alpha, 12 R0, 13 Btb, 14 стоимость, 15 AgeFactor / слой дренирует,
+    // 16-18 ConstructionLayer.ParameterType, 26 Edeform, 27-28 MaterialParameters, 29 MaterialVariableParameters.
     public class MaterialParametersLayer : ConstructionLayer
     {
         #region Константы (Public)
@@ -14,6 +15,13 @@ namespace RoadBed.Calculations.Construction
         // Номера параметров в порядке колонок отчётов: Edeflect, Edispl, Ebend, Estatic, Phi, Phi static,
         // Cn, Cn static, W, Gamma, M, Alpha, R0, Btb, стоимость
         public static readonly int[] INDEXES = new int[] { 0, 2, 1, 3, 5, 7, 6, 8, 9, 4, 10, 11, 12, 13, 14 };
+
+        #endregion
+
+        #region Свойства (Public)
+
+        // Слой восстанавливается (не новый)
+        public bool Renew { get; set; }
 
         #endregion
 

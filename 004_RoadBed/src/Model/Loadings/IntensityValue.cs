@@ -22,5 +22,12 @@ namespace RoadBed.Calculations.Loadings
             Factor = factor;
             Value = value;
         }
+
+        // Коэффициент приведения задан числом
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IntensityValue(string name, double factor, double value)
+            : this(name, new ReductionFactor() { HasUserValue = true, UserValue = factor }, value)
+        {
+        }
     }
 }

@@ -149,7 +149,6 @@ namespace RoadBed.Calculations.Materials
         public double Alpha { get; set; }
         public double M { get; set; }
         public double Btb { get; set; }
-        public double LambdaDeform { get; set; }
         public double SimpleLambda { get; set; }
         public double StrengthReductionFactor { get; set; }
 
@@ -165,8 +164,6 @@ namespace RoadBed.Calculations.Materials
         public bool FortifyByOrganicBinder { get; set; }
 
         // Геосинтетика
-        public double Ka { get; set; }
-        public double Knp { get; set; }
         public double SimpleKa { get; set; }
         public double SimpleKnp { get; set; }
         public double SimpleKd { get; set; }

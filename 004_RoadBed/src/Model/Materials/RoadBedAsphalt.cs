@@ -22,11 +22,19 @@ namespace RoadBed.Calculations.Materials
 
         public AsphaltType AsphaltType { get; set; }
         public double Ebend { get; set; }
+        // Модули упругости по расчётным температурам (у асфальтобетона - таблицы, а не одно значение)
+        public new double[] Edeflect { get; private set; }
+        public new double[] Estatic { get; private set; }
+        // Параметры усталостного разрушения
+        public new double[] Alpha { get; private set; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RoadBedAsphalt(string handle)
             : base(handle)
         {
+            Edeflect = new double[5];
+            Estatic = new double[4];
+            Alpha = new double[2];
         }
     }
 }

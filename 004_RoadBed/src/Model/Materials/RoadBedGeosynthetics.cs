@@ -38,11 +38,16 @@ namespace RoadBed.Calculations.Materials
 
         public GeosyntheticType GeosyntheticType { get; set; }
         public double Ebend { get; set; }
+        // Коэффициенты Ka и Knp по видам грунта под прослойкой
+        public double[] Ka { get; private set; }
+        public double[] Knp { get; private set; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RoadBedGeosynthetics(string handle)
             : base(handle)
         {
+            Ka = new double[3];
+            Knp = new double[3];
         }
     }
 }

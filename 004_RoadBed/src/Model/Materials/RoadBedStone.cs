@@ -23,11 +23,14 @@ namespace RoadBed.Calculations.Materials
         public StoneType StoneType { get; set; }
         public double Ebend { get; set; }
         public double Edeform { get; set; }
+        // Коэффициенты температурного изгиба и прогиба
+        public double[] LambdaDeform { get; private set; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RoadBedStone(string handle)
             : base(handle)
         {
+            LambdaDeform = new double[2];
         }
     }
 }

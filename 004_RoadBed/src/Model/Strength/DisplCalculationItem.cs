@@ -30,6 +30,17 @@ namespace RoadBed.Calculations.Strength
         public bool CalcDone { get; private set; }
         // Приведение конструкции к двухслойной
         public List<StrengthCalculationItem> Items { get; private set; }
+        // Коэффициент запаса
+        public double Kzap { get; set; }
+        // Отношения h/D и E1/E2 и напряжение сдвига по номограмме
+        public double FracD { get; set; }
+        public double FracE { get; set; }
+        public double Tau11Nomogramm { get; set; }
+        // Учёт армирующей прослойки (если она есть) и напряжение сдвига с ней
+        public GeosynteticValues Values { get; set; }
+        public double Tau11Arm { get; set; }
+        // Суммирование по толщине вышележащих слоёв
+        public IList<SummCalculationItem> SummItems { get; set; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DisplCalculationItem(int index, double z, double cn, double e1, double e2, double gamma, double tau11, double t, double kd,

@@ -5,7 +5,7 @@ namespace RoadBed.Calculations.BitumSelector
 	/// </summary>
 	public enum SafetyPercent
 	{
-		sp98 = 0,
-		sp50 = 1
+		Percent98 = 0,
+		Percent50 = 1
 	}
 }

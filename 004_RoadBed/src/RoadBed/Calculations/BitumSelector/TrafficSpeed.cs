@@ -5,8 +5,8 @@ namespace RoadBed.Calculations.BitumSelector
 	/// </summary>
 	public enum TrafficSpeed
 	{
-		More70 = 0,
-		From70to20 = 1,
-		Less20 = 2
+		Greater70 = 0,
+		Vatween25UpTo70 = 1,
+		Less25 = 2
 	}
 }
