@@ -147,5 +147,46 @@ namespace RoadBed.Tests
             Assert.Equal(93.7, items[0].Gost58400_2_Summ, 6);
             Assert.True(new BitumSelectCalculation().Calculate(null, 0, 0, TrafficSpeed.Greater70, SafetyPercent.Percent98, null, station, false).HasErrors);
         }
+
+        [Fact]
+        public void ConstructionTypedInComesBackThroughTheResult()
+        {
+            var asphalt = new RoadBedAsphalt("a") { Name = "Asphalt A", Ebend = 4500 };
+            var stone = new RoadBedStone("s") { Name = "Crushed stone", StoneType = StoneType.Stone, Ebend = 350 };
+            var sand = new RoadBedNotLinkedGround("n") { Name = "Sand", GroundType = NotLinkedGroundType.AverageSand };
+            var ground = new RoadBedLinkedGround("g") { Name = "Loam", GroundType = LinkedGroundType.LightLoam };
+            var layers = new List<ConstructionLayer>
+            {
+                new ConstructionLayer(asphalt, LayerType.Fixed, 3, 100, 1),
+                new ConstructionLayer(stone, LayerType.Variable, 10, 40, 1),
+                new ConstructionLayer(sand, LayerType.Variable, 30, 10, 1),
+                new ConstructionLayer(ground, LayerType.Variable, 0, 0, 1),
+            };
+            var manager = new CalculationManager();
+            manager.AddCalculation("GeneralCalculation", new GeneralCalculation(manager));
+            manager.AddCalculation("Warnings", new GostP71404_2024WarningsCalculation(manager));
+            var general = (GeneralCalculation)manager.GetCalculation("GeneralCalculation");
+            general.AppendValue("Layers", layers);
+            general.AppendValue("Loading", new Loading("l") { Name = "A1", Q = 60, P = 0.6 });
+            general.AppendValue("CalculationOptions", CalculationOptions.ShowWarnings);
+            general.AppendValue("ConstructionOptions", ConstructionOptions.None);
+            general.AppendValue("RoadBedType", RoadBedType.Capital);
+            general.AppendValue("Category", Category.II);
+            general.AppendValue("SafetyFactor", 0.95);
+            var result = new CalculationResult();
+
+            Assert.True(manager.Execute(result, new[] { "GeneralCalculation", "Warnings" }));
+
+            IList<ConstructionLayer> back;
+            Assert.True(result.TryGetValue(CalculationKeys.Layers, out back));
+            Assert.Equal(new[] { "Asphalt A", "Crushed stone", "Sand", "Loam" }, back.Select(l => l.Caption));
+            Assert.Equal(60, result.GetValue<Loading>(CalculationKeys.TrafficAccumulation).Q);
+            var warnings = result.GetWarnings().ToList();
+            Assert.Contains("sCalculationWarningAsphaltHeightLessMinimal", warnings);
+            Assert.Contains("sCalculationWarningStoneHeightLessMinimal", warnings);
+            Assert.DoesNotContain("sCalculationWarningCategorySafetyMismatch", warnings);
+            var parameters = back.Select(l => new MaterialParametersLayer(l)).ToList();
+            Assert.Equal(new[] { false, false, true, true }, parameters.Select(p => p.Contains(InflowMaterialType.Ground)));
+        }
     }
 }
