@@ -95,7 +95,9 @@ namespace RoadBed.FoundationClasses
         public static string FloatToStr(this double value, int digits)
         {
             // Math.Round rounds midpoints to even, so 0.125 at 2 digits becomes 0.12.
-            return Math.Round(value, digits).ToString(String.Format("{{0:0.{0}}}", digits), CultureInfo.InvariantCulture);
+            // Fixed-point with the given number of decimals, e.g. 10 at 1 digit gives "10.0" (the composite "{0:0.1}"
+            // written here before is no numeric format and came out as "{1:01}").
+            return Math.Round(value, digits).ToString("F" + digits, CultureInfo.InvariantCulture);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

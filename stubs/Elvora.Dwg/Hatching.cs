@@ -49,6 +49,12 @@ namespace Elvora.Dwg
             patterns.Add(pattern);
         }
 
+        /// <summary>The patterns added so far, in the order they were added.</summary>
+        public IEnumerable<HatchPattern> GetDefinedPatterns()
+        {
+            return patterns;
+        }
+
         public HatchPattern Search(string name)
         {
             foreach (HatchPattern pattern in patterns)

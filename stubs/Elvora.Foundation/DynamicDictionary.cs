@@ -28,6 +28,12 @@ namespace Elvora.FoundationClasses
             Read(document.DocumentElement, this);
         }
 
+        /// <summary>The named values themselves.</summary>
+        public Dictionary<string, object> Items
+        {
+            get { return values; }
+        }
+
         public void SetString(string name, string value)
         {
             values[name] = value;

@@ -14,6 +14,14 @@ namespace ArrayConverters
     internal abstract class ArrayItemConverter : TypeConverter
     {
         private string[] ParamNames;
+
+        /// <summary>
+        /// paramNames name the array's elements by position (resource keys of their display names).
+        /// </summary>
+        protected ArrayItemConverter(params string[] paramNames)
+        {
+            this.ParamNames = paramNames;
+        }
         
         public override bool GetPropertiesSupported(ITypeDescriptorContext context)
         {

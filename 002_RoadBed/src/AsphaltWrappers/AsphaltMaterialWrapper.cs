@@ -17,9 +17,9 @@ namespace AsphaltWrappers
     using Attributes2;
     using Converters;
     using Editors.Difference;
-    using TripleConverters;
-    using DeflectConverters;
-    using StaticConverters;
+    using Converters.Alpha;
+    using Converters.Deflection;
+    using Converters.Static;
 
     /// <summary>
     /// Plain asphalt view. It edits the stored values directly, with no change tracking and no
@@ -113,7 +113,7 @@ namespace AsphaltWrappers
         /// Empty setter, so assignments from the grid are ignored. The array is shown through its
         /// converter with no editor.
         /// </summary>
-        [LocalizedCategory("nBend"), LocalizedDisplayName("nAlpha"), LocalizedDescription("descrAlpha"), Order(3), TypeConverter(typeof(TripleDoubleConverter)), Editor(typeof(NoEditorTypeEditor), typeof(UITypeEditor))]
+        [LocalizedCategory("nBend"), LocalizedDisplayName("nAlpha"), LocalizedDescription("descrAlpha"), Order(3), TypeConverter(typeof(AlphaConverter)), Editor(typeof(NoEditorTypeEditor), typeof(UITypeEditor))]
         public double[] Alpha
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -144,7 +144,7 @@ namespace AsphaltWrappers
              }
         }
 
-        [LocalizedCategory("nDeflect"), LocalizedDisplayName("nEdeflect"), LocalizedDescription("descrEdeflect"), Order(1), TypeConverter(typeof(DeflectDoubleArrayConverter)), Editor(typeof(NoEditorTypeEditor), typeof(UITypeEditor))]
+        [LocalizedCategory("nDeflect"), LocalizedDisplayName("nEdeflect"), LocalizedDescription("descrEdeflect"), Order(1), TypeConverter(typeof(DoubleArrayConverter)), Editor(typeof(NoEditorTypeEditor), typeof(UITypeEditor))]
         public double[] Edeflect
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -241,7 +241,7 @@ namespace AsphaltWrappers
         /// <summary>
         /// Read through the converter. Assigning does nothing, so the stored array stays unchanged.
         /// </summary>
-        [LocalizedDisplayName("nEstatic"), LocalizedDescription("descrEstatic"), LocalizedCategory("nStatic"), Order(1), TypeConverter(typeof(StaticDoubleArrayConverter)), Editor(typeof(NoEditorTypeEditor), typeof(UITypeEditor))]
+        [LocalizedDisplayName("nEstatic"), LocalizedDescription("descrEstatic"), LocalizedCategory("nStatic"), Order(1), TypeConverter(typeof(EstaticConverter)), Editor(typeof(NoEditorTypeEditor), typeof(UITypeEditor))]
         public double[] Estatic
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,7 +1,7 @@
 using System;
 using System.Net;
 
-namespace Authentication2
+namespace Authentication
 {
     /// <summary>
     /// Implementations supply the token, client ID and host used to authorise web requests; callers

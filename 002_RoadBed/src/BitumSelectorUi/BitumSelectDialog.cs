@@ -8,7 +8,10 @@ using RoadBed.Calculations.BitumSelector;
 using RoadBed.Calculations.General;
 using RoadBed.Calculations.Loadings;
 using RoadBed.FoundationClasses;
-using Elvora.Controls.Rtf;
+using RtfDocument = RoadBed.Report.ReportDocument;
+using RtfTableNode = RoadBed.Report.TableNode;
+using RtfAlignedNode = RoadBed.Report.AlignedNode;
+using RtfTextAlignment = RoadBed.Report.TextAlignment;
 using RoadBed.Calculations.Construction;
 using RoadBed.Properties;
 using Ui.BaseDialogs;
@@ -574,7 +577,7 @@ namespace BitumSelectorUi
 
             // By default both standards are reported. In extended mode the user picks them, and
             // cancelling the options dialog produces no report.
-            OptionsDialog.OptionFlags rOption = OptionsDialog.OptionFlags.Gost58400 | OptionsDialog.OptionFlags.Gost58829;
+            OptionsDialog.OptionFlags rOption = OptionsDialog.OptionFlags.DumpModel | OptionsDialog.OptionFlags.Execute;
             if (_mbShowReport)
             {
                 if (!OptionsDialog.ShowOptionsDialog(out rOption))
@@ -582,8 +585,8 @@ namespace BitumSelectorUi
                     return;
                 }
             }
-            bool bGost58400 = (rOption & OptionsDialog.OptionFlags.Gost58400) == OptionsDialog.OptionFlags.Gost58400;
-            bool bGost58829 = (rOption & OptionsDialog.OptionFlags.Gost58829) == OptionsDialog.OptionFlags.Gost58829;
+            bool bGost58400 = (rOption & OptionsDialog.OptionFlags.DumpModel) == OptionsDialog.OptionFlags.DumpModel;
+            bool bGost58829 = (rOption & OptionsDialog.OptionFlags.Execute) == OptionsDialog.OptionFlags.Execute;
 
             var res = new BitumSelectCalculation();
 
@@ -1145,7 +1148,7 @@ namespace BitumSelectorUi
             this._mTrafficSpeed = new System.Windows.Forms.ComboBox();
             this._mMainToolStrip = new System.Windows.Forms.ToolStrip();
             this._mToolStripButtonSave = new System.Windows.Forms.ToolStripButton();
-            this._mReportViewer = new Elvora.Controls.Rtf.RtfDocumentViewer();
+            this._mReportViewer = new RoadBed.Report.Controls.ReportDocumentViewer();
             this._mMetheoView = new System.Windows.Forms.ListView();
             this.columnHeader1 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
             this.columnHeader2 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
@@ -1551,7 +1554,7 @@ namespace BitumSelectorUi
         /// <summary>
         /// Панель документа
         /// </summary>
-        private Elvora.Controls.Rtf.RtfDocumentViewer _mReportViewer;
+        private RoadBed.Report.Controls.ReportDocumentViewer _mReportViewer;
 
         /// <summary>
         /// Кнопка отчета

@@ -39,7 +39,7 @@ namespace CalculationEditors
 		private System.Windows.Forms.TableLayoutPanel layoutPanel;
 		private System.Windows.Forms.TextBox subgradeHeightTextBox;
 		private System.Windows.Forms.Label subgradeHeightLabel;
-		private HelpProvider helpProvider;
+		private HelpTooltips.HelpProvider helpProvider;
 		private ClickableLabel terrainTypeHelpLabel;
 		private ClickableLabel regionDaysHelpLabel;
 		private ClickableLabel categoryHelpLabel;
@@ -102,7 +102,7 @@ namespace CalculationEditors
 					// Zone values excluded here, or a missing key, leave the zone list blank.
 					// Other zones are packed into list positions by removing the gaps in the enum,
 					// the reverse of the mapping in DoCommit.
-					if (generalCalculation.TryGetValue("Format:Province:Zone", out RoadBed.Calculations.General.Zone zone) && zone != RoadBed.Calculations.General.Zone.BlackZone && zone != RoadBed.Calculations.General.Zone.GrayZone && zone != RoadBed.Calculations.General.Zone.WhiteZone && zone != RoadBed.Calculations.General.Zone.DangerousZone && zone != RoadBed.Calculations.General.Zone.OxFrostZone && zone != RoadBed.Calculations.General.Zone.BlackBeforeWhiteZone)
+					if (generalCalculation.TryGetValue("Format:Province:Zone", out RoadBed.Calculations.General.Zone zone) && zone != (RoadBed.Calculations.General.Zone)0 && zone != (RoadBed.Calculations.General.Zone)1 && zone != (RoadBed.Calculations.General.Zone)2 && zone != (RoadBed.Calculations.General.Zone)7 && zone != (RoadBed.Calculations.General.Zone)8 && zone != (RoadBed.Calculations.General.Zone)11)
 					{
 						// Worked numbers: 3 goes to index 0, 6 to 3, 9 to 4, 10 to 5, 12 to 6 and
 						// 13 to 7.
@@ -538,7 +538,7 @@ namespace CalculationEditors
 			filterMoistureHelpLabel = new ClickableLabel();
 			compactionHelpLabel = new ClickableLabel();
 			subgradeHeightHelpLabel = new ClickableLabel();
-			helpProvider = new HelpProvider();
+			helpProvider = new HelpTooltips.HelpProvider();
 			layoutPanel.SuspendLayout();
 			base.SuspendLayout();
 			layoutPanel.ColumnCount = 7;

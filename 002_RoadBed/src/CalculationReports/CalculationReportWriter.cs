@@ -11,7 +11,12 @@ namespace CalculationReports
     using System.Drawing;
     using System.Windows.Forms;
     using RoadBed.Reports;
-    using Elvora.Controls.Rtf;
+    using RtfDocument = RoadBed.Report.ReportDocument;
+    using RtfTableNodeAlignment = RoadBed.Report.TableNodeAlignment;
+    using RtfTableNode = RoadBed.Report.TableNode;
+    using RtfCellNode = RoadBed.Report.CellNode;
+    using RtfCellBorders = RoadBed.Report.CellBorders;
+    using RtfTextAlignment = RoadBed.Report.TextAlignment;
 
     /// <summary>
     /// Renders a CalculationResult into an RtfDocument. Errors, when present, replace every other
@@ -213,7 +218,7 @@ namespace CalculationReports
                     document.AddLine(string.Format(ResourceLookup.lty(605212), ReportProperties.sRoadBedType, ReportLabels.ComparsionRoadBedTypeText(variant.RoadBedType)));
                     // Only asphalt carpets have an asphalt subtype, so only that branch uses the
                     // three-argument format with the extra label.
-                    if (variant.CarpetType == ComparsionCarpetType.Asphalt)
+                    if (variant.CarpetType == ComparsionCarpetType.AsphaltConcrete)
                     {
                         document.AddLine(string.Format(ResourceLookup.lty(605256), ReportProperties.sCarpetType, ReportLabels.ComparsionCarpetTypeText(variant.CarpetType), ReportLabels.ComparsionAsphaltTypeText(variant.AsphaltType)));
                     }

@@ -3,6 +3,7 @@ using RoadBed.FoundationClasses;
 using RoadBed.Calculations.Construction;
 using RoadBed.Calculations.General;
 using RoadBed.Reports;
+using RoadBed.Report.Templates;
 using Localization;
 using Labels;
 using StrengthReports;
@@ -471,8 +472,9 @@ namespace CalculationReports2
                         DefaultContext.Conditions.Add(ResourceLookup.GetString(630650), false);
                         // A missing crossing type defaults to Regulated, so the regulated block is
                         // shown when the result does not say otherwise.
-                        CrossRoadType crossRoad = result.GetValue<CrossRoadType>(ResourceLookup.GetString(630724), CrossRoadType.Regulated);
-                        DefaultContext.Conditions.Add(ResourceLookup.GetString(630758), crossRoad == CrossRoadType.Regulated);
+                        // CrossRoadType's values under another model version's names: Regulated is Splayed.
+                        CrossRoadType crossRoad = result.GetValue<CrossRoadType>(ResourceLookup.GetString(630724), CrossRoadType.Splayed);
+                        DefaultContext.Conditions.Add(ResourceLookup.GetString(630758), crossRoad == CrossRoadType.Splayed);
                         // Compared against the enum's default value, which is the member with
                         // value 0; if that is also Regulated both conditions turn on together.
                         DefaultContext.Conditions.Add(ResourceLookup.GetString(630850), crossRoad == default(CrossRoadType));

@@ -1,4 +1,6 @@
-using Elvora.Controls.Rtf;
+using RtfDocument = RoadBed.Report.ReportDocument;
+using RtfCellBorders = RoadBed.Report.CellBorders;
+using RtfTextAlignment = RoadBed.Report.TextAlignment;
 using RoadBed.FoundationClasses;
 using RoadBed.Reports;
 using System.Drawing;

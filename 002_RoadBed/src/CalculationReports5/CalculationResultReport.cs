@@ -10,7 +10,7 @@ namespace CalculationReports5
     using RoadBed.Calculations.Strength;
     using RoadBed.FoundationClasses;
     using RoadBed.Reports;
-    using RoadBed.Reports.TemplateReportBuilder;
+    using static RoadBed.Report.Templates.TemplateReportBuilder;
 
     class CalculationResultReport : StrengthReports.ReportValueHelpers
     {
@@ -666,10 +666,11 @@ namespace CalculationReports5
 
                         // A missing road type falls back to at33. So the at33 condition is true by
                         // default, and neither condition is true for any other enum value.
-                        var calcType = result.GetValue(Keys.kOwner._328, CrossRoadType.at33);
+                        // CrossRoadType's values under another model version's names: at33 is Splayed, at34 Ridged.
+                        var calcType = result.GetValue(Keys.kOwner._328, CrossRoadType.Splayed);
 
-                        DefaultContext.Conditions.Add(Keys.kOwner._329, calcType == CrossRoadType.at33);
-                        DefaultContext.Conditions.Add(Keys.kOwner._330, calcType == CrossRoadType.at34);
+                        DefaultContext.Conditions.Add(Keys.kOwner._329, calcType == CrossRoadType.Splayed);
+                        DefaultContext.Conditions.Add(Keys.kOwner._330, calcType == CrossRoadType.Ridged);
                     }
 
                     // These are the same K0 and Cb keys and the same test as in the drainage

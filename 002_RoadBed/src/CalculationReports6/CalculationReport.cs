@@ -10,7 +10,7 @@ using RoadBed.Calculations.General;
 using RoadBed.Calculations.Strength;
 
 using RoadBed.Reports;
-using RoadBed.Reports.TemplateReportBuilder;
+using static RoadBed.Report.Templates.TemplateReportBuilder;
 
 using StrengthReports;
 using Labels;
@@ -23,7 +23,7 @@ namespace CalculationReports6
     /// DefaultContext.Values, tables into context.Tables, and booleans that switch template
     /// sections go into DefaultContext.Conditions.
     /// </summary>
-    internal class CalculationReport : ReportValueHelpers
+    internal partial class CalculationReport : ReportValueHelpers
     {
         private CalculationResult _Obj;
 
@@ -162,11 +162,11 @@ namespace CalculationReports6
 
         /// <summary>
         /// Writes the compaction factor as its extended text. A missing value falls back to
-        /// CompactionFactor.Left.
+        /// the first CompactionFactor member (another model version called it Left).
         /// </summary>
         private static void SetLineResult(Context context, CalculationResult CalcResult, string name)
         {
-            CompactionFactor factor = CalcResult.GetValue<CompactionFactor>(name, CompactionFactor.Left);
+            CompactionFactor factor = CalcResult.GetValue<CompactionFactor>(name, default(CompactionFactor));
             
             context.Values.AppendValue(name, ReportLabels.CompactionFactorExtendedText(factor));
         }
@@ -643,9 +643,10 @@ namespace CalculationReports6
                         else
                         {
                             DefaultContext.Conditions.Add(ResourceLookup.lty(741056), false);
-                            CrossRoadType crossRoadType = CalcResult.GetValue<CrossRoadType>(ResourceLookup.lty(741130), CrossRoadType.Crossing);
-                            DefaultContext.Conditions.Add(ResourceLookup.lty(741164), crossRoadType == CrossRoadType.Crossing);
-                            DefaultContext.Conditions.Add(ResourceLookup.lty(741256), crossRoadType == CrossRoadType.Junction);
+                            // CrossRoadType's values under another model version's names: Crossing is Splayed, Junction Ridged.
+                            CrossRoadType crossRoadType = CalcResult.GetValue<CrossRoadType>(ResourceLookup.lty(741130), CrossRoadType.Splayed);
+                            DefaultContext.Conditions.Add(ResourceLookup.lty(741164), crossRoadType == CrossRoadType.Splayed);
+                            DefaultContext.Conditions.Add(ResourceLookup.lty(741256), crossRoadType == CrossRoadType.Ridged);
                         }
                         // Same sign test as above: first at least 0 and second at most 0, with
                         // missing values read as 0.

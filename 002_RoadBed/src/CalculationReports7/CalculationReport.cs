@@ -4,7 +4,7 @@ using RoadBed.FoundationClasses;
 using RoadBed.Calculations.Construction;
 using RoadBed.Calculations.General;
 using RoadBed.Reports;
-using RoadBed.Reports.TemplateReportBuilder;
+using static RoadBed.Report.Templates.TemplateReportBuilder;
 using Localization;
 using Labels;
 using StrengthReports;

@@ -2,6 +2,7 @@ namespace CalculationReports8
 {
 	using RoadBed.FoundationClasses;
 	using RoadBed.Reports;
+	using RoadBed.Report.Templates;
 	using Labels;
 	using StrengthReports;
 
@@ -35,13 +36,13 @@ namespace CalculationReports8
 
 		/// <summary>
 		/// Writes the compaction factor as label text; when the result holds no value under the
-		/// prefix, the default Compatison member is written.
+		/// prefix, the first member (another version's default Compatison) is written.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected static void WriteCompactionFactor(TemplateReportBuilder.Context c, 
 			CalculationResult data, string prefix)
 		{
-			Calculations.General.CompactionFactor v = data.GetValue<Calculations.General.CompactionFactor>(prefix, Calculations.General.CompactionFactor.Compatison);
+			Calculations.General.CompactionFactor v = data.GetValue<Calculations.General.CompactionFactor>(prefix, default(Calculations.General.CompactionFactor));
 			c.Values.AppendValue(prefix, ReportLabels.CompactionFactorText(v));
 		}
 
@@ -466,9 +467,10 @@ namespace CalculationReports8
 					else
 					{
 						DefaultContext.Conditions.Add("ConditionK5", false);
-						General.CrossRoadType crossRoad = data.GetValue<General.CrossRoadType>("Value179", General.CrossRoadType.DifferentLevels);
-						DefaultContext.Conditions.Add("ConditionK3", crossRoad == General.CrossRoadType.DifferentLevels);
-						DefaultContext.Conditions.Add("ConditionK4", crossRoad == General.CrossRoadType.SameLevel);
+						// CrossRoadType's values under another model version's names: DifferentLevels is Splayed, SameLevel Ridged.
+						General.CrossRoadType crossRoad = data.GetValue<General.CrossRoadType>("Value179", General.CrossRoadType.Splayed);
+						DefaultContext.Conditions.Add("ConditionK3", crossRoad == General.CrossRoadType.Splayed);
+						DefaultContext.Conditions.Add("ConditionK4", crossRoad == General.CrossRoadType.Ridged);
 					}
 					// K6 is set whatever the limit was, using the same min/max test as I3.
 					minValue = data.GetValue<double>("Value172", 0d);

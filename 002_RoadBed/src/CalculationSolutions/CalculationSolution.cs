@@ -21,6 +21,23 @@ namespace CalculationSolutions
 
         private bool m_bUserMaterials;
 
+        public CalculationSolution(Solutions3.SolutionBase solution)
+            : base(solution)
+        {
+            this.m_Calculations = new RoadBed.FoundationClasses.CalculationManager();
+            this.m_CalculationList = new StandardCalculationList();
+            this.p_Parameters = new ReinforcementLists.ReinforcementGroupList();
+            // A new document starts with one variant, which the construction editors load first.
+            this.p_Parameters.AddGroup().SetName(LayerSolver.PavementUtilities.GenerateUniqueName(this.p_Parameters, RoadBed.Properties.Resources.sDefaultVariantName));
+            // PavementUtilities.GetGeneralCalculation looks the general calculation up as
+            // "GeneralCalculation"; the drainage check of 004 goes under the name group 2 runs.
+            this.m_Calculations.AddCalculation("GeneralCalculation", new RoadBed.Calculations.General.GeneralCalculation(this.m_Calculations));
+            // RoadBedMenus.RoadBedMenuExtension runs it from the Edit menu as KeyDrainingInformation.
+            RoadBed.Calculations.Drainage.GostP71244_2024TrenchCalculation trench = new RoadBed.Calculations.Drainage.GostP71244_2024TrenchCalculation(this.m_Calculations);
+            this.m_Calculations.AddCalculation(this.m_CalculationList.GetCalculationName(2), trench);
+            this.m_Calculations.AddCalculation(RoadBed.Calculations.Constants.Constants.KeyDrainingInformation, trench);
+        }
+
         public override int CurrentCalculation { get; set; }
 
         public override CalculationCollection Calculations { get { return this.m_CalculationList; } }

@@ -30,6 +30,21 @@ namespace CalculationSolutions2
 		private RoadBed.FoundationClasses.CalculationManager m_oManager;
 		private int m_iCurrentCalculation;
 
+		public CalculationSolution(Solutions3.SolutionBase solution)
+			: base(solution)
+		{
+			m_oManager = new RoadBed.FoundationClasses.CalculationManager();
+			m_oCalculations = new StandardCalculations();
+			m_oProfile = new ReinforcementGroupList();
+			// A new document starts with one variant, which the construction editors load first.
+			m_oProfile.AddGroup().SetName(LayerSolver.PavementUtilities.GenerateUniqueName(m_oProfile, RoadBed.Properties.Resources.sDefaultVariantName));
+			// PavementUtilities.GetGeneralCalculation looks the general calculation up as
+			// "GeneralCalculation"; the drainage check of 004 goes under the name the document's own
+			// group 6 runs.
+			m_oManager.AddCalculation("GeneralCalculation", new RoadBed.Calculations.General.GeneralCalculation(m_oManager));
+			m_oManager.AddCalculation(m_oCalculations.GetCalculationName(6), new RoadBed.Calculations.Drainage.Pnst2021TrenchCalculation(m_oManager));
+		}
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override string[] GetCalculationNames() {
 			// Only enabled calculations are listed, so indexes into this array can differ from

@@ -274,11 +274,11 @@ namespace CalculationStorage
                 if (!node.IsEmpty(lx.aii.lty(816182)))
                 {
                     ConfigNode xIntensityValues = node.FindChild(lx.aii.lty(816218));
-                    foreach (ConfigNode xIntensityValue in xIntensityValues.Children())
+                    foreach (ConfigNode xIntensityValue in xIntensityValues.Children)
                     {
                         // Children are matched by name, ignoring case. Children with any other
                         // name are skipped rather than failing the read.
-                        if (xIntensityValue.Name().Equals(lx.aii.lty(816254), System.StringComparison.InvariantCultureIgnoreCase))
+                        if (xIntensityValue.Name.Equals(lx.aii.lty(816254), System.StringComparison.InvariantCultureIgnoreCase))
                         {
                             // A missing number reads as 0.0, for both the factor and the intensity
                             // value.
@@ -296,9 +296,9 @@ namespace CalculationStorage
                     if (!node.IsEmpty(lx.aii.lty(816310)))
                     {
                         ConfigNode xIntensityValues = node.FindChild(lx.aii.lty(816344));
-                        foreach (ConfigNode xIntensityValue in xIntensityValues.Children())
+                        foreach (ConfigNode xIntensityValue in xIntensityValues.Children)
                         {
-                            if (xIntensityValue.Name().Equals(lx.aii.lty(816378), System.StringComparison.InvariantCultureIgnoreCase))
+                            if (xIntensityValue.Name.Equals(lx.aii.lty(816378), System.StringComparison.InvariantCultureIgnoreCase))
                             {
                                 ReductionFactor factor = new ReductionFactor();
                                 App.Serialization.ReductionFactors.ReductionFactorSerializer.Instance.LoadFromDocument(xIntensityValue.FindChild(lx.aii.lty(816394)), factor);
@@ -394,7 +394,7 @@ namespace CalculationStorage
                 {
                     List<ConstructionLayer> layers = new List<ConstructionLayer>();
                     ConfigNode layersNode = node.FindChild(lx.aii.lty(817514));
-                    foreach (ConfigNode layerNode in layersNode.Children())
+                    foreach (ConfigNode layerNode in layersNode.Children)
                     {
                         RoadBed.Calculations.Materials.Material material = MaterialListSerializer.LoadMaterial(layerNode.FindChild(lx.aii.lty(817530)));
                         // Layer type is stored by enum name, not by number, so renumbering the
@@ -655,13 +655,13 @@ namespace CalculationStorage
                 // current ones instead of being added to them.
                 items.    Clear();
                 if (node != null)
-                foreach (ConfigNode child in node.Children())
+                foreach (ConfigNode child in node.Children)
                 {
                     // Each child node becomes one group, named from an attribute. Each of its
                     // children becomes one item in that group.
                     ReinforcementGroup group = items.AddGroup();
-                    group.SetName(child.FindAttribute(lx.aii.lty(820888)).kzu());
-                    foreach (ConfigNode itemNode in child.Children())
+                    group.SetName(child.FindAttribute(lx.aii.lty(820888)).Value);
+                    foreach (ConfigNode itemNode in child.Children)
                     {
                         ReinforcementItem item = default(ReinforcementItem);
                         item.Material = MaterialListSerializer.LoadMaterial(itemNode.FindChild(lx.aii.lty(820900)));
@@ -697,14 +697,14 @@ namespace CalculationStorage
 			else
             for (int i = 0; i < items.GetCount(); ++i)                
             {
-                ReinforcementGroup group = items.bcp(i);  
+                ReinforcementGroup group = items.GetGroup(i);  
                 // Each group's name is written as an attribute, which the reader reads back with
                 // FindAttribute.
                 ConfigNode child = node.AddChild(lx.aii.lty(821004));
                 child.AddAttribute(lx.aii.lty(821022), group.GetName());
                 for (int j = 0; j < group.GetCount(); ++j)
                 {
-                    ReinforcementItem item = group.bcc(j);
+                    ReinforcementItem item = group.GetItem(j);
                     ConfigNode itemNode = child.AddChild(lx.aii.lty(821034));
                     // Layer type is written by name so it reads back by name, independent of the
                     // enum's numbering.

@@ -21,7 +21,7 @@ namespace CalculationViews3
 	/// <summary>
 	/// Editor frame that holds a set of tabs and adds the comparison calculation to the menu.
 	/// </summary>
-	internal class CalculationTabs : StoredFrameEditor
+	internal partial class CalculationTabs : StoredFrameEditor
 	{
 		private TabPanelHost tabHost;
 		private System.ComponentModel.IContainer components;
@@ -31,6 +31,7 @@ namespace CalculationViews3
 		public CalculationTabs()
 		{
 			components = null;
+			tabHost = new TabPanelHost(this);
 			InitializeComponent();
 		}
 

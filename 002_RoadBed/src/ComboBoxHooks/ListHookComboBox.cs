@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Interop;
+using Interop2;
 
 namespace ComboBoxHooks
 {

@@ -74,6 +74,17 @@ namespace ConstructionEditing
 		
 		#region Windows Form Designer generated code
 
+        // Constructor the editors call (no file held it).
+        public ConstructionEditorForm(Documents.CalculationDocument document, ReportSections.ReportSectionBase reportSection)
+            : base(document)
+        {
+            components = null;
+            _reportSection = reportSection;
+            _editableCellNameStyle = new DataGridViewCellStyle();
+            _readOnlyCellNameStyle = new DataGridViewCellStyle() { BackColor = System.Drawing.SystemColors.Control };
+            InitializeComponent();
+        }
+
         /// <summary> 
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.
@@ -285,8 +296,8 @@ namespace ConstructionEditing
             // 
             // bindingSourceLayers
             // 
-            this.bindingSourceLayers.DataMember = "Layers";
             this.bindingSourceLayers.DataSource = this.dataSet1;
+            this.bindingSourceLayers.DataMember = "Layers";
             // 
             // dataSet1
             // 

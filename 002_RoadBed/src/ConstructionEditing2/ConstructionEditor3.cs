@@ -1455,7 +1455,7 @@ namespace ConstructionEditing2
                     // The page and the group are removed at the same index so the two lists stay
                     // aligned. The previous page, or the first one, is then selected.
                     pagingBar1.RemovePageAt(context_page.Value);
-                    solution.GetGroups().RemoveGroupAt(context_page.Value);
+                    solution.GetGroups().RemoveGroup(context_page.Value);
                     solution.Invalidate();
 
                     int index = Math.Max(context_page.Value - 1, 0);
@@ -1864,6 +1864,15 @@ namespace ConstructionEditing2
         }
 
         #region Windows Form Designer generated code
+
+        // Constructor the editors call (no file held it).
+        public ConstructionEditor3(Documents.CalculationDocument document, ReportSections.ReportSectionBase reportSection)
+            : base(document)
+        {
+            components = null;
+            report_section = reportSection;
+            InitializeComponent();
+        }
 
         private void InitializeComponent()
         {

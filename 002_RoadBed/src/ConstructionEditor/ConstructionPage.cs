@@ -15,7 +15,7 @@ using RoadBed.Calculations.Materials;
 using RoadBed.FoundationClasses;
 using RoadBed.Wrappers;
 
-using App.Dialogs;
+using global::Options.Dialogs;
 using App.Dialogs3;
 using App.Materials2;
 using App.Optimization;
@@ -38,6 +38,7 @@ using ReportSections;
 using ReportSelection;
 using RoadBedReports;
 using Solutions3;
+using static Solutions3.SolutionBase;
 using StrengthReports;
 
 namespace ConstructionEditor
@@ -1043,7 +1044,7 @@ namespace ConstructionEditor
                 enabled[i] = calculation.IsEnabled();
                 editable[i] = true;
             }
-            if (!OptionsDialog.PromptOptions(calculations, enabled, editable, () => CalculationOptionsDialog.ShowFor(document)))
+            if (!OptionsDialog.PromptOptions(calculations, enabled, editable, () => CalculationOptionsDialog.EditCalculationOptions(document)))
                 return false;
             // Only after the dialog is accepted are the user's enabled flags written back to the
             // calculations.
@@ -1812,6 +1813,17 @@ namespace ConstructionEditor
             base.Dispose(disposing);
         }
 
+        // Constructor the editors call (no file held it).
+        public ConstructionPage(Documents.CalculationDocument document, ReportSections.ReportSectionBase reportSection)
+            : base(document)
+        {
+            components = null;
+            this.reportSection = reportSection;
+            DefaultCellStyle = new DataGridViewCellStyle();
+            ReadOnlyCellStyle = new DataGridViewCellStyle() { BackColor = System.Drawing.SystemColors.Control };
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -2010,8 +2022,9 @@ namespace ConstructionEditor
             // 
             // bindingSourceLayers
             // 
-            this.bindingSourceLayers.DataMember = ResourceLookup.GetString(129996);
             this.bindingSourceLayers.DataSource = this.dataSetLayers;
+            // The member is the layers table, named under its own id below.
+            this.bindingSourceLayers.DataMember = ResourceLookup.GetString(130058);
             // 
             // dataSetLayers
             // 

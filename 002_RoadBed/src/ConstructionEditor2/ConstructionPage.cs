@@ -15,7 +15,7 @@ namespace ConstructionEditor2
 	using RoadBed.Calculations.General;
 	using RoadBed.Calculations.Loadings;
 	using RoadBed.Calculations.Materials;
-	using RoadBed.CalculationOptionsUi;
+	using global::Options.Dialogs;
 	using RoadBed.FoundationClasses;
 	using RoadBed.Wrappers;
 
@@ -202,12 +202,12 @@ namespace ConstructionEditor2
 				{
 					// If the solution or the general calculation is missing, nothing is stored and
 					// no change is raised.
-					cons = sln.GetSettings().bcp(m);
+					cons = sln.GetSettings().GetGroup(m);
 					li = new List<ConstructionLayer>(cons.GetCount());
 
 					for (i = 0; i < cons.GetCount(); i++)
 					{
-						layer = cons.bcc(i);
+						layer = cons.GetItem(i);
 
 						li.Add(new ConstructionLayer(layer.Material,
 							layer.LayerType, layer.Thickness, layer.Length, 0d));
@@ -290,7 +290,7 @@ namespace ConstructionEditor2
 			if (gc == null)
 				return;
 
-			ReinforcementGroup group = sln.GetSettings().bcp(m);
+			ReinforcementGroup group = sln.GetSettings().GetGroup(m);
 			group.Clear();
 
 			int i;
@@ -350,7 +350,7 @@ namespace ConstructionEditor2
 				ReinforcementItem cw;
 				MaterialDynamicWrapper w;
 
-				cons = solution.GetSettings().bcp(m);
+				cons = solution.GetSettings().GetGroup(m);
 				propertyGrid.SelectedObject = null;
 
 				layersTable.BeginLoadData();
@@ -365,7 +365,7 @@ namespace ConstructionEditor2
 
 					for (i = 0; i < cons.GetCount(); i++)
 					{
-						cw = cons.bcc(i);
+						cw = cons.GetItem(i);
 
 						w = PavementUtilities.CreateDynamicWrapper(GetDocument(), cw.Material, true, false);
 
@@ -564,9 +564,9 @@ namespace ConstructionEditor2
 			{
 				variantPager.ClearPages();
 
-				for (int i = 0; i < solution.GetSettings().bco(); i++)
+				for (int i = 0; i < solution.GetSettings().GetCount(); i++)
 				{
-					ReinforcementGroup group = solution.GetSettings().bcp(i);
+					ReinforcementGroup group = solution.GetSettings().GetGroup(i);
 					variantPager.AddPage(group.GetName());
 				}
 
@@ -649,7 +649,7 @@ namespace ConstructionEditor2
 			if (solution != null)
 			{
 				ReinforcementGroup group = solution.GetSettings().
-					bcl();
+					AddGroup();
 
 				// The new variant gets a generated name that is unique within the settings.
 				group.SetName(PavementUtilities.GenerateUniqueName(
@@ -660,7 +660,7 @@ namespace ConstructionEditor2
 
 				variantPager.AddPage(group.GetName());
 				// The new group is the last one, so the pager selects index count-1.
-				variantPager.SetSelectedIndex(solution.GetSettings().bco() - 1);
+				variantPager.SetSelectedIndex(solution.GetSettings().GetCount() - 1);
 				variantPager.Refresh();
 				OnChanged(new EventArgs());
 			}
@@ -677,10 +677,10 @@ namespace ConstructionEditor2
 			if (solution != null && contextTabIndex.HasValue)
 			{
 				ReinforcementGroup source = solution.GetSettings().
-					bcp(contextTabIndex.Value);
+					GetGroup(contextTabIndex.Value);
 
 				ReinforcementGroup copy = solution.GetSettings().
-					bcl();
+					AddGroup();
 
 				copy.SetName(PavementUtilities.GenerateUniqueName(
 					solution.GetSettings(),
@@ -693,7 +693,7 @@ namespace ConstructionEditor2
 				solution.Invalidate();
 
 				variantPager.AddPage(copy.GetName());
-				variantPager.SetSelectedIndex(solution.GetSettings().bco() - 1);
+				variantPager.SetSelectedIndex(solution.GetSettings().GetCount() - 1);
 				variantPager.Refresh();
 				OnChanged(new EventArgs());
 			}
@@ -717,7 +717,7 @@ namespace ConstructionEditor2
 				// The page and the group are removed at the same index, keeping pager and settings
 				// aligned.
 				variantPager.RemovePageAt(contextTabIndex.Value);
-				solution.GetSettings().bcq(contextTabIndex.Value);
+				solution.GetSettings().RemoveAt(contextTabIndex.Value);
 
 				solution.Invalidate();
 
@@ -771,7 +771,7 @@ namespace ConstructionEditor2
 				text.Length <= 0)
 				return false;
 
-			ReinforcementGroup group = solution.GetSettings().bcp(contextTabIndex.Value);
+			ReinforcementGroup group = solution.GetSettings().GetGroup(contextTabIndex.Value);
 
 			group.SetName(text);
 
@@ -783,7 +783,7 @@ namespace ConstructionEditor2
 
 		private void RenameTextBox_KeyDown(object obj, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Return)
+			if (e.KeyCode == System.Windows.Forms.Keys.Return)
 			{
 				e.Handled = true;
 				RenameVariant(renameTextBox.Text);
@@ -822,7 +822,7 @@ namespace ConstructionEditor2
 			if (solution != null && variantPager.GetSelectedIndex() >= 0)
 			{
 				group = solution.GetSettings().
-					bcl();
+					AddGroup();
 
 				group.SetName(PavementUtilities.GenerateUniqueName(
 					solution.GetSettings(),
@@ -831,7 +831,7 @@ namespace ConstructionEditor2
 				solution.Invalidate();
 
 				variantPager.AddPage(group.GetName());
-				variantPager.SetSelectedIndex(solution.GetSettings().bco() - 1);
+				variantPager.SetSelectedIndex(solution.GetSettings().GetCount() - 1);
 
 				OnChanged(new EventArgs());
 			}
@@ -1267,7 +1267,7 @@ namespace ConstructionEditor2
 			// If the user cancels the options dialog, nothing is changed. The enabled flags are
 			// written back only after the user confirms.
 			if (!OptionsDialog.PromptOptions(calculations,
-				calcstatus, selectable, () => CalculationOptionsDialog.ShowEditor(solution)))
+				calcstatus, selectable, () => CalculationOptionsDialog.EditCalculationOptions(solution)))
 				return false;
 
 			for (i = 0; i < solution.Calculations.GetCount(); i++)
@@ -1296,7 +1296,7 @@ namespace ConstructionEditor2
 				!gc.TryGetValue(ResourceLookup.lty(211402), out co))
 				return false;
 
-			ReinforcementGroup cons = solution.GetSettings().bcp(variantPager.GetSelectedIndex());
+			ReinforcementGroup cons = solution.GetSettings().GetGroup(variantPager.GetSelectedIndex());
 
 			double[] hgts = new double[cons.GetCount()];
 			double[] hgtsmax = new double[hgts.Length];
@@ -1306,7 +1306,7 @@ namespace ConstructionEditor2
 
 			for (i = 0; i < cons.GetCount(); i++)
 			{
-				layer = cons.bcc(i);
+				layer = cons.GetItem(i);
 
 				// Variable layers are searched between Weight (lower bound) and Pitch (upper
 				// bound). All other layers use Thickness as both bounds, so they stay fixed. For
@@ -1483,7 +1483,7 @@ namespace ConstructionEditor2
 
 				if (!variantResult.HasErrors)
 					DrawingPreviewForm.ShowExportUnavailable(variantResult,
-						solution.GetSettings().bcp(solution.GetStatus()).GetName());
+						solution.GetSettings().GetGroup(solution.GetStatus()).GetName());
 			};
 
 			Func<PavementUtilities.SolutionResult, IList<string[]>> buildReportRows = variant =>
@@ -2148,6 +2148,17 @@ namespace ConstructionEditor2
 			base.Dispose(disposing);
 		}
 
+		// Constructor the editors call (no file held it).
+		public ConstructionPage(Documents.CalculationDocument document, ReportSections.ReportSectionBase reportSection)
+			: base(document)
+		{
+			components = null;
+			this.reportSection = reportSection;
+			editableCellStyle = new DataGridViewCellStyle();
+			readOnlyCellStyle = new DataGridViewCellStyle() { BackColor = System.Drawing.SystemColors.Control };
+			InitializeComponent();
+		}
+
 		private void InitializeComponent()
 		{
 			components = new Container();
@@ -2355,8 +2366,9 @@ namespace ConstructionEditor2
 			//
 			// bindingSource
 			//
-			bindingSource.DataMember = ResourceLookup.lty(212542);
 			bindingSource.DataSource = dataSet;
+			// The member is the layers table, named under its own id below.
+			bindingSource.DataMember = ResourceLookup.lty(212604);
 			//
 			// dataSet
 			//

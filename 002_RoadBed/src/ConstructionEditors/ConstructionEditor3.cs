@@ -42,7 +42,7 @@ using RoadBed.Properties;
 using RoadBed.Wrappers;
 using Solutions3;
 using StrengthReports;
-using Ui.CalculationOptions;
+using global::Options.Dialogs;
 
 namespace ConstructionEditors
 {
@@ -1078,7 +1078,7 @@ namespace ConstructionEditors
 						RoadBedStone material = wrapper.Material as RoadBedStone;
 						if( material != null )
 						{
-							fCheckLowerMaterial.Enabled = material.StoneType == StoneType.Stone || material.StoneType == StoneType.Soil || material.StoneType == StoneType.Cement;
+							fCheckLowerMaterial.Enabled = material.StoneType == StoneType.Stone || material.StoneType == StoneType.SandGravelMix || material.StoneType == StoneType.CementeConcrete;
 							fCheckLowerHand.Enabled = !fCheckLowerMaterial.Enabled;
 						}
 					}
@@ -1426,7 +1426,7 @@ namespace ConstructionEditors
 				available[ i ] = calculation.GetLimit() != 32 && calculation.GetLimit() != 16;
 			}
 
-			if( !OptionsDialog.PromptOptions( calculations, enabled, available, () => CalculationOptionsDialog.ShowFor( solution ) ) )
+			if( !OptionsDialog.PromptOptions( calculations, enabled, available, () => CalculationOptionsDialog.EditCalculationOptions( solution ) ) )
 				return false;
 
 			// The user's on/off choices are written back to the solution before the layers are
@@ -1954,6 +1954,17 @@ namespace ConstructionEditors
 
 		#region Component Designer generated code
 
+		// Constructor the editors call (no file held it).
+		public ConstructionEditor3(Documents.CalculationDocument document, ReportSections.ReportSectionBase reportSection)
+			: base(document)
+		{
+			components = null;
+			fReportSection = reportSection;
+			fThicknessGradientStyle = new DataGridViewCellStyle();
+			fEditableColor = new DataGridViewCellStyle();
+			InitializeComponent();
+		}
+
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		private void InitializeComponent()
 		{
@@ -2160,8 +2171,9 @@ namespace ConstructionEditors
 			//
 			// fBindingSource
 			//
-			this.fBindingSource.DataMember = ResourceLookup.GetString( 116508 );
 			this.fBindingSource.DataSource = this.fDataSet;
+			// The member is the layers table, named under its own id below.
+			this.fBindingSource.DataMember = ResourceLookup.GetString( 116570 );
 			//
 			// fDataSet
 			//

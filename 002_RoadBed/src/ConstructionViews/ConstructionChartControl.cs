@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using RoadBed.FoundationClasses;
 using RoadBed.Calculations.Construction;
 using Elvora.ApplicationEnvironment;
-using Elvora.Planchet.Name;
     using RoadBed.Calculations.Materials;
 using System.Drawing;
 using System.ComponentModel;
@@ -33,7 +32,7 @@ using Localization;
         private Panel cnvPicture;
         private Label lblPicture;
         private Label lblMessageNotCalculated;
-        private Elvora.Controls.Rtf.RtfDocumentViewer rtbData;
+        private RoadBed.Report.Controls.ReportDocumentViewer rtbData;
         private Label lblData;
         private HelpTooltips.HelpProvider helpProvider;
 
@@ -82,7 +81,7 @@ using Localization;
                 }
                 else
                 {
-                    var rtfDocument = new Elvora.Controls.Rtf.RtfDocument();
+                    var rtfDocument = new RoadBed.Report.ReportDocument();
                     // The number passed here is handed to the report writer as it is.
                     rtfWriter.WriteDocumentSection(rtfDocument, results, 16);
 
@@ -302,7 +301,7 @@ using Localization;
             this.splitContainer = new System.Windows.Forms.SplitContainer();
             this.cnvPicture = new System.Windows.Forms.Panel();
             this.lblPicture = new System.Windows.Forms.Label();
-            this.rtbData = new Elvora.Controls.Rtf.RtfDocumentViewer();
+            this.rtbData = new RoadBed.Report.Controls.ReportDocumentViewer();
             this.lblMessageNotCalculated = new System.Windows.Forms.Label();
             this.lblData = new System.Windows.Forms.Label();
             this.helpProvider = new HelpTooltips.HelpProvider();

@@ -1,18 +1,18 @@
 namespace ConstructionViews2
 {
-    using App.Dialogs;
+    using global::Options.Dialogs;
     using App.Preferences;
     using CalculationModel;
     using CalculationReports3;
     using CalculationSessions;
-    using CheckableLists;
+    using fk;
     using ConstructionEditor;
     using Dialogs.Templates;
     using DrawingPreview;
     using Forms;
     using Labels;
     using LayerSolver;
-    using ListStyling;
+    using fl;
     using Localization;
     using Messages;
     using RoadBed.Calculations;
@@ -546,7 +546,7 @@ namespace ConstructionViews2
             CalculationDocument document = this.GetDocument() as CalculationDocument;
             if (document != null)
             {
-                if (CalculationOptionsDialog.ShowFor(document))
+                if (CalculationOptionsDialog.EditCalculationOptions(document))
                 {
                     this.ApplyCalculationSelection();
                     this.RefreshResults();

@@ -28,7 +28,7 @@ namespace Dialogs {
 		
 		void OpenSolutionLinkClicked( object sender, LinkLabelLinkClickedEventArgs e ) {
 			using( OpenFileDialog dialog = new OpenFileDialog() ) {
-				dialog.Filter = UserPreferences.Instance.ConfigKey();
+				dialog.Filter = UserPreferences.Instance.ConfigKey;
 				if ( dialog.ShowDialog() == DialogResult.OK ) {
 					UserPreferences.Instance.SetSolutionName( dialog.FileName );
 					this.DialogResult = DialogResult.OK;
@@ -39,7 +39,7 @@ namespace Dialogs {
 
 		void LoadCompositionLinkClicked( object sender, LinkLabelLinkClickedEventArgs e ) {
 			using( OpenFileDialog dialog = new OpenFileDialog() ) {
-				dialog.Filter = UserPreferences.Instance.ConfigKey();
+				dialog.Filter = UserPreferences.Instance.ConfigKey;
 				if ( dialog.ShowDialog() == DialogResult.OK ) {
 					UserPreferences.Instance.SetSolutionName( dialog.FileName );
 					this.DialogResult = DialogResult.OK;
@@ -57,7 +57,7 @@ namespace Dialogs {
 		void LoadConstructionSetLinkClicked( object sender, LinkLabelLinkClickedEventArgs e ) {
 			List<ExchangeFormat> formats = new List<ExchangeFormat>();
 			StringBuilder filter = new StringBuilder();
-			foreach( ExchangeFormat format in UserPreferences.Instance.Features() ) {
+			foreach( ExchangeFormat format in UserPreferences.Instance.Features ) {
 				if ( format.CanImport ) {
 					string[] parts = format.ImportFilter.Split('|');
 					for( int i = 0; i < parts.Length / 2; i++ ) {
@@ -80,7 +80,7 @@ namespace Dialogs {
 					try {
 						selected.ImportDocument( dialog.FileName, document );
 						UserPreferences.Instance.ClearSolution();
-						UserPreferences.Instance.Solution( document );
+						UserPreferences.Instance.Solution = document;
 						this.DialogResult = DialogResult.OK;
 					} catch {
 						document = null;
@@ -163,7 +163,7 @@ namespace Dialogs {
 				case EntryKind.Format:
 					CalculationDocument document = ((ExchangeFormat)choice.payload).CreateDocument();
 					UserPreferences.Instance.ClearSolution();
-					UserPreferences.Instance.Solution( document );
+					UserPreferences.Instance.Solution = document;
 					this.DialogResult = DialogResult.OK;
 					break;
 			}

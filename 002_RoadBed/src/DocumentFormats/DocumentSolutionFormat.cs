@@ -10,6 +10,10 @@ namespace DocumentFormats
 {
     internal class DocumentSolutionFormat : Exchange.ExchangeFormat
     {
+        public DocumentSolutionFormat() : base(new Solutions.FoundationSolutionFactory())
+        {
+        }
+
         public override string State
         {
             get { return String.Empty; }

@@ -12,6 +12,10 @@ namespace Documents2
     /// </summary>
     internal class OdnFileFormat : ExchangeFormat
     {
+        public OdnFileFormat() : base(new SolutionTemplates.OdnSolutionFactory())
+        {
+        }
+
         #region ExchangeFormat abstract members
 
         public override string State

@@ -44,7 +44,7 @@ namespace DrawingPreview
             return null;
         }
 
-        public static void ShowUnavailableNotice(Drawing drawing)
+        public static void ShowUnavailableNotice(Elvora.Dwg.Drawing drawing)
         {
             MessageBoxes.ShowMessage(Resources.sDemoVersionNotAllowed);
         }
@@ -92,7 +92,7 @@ namespace DrawingPreview
             {
                 // Remembering the index skips rebuilding when the same entry is chosen again.
                 previousIndex = toolStripComboBoxVariant.SelectedIndex;
-                Drawing drawing = new Drawing();
+                Elvora.Dwg.Drawing drawing = new Elvora.Dwg.Drawing();
                 // Index order must match the order of the combo box items.
                 if (previousIndex == 0)
                     LayerSectionDrawer.Render(drawing, currentVariantName, currentVariant);

@@ -59,10 +59,10 @@ namespace Editors2
                         m_tbSF.Text = String.Empty;
 
                     Zone zone;
-                    if (gc.TryGetValue("101023", out zone) && zone != Zone.default_type
-                        && zone != Zone.I && zone != Zone.II
-                        && zone != Zone.III && zone != Zone.IV
-                        && zone != Zone.V)
+                    if (gc.TryGetValue("101023", out zone) && zone != (Zone)0
+                        && zone != (Zone)1 && zone != (Zone)2
+                        && zone != (Zone)7 && zone != (Zone)8
+                        && zone != (Zone)11)
                     {
                         // The combo lists only the subzones, so the enum value is shifted down to
                         // a list index: values 11 and up drop 6, 7–10 drop 5, the rest drop 3.

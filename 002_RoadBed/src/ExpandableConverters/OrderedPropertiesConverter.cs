@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using RoadBed.Calculations.Materials;
 using OrderAttributes;
-using RoadBed.FoundationClasses.Settings;
 using System.Windows.Forms.Design;
 
 namespace ExpandableConverters

@@ -68,16 +68,21 @@ namespace FactoryTemplates
 
         /// <summary>
         /// Refresh does nothing, so changes to this list are never written back. The list field is
-        /// not set in the code shown, so ToObject returns it unset unless it is assigned elsewhere.
+        /// not set in the code shown, so GetObjectCore returns it unset unless it is assigned elsewhere.
         /// </summary>
         private class MaterialsPlaceholder : Solutions3.SolutionBase.SolutionModule
         {
+            public MaterialsPlaceholder(Solutions3.SolutionBase solution)
+                : base(solution)
+            {
+            }
+
             /// <summary>
             /// Список материлов
             /// </summary>
             private RoadBed.FoundationClasses.RoadBedCollection<RoadBed.Calculations.Materials.Material> materials;
 
-            protected override object ToObject()
+            protected override object GetObjectCore()
             {
                 return this.materials;
             }
@@ -119,7 +124,7 @@ namespace FactoryTemplates
 
             }
 
-            protected override object ToObject()
+            protected override object GetObjectCore()
             {
                 return this.materials;
             }
@@ -150,7 +155,7 @@ namespace FactoryTemplates
             {
             }
 
-            protected override object ToObject()
+            protected override object GetObjectCore()
             {
                 return reductionFactors;
             }
@@ -180,7 +185,7 @@ namespace FactoryTemplates
                 s_Save.Save(this.GetSolution().LookupText(Path.Combine(@"Folder copies\Материалы", @"колёсные_пары_проектируемые.xml")));
             }
 
-            protected override object ToObject()
+            protected override object GetObjectCore()
             {
                 return this.reductionFactors;
             }
@@ -205,7 +210,7 @@ namespace FactoryTemplates
             {
             }
 
-            protected override object ToObject()
+            protected override object GetObjectCore()
             {
                 return this.loadingsList;
             }
@@ -233,7 +238,7 @@ namespace FactoryTemplates
                 s_Save.Save(this.GetSolution().LookupText(Path.Combine(@"Folder copies\Материалы", @"Усилия.xml")));
             }
 
-            protected override object ToObject()
+            protected override object GetObjectCore()
             {
                 return this.loadingsList;
             }

@@ -7,6 +7,11 @@ namespace Formats
 
     internal partial class ComparisonFormat : Exchange.ExchangeFormat
     {
+        [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public ComparisonFormat() : base(new Catalog.ComparisonSolution())
+        {
+        }
+
 
         public override string State
         {

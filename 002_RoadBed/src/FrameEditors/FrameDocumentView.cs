@@ -146,7 +146,7 @@ namespace FrameEditors
                 if (document != null)
                 {
                     Drawing d = new Drawing();
-                    DrawingExporter.kij(d, document.GetGroups().bcp(document.GetLevel()).bci(), calculationResult);
+                    DrawingExporter.Export(d, document.GetGroups().GetGroup(document.GetLevel()).GetName(), calculationResult);
                     DrawingPreviewForm.ShowUnavailableNotice(d);
                 }
             }
@@ -179,7 +179,7 @@ namespace FrameEditors
             get
             {
                 // The panel counts as modified if either the editor or the base reports a change.
-                return (this.sAnalysisType.Modified() || base.Modified);
+                return (this.sAnalysisType.Modified || base.Modified);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -187,7 +187,7 @@ namespace FrameEditors
                 // Both places are written, so setting false clears the flag in the editor as well
                 // as the base.
                 base.Modified = value;
-                this.sAnalysisType.Modified(value);
+                this.sAnalysisType.Modified = value;
             }
         }
 

@@ -14,7 +14,7 @@ namespace FrameTabs
     /// Page that adds a tab host's frames to the stored frames of the base menu page and forwards
     /// activation, setup, validation and the modified flag to it.
     /// </summary>
-    class FrameTabsPage : RoadBedMenuPlugin
+    partial class FrameTabsPage : RoadBedMenuPlugin
     {
         TabPanelHost tabHost;
 
@@ -25,6 +25,7 @@ namespace FrameTabs
             // afterwards.
             components = null;
 
+            tabHost = new TabPanelHost(this);
             InitializeComponent();
         }
 

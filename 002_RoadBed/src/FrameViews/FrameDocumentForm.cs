@@ -30,7 +30,7 @@ using RoadBedViews;
 
 namespace FrameViews
 {
-	internal class FrameDocumentForm : RoadBedMenuPlugin
+	internal partial class FrameDocumentForm : RoadBedMenuPlugin
 	{
 		private ConstructionEditorForm _constructionEditor;
 
@@ -223,7 +223,7 @@ namespace FrameViews
 			// shown only for an error-free result of a calculation session.
 			if (!result.HasErrors && GetDocument() is CalculationSession session)
 			{
-				DrawingPreviewForm.ShowExportUnavailable(result, session.GetState().GetAt(session.GetViewPosition()).GetCaption());
+				DrawingPreviewForm.ShowExportUnavailable(result, session.GetState().GetGroup(session.GetViewPosition()).GetName());
 			}
 		}
 

@@ -7,7 +7,7 @@ using App.TabControls;
 using Bootstrap;
 namespace FrameWindows
 {
-  internal class FrameViewPane : RoadBedMenu
+  internal partial class FrameViewPane : RoadBedMenu
   {
     private TabPanelHost tabHost;
     private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer) null;

@@ -4,6 +4,11 @@ namespace Gost
 {
     internal partial class GostFormat : Exchange.ExchangeFormat
     {
+        [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public GostFormat() : base(new FactoryTemplates.GostSolutionFactory())
+        {
+        }
+
         /// <summary>
         /// Empty, unlike the comparison format, which shows a status text.
         /// </summary>

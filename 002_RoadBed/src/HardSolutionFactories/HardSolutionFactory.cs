@@ -52,13 +52,18 @@ namespace HardSolutionFactories
             }
         }
         /// <summary>
-        /// No constructor sets the collection, so GetDocument returns null here.
+        /// The constructor leaves the collection unset, so GetObjectCore returns null here.
         /// </summary>
         private class HardMaterialsPlaceholder : SolutionModule
         {
+            public HardMaterialsPlaceholder(SolutionBase solution)
+                : base(solution)
+            {
+            }
+
             private RoadBedCollection<Material> m_oMaterials;
 
-            protected override object GetDocument()
+            protected override object GetObjectCore()
             {
                 return (m_oMaterials);
             }
@@ -86,7 +91,7 @@ namespace HardSolutionFactories
                 MaterialListSerializer workDocument = new MaterialListSerializer(m_oMaterials, false);
                 workDocument.Save(GetSolution().LookupText(System.IO.Path.Combine("Templates", "AdditionalSlag.mpam")));
             }
-            protected override object GetDocument()
+            protected override object GetObjectCore()
             {
                 return (m_oMaterials);
             }
@@ -109,7 +114,7 @@ namespace HardSolutionFactories
             public override void Refresh()
             {
             }
-            protected override object GetDocument()
+            protected override object GetObjectCore()
             {
                 return (m_oReductionFactors);
             }
@@ -135,7 +140,7 @@ namespace HardSolutionFactories
                 ReductionFactorsCollectionSerializer workDocument = new ReductionFactorsCollectionSerializer(m_oReductionFactors);
                 workDocument.Save(GetSolution().LookupText(System.IO.Path.Combine("Templates", "AdditionalPassPortReductionFactors.mpam")));
             }
-            protected override object GetDocument()
+            protected override object GetObjectCore()
             {
                 return (m_oReductionFactors);
             }
@@ -160,7 +165,7 @@ namespace HardSolutionFactories
             {
 
             }
-            protected override object GetDocument()
+            protected override object GetObjectCore()
             {
                 return (m_oLoadings);
             }
@@ -180,7 +185,7 @@ namespace HardSolutionFactories
                 LoadingListSerializer workDocument = new LoadingListSerializer(m_oLoadings);
                 workDocument.Load(solution.LookupText(System.IO.Path.Combine("Templates", "loadings-template.mpam")));
             }
-            protected override object GetDocument()
+            protected override object GetObjectCore()
             {
                 return (m_oLoadings);
             }

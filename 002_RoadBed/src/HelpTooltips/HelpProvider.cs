@@ -304,7 +304,7 @@ namespace HelpTooltips
         {
             try
             {
-                Process.Start(UserPreferences.Instance.DataFolder() + this.ResolveLink(this.GetHelpLink(component)));
+                Process.Start(UserPreferences.Instance.DataFolder + this.ResolveLink(this.GetHelpLink(component)));
             }
             catch (Exception)
             {
@@ -722,11 +722,11 @@ namespace HelpTooltips
                                 // of a specific page.
                                 if (HelpProvider.currentHelpLink == null)
                                 {
-                                    Process.Start(UserPreferences.Instance.DataFolderPath());
+                                    Process.Start(UserPreferences.Instance.DataFolderPath);
                                 }
                                 else
                                 {
-                                    Process.Start(UserPreferences.Instance.DataFolder() + HelpProvider.currentHelpLink);
+                                    Process.Start(UserPreferences.Instance.DataFolder + HelpProvider.currentHelpLink);
                                 }
                             }
                             catch (Exception)

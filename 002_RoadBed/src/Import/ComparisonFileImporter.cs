@@ -53,19 +53,19 @@ namespace Import {
         // Only zone codes 0 to 4 are mapped; any other number adds no zone.
         if (int.TryParse(reader.ReadLine(), out number)) {
           if (number == 0) {
-            general.AppendValue(ResourceLookup.GetString(793604), RoadBed.Calculations.General.Zone.Me);
+            general.AppendValue(ResourceLookup.GetString(793604), (RoadBed.Calculations.General.Zone)0);
           }
           if (number == 1) {
-            general.AppendValue(ResourceLookup.GetString(793616), RoadBed.Calculations.General.Zone.Few);
+            general.AppendValue(ResourceLookup.GetString(793616), (RoadBed.Calculations.General.Zone)1);
           }
           if (number == 2) {
-            general.AppendValue(ResourceLookup.GetString(793628), RoadBed.Calculations.General.Zone.Average);
+            general.AppendValue(ResourceLookup.GetString(793628), (RoadBed.Calculations.General.Zone)2);
           }
           if (number == 3) {
-            general.AppendValue(ResourceLookup.GetString(793640), RoadBed.Calculations.General.Zone.Many);
+            general.AppendValue(ResourceLookup.GetString(793640), (RoadBed.Calculations.General.Zone)3);
           }
           if (number == 4) {
-            general.AppendValue(ResourceLookup.GetString(793652), RoadBed.Calculations.General.Zone.VeryMany);
+            general.AppendValue(ResourceLookup.GetString(793652), (RoadBed.Calculations.General.Zone)4);
           }
         }
         if (int.TryParse(reader.ReadLine(), out number)) {
@@ -98,13 +98,13 @@ namespace Import {
           general.AppendValue(ResourceLookup.GetString(793812), value.Value);
         }
         // If the type line cannot be parsed, the Average layout is used for the next two lines.
-        ComparsionType comparisonType = ComparsionType.Average;
+        ComparsionType comparisonType = ComparsionType.Length;
         if (int.TryParse(reader.ReadLine(), out number)) {
           comparisonType = (ComparsionType)number;
           general.AppendValue(ResourceLookup.GetString(793850), comparisonType);
         }
         // Both branches read two lines; Individual keeps the first and the others keep the second.
-        if (comparisonType == ComparsionType.Individual) {
+        if (comparisonType == ComparsionType.Area) {
           value = ValueConverter.StrToFloatNullable(reader.ReadLine());
           if (value.HasValue) {
             general.AppendValue(ResourceLookup.GetString(793884), value.Value);

@@ -4,10 +4,11 @@ using System.Linq;
 using System.Text;
 using RoadBed.Calculations.General;
 using RoadBed.Reports;
-using Calculations = RoadBed.Calculations;
-
 namespace Labels
 {
+    // Declared inside the namespace: at file level the alias clashes with 002's own namespace Calculations.
+    using Calculations = RoadBed.Calculations;
+
     /// <summary>
     /// Партия конвертируемых свойств
     /// </summary>
@@ -265,15 +266,15 @@ namespace Labels
             // text for the top range.
             switch (value)
             {
-                case CompactionFactor.From101To100:
+                case CompactionFactor.k101_100:
                     return ReportProperties.ResourceTextK101To100;
-                case CompactionFactor.From101To098:
+                case CompactionFactor.k101_098:
                     return ReportProperties.ResourceTextK101To098;
-                case CompactionFactor.From097To095:
+                case CompactionFactor.k097_095:
                     return ReportProperties.ResourceTextK097To095;
-                case CompactionFactor.From094To090:
+                case CompactionFactor.k094_090:
                     return ReportProperties.ResourceTextK094To090;
-                case CompactionFactor.Less090:
+                case CompactionFactor.kless_090:
                     return ReportProperties.skless_090;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -289,15 +290,15 @@ namespace Labels
             // text. The other ranges share the same resources.
             switch (value)
             {
-                case CompactionFactor.From101To100:
+                case CompactionFactor.k101_100:
                     return ReportProperties.ResourceTextK103To100;
-                case CompactionFactor.From101To098:
+                case CompactionFactor.k101_098:
                     return ReportProperties.ResourceTextK101To098;
-                case CompactionFactor.From097To095:
+                case CompactionFactor.k097_095:
                     return ReportProperties.ResourceTextK097To095;
-                case CompactionFactor.From094To090:
+                case CompactionFactor.k094_090:
                     return ReportProperties.ResourceTextK094To090;
-                case CompactionFactor.Less090:
+                case CompactionFactor.kless_090:
                     return ReportProperties.skless_090;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -313,15 +314,15 @@ namespace Labels
             // K103To100 and K099To098 texts.
             switch (value)
             {
-                case CompactionFactor.From101To100:
+                case CompactionFactor.k101_100:
                     return ReportProperties.ResourceTextK103To100;
-                case CompactionFactor.From101To098:
+                case CompactionFactor.k101_098:
                     return ReportProperties.ResourceTextK099To098;
-                case CompactionFactor.From097To095:
+                case CompactionFactor.k097_095:
                     return ReportProperties.ResourceTextK097To095;
-                case CompactionFactor.From094To090:
+                case CompactionFactor.k094_090:
                     return ReportProperties.ResourceTextK094To090;
-                case CompactionFactor.Less090:
+                case CompactionFactor.kless_090:
                     return ReportProperties.skless_090;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -477,36 +478,35 @@ namespace Labels
         {
             switch (value)
             {
-                // Each zone maps to its own resource string. The zone member names and the
-                // resource names do not follow the same numbering, so change entries one by one
-                // and never by pattern.
-                case Zone.IV11:
+                // Each zone maps to its own resource string, the member named by the same zone
+                // number as the resource (004's Zone_II_5 for sZoneII5).
+                case Zone.Zone_II_5:
                     return ReportProperties.sZoneII5;
-                case Zone.IV23:
+                case Zone.Zone_II_6:
                     return ReportProperties.sZoneII6;
-                case Zone.V1:
+                case Zone.Zone_III_1:
                     return ReportProperties.sZoneIII1;
-                case Zone.V2:
+                case Zone.Zone_III_2:
                     return ReportProperties.sZoneIII2;
-                case Zone.V3:
+                case Zone.Zone_III_3:
                     return ReportProperties.sZoneIII3;
-                case Zone.VI:
+                case Zone.Zone_IV:
                     return ReportProperties.sZoneIV;
-                case Zone.VII:
+                case Zone.Zone_V:
                     return ReportProperties.sZoneV;
-                case Zone.I1:
+                case Zone.Zone_I_1:
                     return ReportProperties.sZoneI1;
-                case Zone.I2:
+                case Zone.Zone_I_2:
                     return ReportProperties.sZoneI2;
-                case Zone.I3:
+                case Zone.Zone_I_3:
                     return ReportProperties.sZoneI3;
-                case Zone.II1:
+                case Zone.Zone_II_1:
                     return ReportProperties.sZoneII1;
-                case Zone.II2:
+                case Zone.Zone_II_2:
                     return ReportProperties.sZoneII2;
-                case Zone.II3:
+                case Zone.Zone_II_3:
                     return ReportProperties.sZoneII3;
-                case Zone.II4:
+                case Zone.Zone_II_4:
                     return ReportProperties.sZoneII4;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -518,37 +518,37 @@ namespace Labels
         /// </summary>
         public static KeyValuePair<string, string> ZoneTitlePair(Zone value)
         {
-            // Returns a pair of fixed strings for each zone. For VI and VII the second string is
+            // Returns a pair of fixed strings for each zone (members named as in ZoneText). For IV and V the second string is
             // empty, so callers must accept an empty Value.
             switch (value)
             {
-                case Zone.IV11:
+                case Zone.Zone_II_5:
                     return new KeyValuePair<string, string>("he", "u08c");
-                case Zone.IV23:
+                case Zone.Zone_II_6:
                     return new KeyValuePair<string, string>("li", "u08d");
-                case Zone.V1:
+                case Zone.Zone_III_1:
                     return new KeyValuePair<string, string>("r3", "u09c");
-                case Zone.V2:
+                case Zone.Zone_III_2:
                     return new KeyValuePair<string, string>("m5", "u0ag");
-                case Zone.V3:
+                case Zone.Zone_III_3:
                     return new KeyValuePair<string, string>("v1", "u0am");
-                case Zone.VI:
+                case Zone.Zone_IV:
                     return new KeyValuePair<string, string>("bp", "");
-                case Zone.VII:
+                case Zone.Zone_V:
                     return new KeyValuePair<string, string>("fn", "");
-                case Zone.I1:
+                case Zone.Zone_I_1:
                     return new KeyValuePair<string, string>("q3", "u0am");
-                case Zone.I2:
+                case Zone.Zone_I_2:
                     return new KeyValuePair<string, string>("u8", "u0ah");
-                case Zone.I3:
+                case Zone.Zone_I_3:
                     return new KeyValuePair<string, string>("td", "u0ak");
-                case Zone.II1:
+                case Zone.Zone_II_1:
                     return new KeyValuePair<string, string>("nt", "u0an");
-                case Zone.II2:
+                case Zone.Zone_II_2:
                     return new KeyValuePair<string, string>("hx", "u0ao");
-                case Zone.II3:
+                case Zone.Zone_II_3:
                     return new KeyValuePair<string, string>("fz", "u0ap");
-                case Zone.II4:
+                case Zone.Zone_II_4:
                     return new KeyValuePair<string, string>("aw", "u0be");
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -735,181 +735,181 @@ namespace Labels
         /// </summary>
         public static string ProvinceText(Calculations.Reniforcment.Province province)
         {
-            // Each province maps to the resource named for its listed city. A province added to
-            // the enum throws here until a case is added for it.
+            // Each province maps to the resource named for its listed city (004's Province names its members by
+            // that city). A province added to the enum throws here until a case is added for it.
             switch (province)
             {
-                case Calculations.Reniforcment.Province.Arhangelskaja_oblastj:
+                case Calculations.Reniforcment.Province.Arhangelsk:
                     return ReportProperties.sArhangelsk;
-                case Calculations.Reniforcment.Province.Vladimirskaja_oblastj:
+                case Calculations.Reniforcment.Province.Vladimir:
                     return ReportProperties.sVladimir;
-                case Calculations.Reniforcment.Province.Vologodskaja_oblastj:
+                case Calculations.Reniforcment.Province.Vologda:
                     return ReportProperties.sVologda;
-                case Calculations.Reniforcment.Province.Kaliningradskaja_oblastj:
+                case Calculations.Reniforcment.Province.Kaliningrad:
                     return ReportProperties.sKaliningrad;
-                case Calculations.Reniforcment.Province.Kalushskaja_oblastj:
+                case Calculations.Reniforcment.Province.Kaluga:
                     return ReportProperties.sKaluga;
-                case Calculations.Reniforcment.Province.Kirovskaja_oblastj:
+                case Calculations.Reniforcment.Province.Kirov:
                     return ReportProperties.sKirov;
-                case Calculations.Reniforcment.Province.Kostromskaja_oblastj:
+                case Calculations.Reniforcment.Province.Kostroma:
                     return ReportProperties.sKostroma;
-                case Calculations.Reniforcment.Province.Murmanskaja_oblastj:
+                case Calculations.Reniforcment.Province.Murmansk:
                     return ReportProperties.sMurmansk;
-                case Calculations.Reniforcment.Province.Narjan_Marskaja_oblastj:
+                case Calculations.Reniforcment.Province.NarjanMar:
                     return ReportProperties.sNarjanMar;
-                case Calculations.Reniforcment.Province.Nizhegorodskaja_oblastj:
+                case Calculations.Reniforcment.Province.NizhnijNovgorod:
                     return ReportProperties.sNizhnijNovgorod;
-                case Calculations.Reniforcment.Province.Novgorodskaja_oblastj:
+                case Calculations.Reniforcment.Province.Novgorod:
                     return ReportProperties.sNovgorod;
-                case Calculations.Reniforcment.Province.PermskajaOblastj:
+                case Calculations.Reniforcment.Province.Perm:
                     return ReportProperties.sPerm;
                 case Calculations.Reniforcment.Province.Petrozavodsk:
                     return ReportProperties.sPetrozavodsk;
-                case Calculations.Reniforcment.Province.Pskovskaja_oblastj:
+                case Calculations.Reniforcment.Province.Pskov:
                     return ReportProperties.sPskov;
-                case Calculations.Reniforcment.Province.Rjazanskaja_oblastj:
+                case Calculations.Reniforcment.Province.Rjazan:
                     return ReportProperties.sRjazan;
-                case Calculations.Reniforcment.Province.Sankt_Peterburg:
+                case Calculations.Reniforcment.Province.SanktPeterburg:
                     return ReportProperties.sSanktPeterburg;
-                case Calculations.Reniforcment.Province.Smolenskaja_oblastj:
+                case Calculations.Reniforcment.Province.Smolensk:
                     return ReportProperties.sSmolensk;
                 case Calculations.Reniforcment.Province.Syktyvkar:
                     return ReportProperties.sSyktyvkar;
-                case Calculations.Reniforcment.Province.Tusskaja_oblastj:
+                case Calculations.Reniforcment.Province.Tula:
                     return ReportProperties.sTula;
-                case Calculations.Reniforcment.Province.Tverskajaj_oblastj:
+                case Calculations.Reniforcment.Province.Tver:
                     return ReportProperties.sTver;
-                case Calculations.Reniforcment.Province.Tambovskaja_oblastj:
+                case Calculations.Reniforcment.Province.Tambov:
                     return ReportProperties.sTambov;
-                case Calculations.Reniforcment.Province.Orloskaja_oblastj:
+                case Calculations.Reniforcment.Province.Orjol:
                     return ReportProperties.sOrjol;
-                case Calculations.Reniforcment.Province.Moskovskaja_oblastj:
+                case Calculations.Reniforcment.Province.Moskva:
                     return ReportProperties.sMoskva;
-                case Calculations.Reniforcment.Province.Ivanovskaja_oblastj:
+                case Calculations.Reniforcment.Province.Ivanovo:
                     return ReportProperties.sIvanovo;
-                case Calculations.Reniforcment.Province.Lipeckaja_oblastj:
+                case Calculations.Reniforcment.Province.Lipeck:
                     return ReportProperties.sLipeck;
-                case Calculations.Reniforcment.Province.Kurskaja_oblastj:
+                case Calculations.Reniforcment.Province.Kursk:
                     return ReportProperties.sKursk;
-                case Calculations.Reniforcment.Province.Jaroslavskaja_oblastj:
+                case Calculations.Reniforcment.Province.Jaroslavl:
                     return ReportProperties.sJaroslavl;
-                case Calculations.Reniforcment.Province.Respublika_Adygeja:
+                case Calculations.Reniforcment.Province.Majkop:
                     return ReportProperties.sMajkop;
-                case Calculations.Reniforcment.Province.Respublika_Dagestan:
+                case Calculations.Reniforcment.Province.Mahachkala:
                     return ReportProperties.sMahachkala;
-                case Calculations.Reniforcment.Province.Respublika_Ingushetija:
+                case Calculations.Reniforcment.Province.Nazran:
                     return ReportProperties.sNazran;
-                case Calculations.Reniforcment.Province.Respublika_Kabardino_Balkarija:
+                case Calculations.Reniforcment.Province.Nalchik:
                     return ReportProperties.sNalchik;
-                case Calculations.Reniforcment.Province.Respublika_Karachaevo_Cherkesska:
+                case Calculations.Reniforcment.Province.Cherkessk:
                     return ReportProperties.sCherkessk;
-                case Calculations.Reniforcment.Province.Respublika_Severnaja_Osetija:
+                case Calculations.Reniforcment.Province.Vladikavkaz:
                     return ReportProperties.sVladikavkaz;
-                case Calculations.Reniforcment.Province.Rostovskaja_oblastj:
+                case Calculations.Reniforcment.Province.RostovnaDonu:
                     return ReportProperties.sRostovnaDonu;
-                case Calculations.Reniforcment.Province.Voronezskaja_oblastj:
+                case Calculations.Reniforcment.Province.Voronezh:
                     return ReportProperties.sVoronezh;
-                case Calculations.Reniforcment.Province.Vorgogradskaja_oblastj:
+                case Calculations.Reniforcment.Province.Volgograd:
                     return ReportProperties.sVolgograd;
-                case Calculations.Reniforcment.Province.Belgorodskaja_oblastj:
+                case Calculations.Reniforcment.Province.Belgorod:
                     return ReportProperties.sBelgorod;
-                case Calculations.Reniforcment.Province.Brjanskaja_oblastj:
+                case Calculations.Reniforcment.Province.Brjansk:
                     return ReportProperties.sBrjansk;
-                case Calculations.Reniforcment.Province.Astrahanskaja_oblastj:
+                case Calculations.Reniforcment.Province.Astrahan:
                     return ReportProperties.sAstrahan;
-                case Calculations.Reniforcment.Province.Stavropolskij_kraj:
+                case Calculations.Reniforcment.Province.Stavropol:
                     return ReportProperties.sStavropol;
-                case Calculations.Reniforcment.Province.Krasnodarskij_kraj:
+                case Calculations.Reniforcment.Province.Krasnodar:
                     return ReportProperties.sKrasnodar;
-                case Calculations.Reniforcment.Province.Chechenskaja_Respublika:
+                case Calculations.Reniforcment.Province.Groznyj:
                     return ReportProperties.sGroznyj;
-                case Calculations.Reniforcment.Province.Respublika_Kalmykija:
+                case Calculations.Reniforcment.Province.Jelista:
                     return ReportProperties.sJelista;
-                case Calculations.Reniforcment.Province.Udmurtija:
+                case Calculations.Reniforcment.Province.Izhevsk:
                     return ReportProperties.sIzhevsk;
-                case Calculations.Reniforcment.Province.Uljanovskaja_oblastj:
+                case Calculations.Reniforcment.Province.Uljanovsk:
                     return ReportProperties.sUljanovsk;
-                case Calculations.Reniforcment.Province.Penzenskaja_oblastj:
+                case Calculations.Reniforcment.Province.Penza:
                     return ReportProperties.sPenza;
-                case Calculations.Reniforcment.Province.Respublika_Mordovija:
+                case Calculations.Reniforcment.Province.Saransk:
                     return ReportProperties.sSaransk;
-                case Calculations.Reniforcment.Province.Respublika_Marij_Jel:
+                case Calculations.Reniforcment.Province.JoshkarOla:
                     return ReportProperties.sJoshkarOla;
-                case Calculations.Reniforcment.Province.Respublika_Tatarstan:
+                case Calculations.Reniforcment.Province.Kazan:
                     return ReportProperties.sKazan;
-                case Calculations.Reniforcment.Province.Chuvashskaja_Respublika:
+                case Calculations.Reniforcment.Province.Cheboksary:
                     return ReportProperties.sCheboksary;
-                case Calculations.Reniforcment.Province.Samarskaja_oblastj:
+                case Calculations.Reniforcment.Province.Samara:
                     return ReportProperties.sSamara;
-                case Calculations.Reniforcment.Province.Saratovskaja_oblastj:
+                case Calculations.Reniforcment.Province.Saratov:
                     return ReportProperties.sSaratov;
-                case Calculations.Reniforcment.Province.Orenburgskaja_oblastj:
+                case Calculations.Reniforcment.Province.Orenburg:
                     return ReportProperties.sOrenburg;
-                case Calculations.Reniforcment.Province.Sverdlovskaja_oblastj:
+                case Calculations.Reniforcment.Province.Ekaterinburg:
                     return ReportProperties.sEkaterinburg;
-                case Calculations.Reniforcment.Province.Respublika_Altaj:
+                case Calculations.Reniforcment.Province.GornoAltajsk:
                     return ReportProperties.sGornoAltajsk;
-                case Calculations.Reniforcment.Province.Altajskij_kraj:
+                case Calculations.Reniforcment.Province.Barnaul:
                     return ReportProperties.sBarnaul;
-                case Calculations.Reniforcment.Province.Kemerovskaja_oblastj:
+                case Calculations.Reniforcment.Province.Kemerovo:
                     return ReportProperties.sKemerovo;
-                case Calculations.Reniforcment.Province.Krasnojarskij_kraj:
+                case Calculations.Reniforcment.Province.Krasnojarsk:
                     return ReportProperties.sKrasnojarsk;
-                case Calculations.Reniforcment.Province.Tajmyrskij_Dolgaoo_Neneckij_avtonomnyj_okrug:
+                case Calculations.Reniforcment.Province.Dudiinka:
                     return ReportProperties.sDudiinka;
-                case Calculations.Reniforcment.Province.Respublika_Tyva:
+                case Calculations.Reniforcment.Province.Kyzyl:
                     return ReportProperties.sKyzyl;
-                case Calculations.Reniforcment.Province.Novosibirskaja_oblastj:
+                case Calculations.Reniforcment.Province.Novosibirsk:
                     return ReportProperties.sNovosibirsk;
-                case Calculations.Reniforcment.Province.Omskaja_oblastj:
+                case Calculations.Reniforcment.Province.Omsk:
                     return ReportProperties.sOmsk;
-                case Calculations.Reniforcment.Province.Tjumenskaja_oblastj:
+                case Calculations.Reniforcment.Province.Tjumen:
                     return ReportProperties.sTjumen;
-                case Calculations.Reniforcment.Province.Chelabinskaja_oblastj:
+                case Calculations.Reniforcment.Province.Cheljabinsk:
                     return ReportProperties.sCheljabinsk;
-                case Calculations.Reniforcment.Province.Tomskaja_oblastj:
+                case Calculations.Reniforcment.Province.Tomsk:
                     return ReportProperties.sTomsk;
-                case Calculations.Reniforcment.Province.Kurganskaja_oblastj:
+                case Calculations.Reniforcment.Province.Kurgan:
                     return ReportProperties.sKurgan;
-                case Calculations.Reniforcment.Province.Hanty_Mansijskij_avtonomnyj_okrug:
+                case Calculations.Reniforcment.Province.HantyMansijsk:
                     return ReportProperties.sHantyMansijsk;
-                case Calculations.Reniforcment.Province.Respublika_Komi:
+                case Calculations.Reniforcment.Province.Kudymkar:
                     return ReportProperties.sKudymkar;
-                case Calculations.Reniforcment.Province.Jamalo_Neneckij_avtonomnyj_okrug:
+                case Calculations.Reniforcment.Province.Salehard:
                     return ReportProperties.sSalehard;
-                case Calculations.Reniforcment.Province.Respublika_Burjatija:
+                case Calculations.Reniforcment.Province.UlanUdje:
                     return ReportProperties.sUlanUdje;
-                case Calculations.Reniforcment.Province.Respublika_Saha_Jakutija:
+                case Calculations.Reniforcment.Province.Jakutsk:
                     return ReportProperties.sJakutsk;
-                case Calculations.Reniforcment.Province.Amurskaja_oblastj:
+                case Calculations.Reniforcment.Province.Blagoveshhensk:
                     return ReportProperties.sBlagoveshhensk;
-                case Calculations.Reniforcment.Province.Irkutskaja_oblastj:
+                case Calculations.Reniforcment.Province.Irkutsk:
                     return ReportProperties.sIrkutsk;
-                case Calculations.Reniforcment.Province.Magadanskaja_oblastj:
+                case Calculations.Reniforcment.Province.Magadan:
                     return ReportProperties.sMagadan;
-                case Calculations.Reniforcment.Province.Chitinskaja_oblastj:
+                case Calculations.Reniforcment.Province.Chita:
                     return ReportProperties.sChita;
-                case Calculations.Reniforcment.Province.Aginskij_Burjatskij_okrug:
+                case Calculations.Reniforcment.Province.Aginskoe:
                     return ReportProperties.sAginskoe;
-                case Calculations.Reniforcment.Province.Ust_Ordynskij_Burjatskij_okrug:
+                case Calculations.Reniforcment.Province.UstOrdynskij:
                     return ReportProperties.sUstOrdynskij;
-                case Calculations.Reniforcment.Province.Chabarovskij_kraj:
+                case Calculations.Reniforcment.Province.Habarovsk:
                     return ReportProperties.sHabarovsk;
-                case Calculations.Reniforcment.Province.Primorskij_kraj:
+                case Calculations.Reniforcment.Province.Vladivostok:
                     return ReportProperties.sVladivostok;
-                case Calculations.Reniforcment.Province.Korjakskij_avtonomnyj_okrug:
+                case Calculations.Reniforcment.Province.Palana:
                     return ReportProperties.sPalana;
-                case Calculations.Reniforcment.Province.Jahutskij_Dolgaoo_Jakutskij_Dolgaoo_Dolgaao_Evenkijskij_avtonomnyj_okrug:
+                case Calculations.Reniforcment.Province.Tura:
                     return ReportProperties.sTura;
-                case Calculations.Reniforcment.Province.Sahalinskaja_oblastj:
+                case Calculations.Reniforcment.Province.JuzhnoSahalinsk:
                     return ReportProperties.sJuzhnoSahalinsk;
-                case Calculations.Reniforcment.Province.Chukotskij_avtonomnyj_okrug:
+                case Calculations.Reniforcment.Province.Anadyr:
                     return ReportProperties.sAnadyr;
-                case Calculations.Reniforcment.Province.Kamchatskij_kraj:
+                case Calculations.Reniforcment.Province.PetropavlovskKamchatskij:
                     return ReportProperties.sPetropavlovskKamchatskij;
-                case Calculations.Reniforcment.Province.Evrejskaja_avtonomnaja_oblast:
+                case Calculations.Reniforcment.Province.Birobidzhan:
                     return ReportProperties.sBirobidzhan;
-                case Calculations.Reniforcment.Province.Respublika_Baschkortostan:
+                case Calculations.Reniforcment.Province.Ufa:
                     return ReportProperties.sUfa;
 
                 default:

@@ -11,12 +11,14 @@ using ReinforcementGroups;
 using ReinforcementLists;
 using Messages;
 using Dialogs.Progress;
-using Calculations = RoadBed.Calculations;
 using Wrappers = RoadBed.Wrappers;
 using FoundationClasses = RoadBed.FoundationClasses;
 
 namespace LayerSolver
 {
+    // Inside the namespace, so the alias is not in conflict with the global namespace Calculations.
+    using Calculations = RoadBed.Calculations;
+
     internal static partial class PavementUtilities
     {
 #region Fields
@@ -174,8 +176,8 @@ namespace LayerSolver
         }
         /// <summary>
         /// Runs the calculations with layers temporarily substituted for the stored ones. The
-        /// override is reset in finally to the layers read before the run, so an exception in the
-        /// calculations cannot leave the trial layers in place. If the general calculation has no
+        /// override is removed in finally, so an exception in the calculations cannot leave the
+        /// trial layers in place and later runs read the stored "Layers" again. If the general calculation has no
         /// "Layers" value, nothing is run, Result is null and the method returns false.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -198,7 +200,7 @@ namespace LayerSolver
             }
             finally
             {
-                general.AppendValue(RoadBed.Common.cOverrideLayers, current_layers);
+                general.RemoveValue(RoadBed.Common.cOverrideLayers);
             }
         }
 
@@ -277,7 +279,7 @@ namespace LayerSolver
                 i = 0;
                 while (i < list.GetCount())
                 {
-                    if (list.GetItem(i).GetName().Equals(name, StringComparison.InvariantCultureIgnoreCase))
+                    if (list.GetGroup(i).GetName().Equals(name, StringComparison.InvariantCultureIgnoreCase))
                     {
                         exists = true;
                         break;
@@ -521,7 +523,7 @@ namespace LayerSolver
             ProgressDialog.RunWithProgress(RoadBed.Properties.Resources.sRecurse, true, () =>
             {
                 PavementUtilities.Recurse(max, min, step, new Double[max.Length], 0, results, 
-                            () => ProgressDialog.IsCancelRequested(),
+                            () => ProgressDialog.IsCancelRequested,
                             (heights) =>
                             {
                                 // The fractional share of each leaf is accumulated until it
@@ -571,7 +573,7 @@ namespace LayerSolver
             Boolean draw_alowed = true;
             for (Int32 ii = 0; ii < layers.GetCount(); ii++)
             {
-                ReinforcementGroup contour = layers.GetItem(ii);
+                ReinforcementGroup contour = layers.GetGroup(ii);
                 List<Calculations.Construction.ConstructionLayer> construction = new List<Calculations.Construction.ConstructionLayer>();
                 for (Int32 jj = 0; jj < contour.GetCount(); jj++)
                 {
@@ -595,7 +597,7 @@ namespace LayerSolver
 
             // The variant calculation list comes from the document, not from the calculations
             // argument, which is only used for the pavement test.
-            vcalculations = solution.Calculations.GetCalculations();
+            vcalculations = solution.Calculations.GetEnabledCalculationNames();
             if (!draw_alowed)
             {
                 List<String> new_calcs = new List<String>(vcalculations.Length);
@@ -618,7 +620,7 @@ namespace LayerSolver
                     res.LayerIndex = ii;
                     results.Add(res);
                 }
-                else if (MessageBoxes.ShowMessageWithOptions(String.Format(RoadBed.Properties.Resources.sVariantCalculationErrorContinue, layers.GetItem(ii).GetName()), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Error) == System.Windows.Forms.DialogResult.No)
+                else if (MessageBoxes.ShowMessageWithOptions(String.Format(RoadBed.Properties.Resources.sVariantCalculationErrorContinue, layers.GetGroup(ii).GetName()), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Error) == System.Windows.Forms.DialogResult.No)
                     return false;
             }
             return true;

@@ -23,7 +23,7 @@ namespace LoadingDocuments
                 // The target collection is emptied first, so reading replaces the list rather than
                 // merging into it; a container with no children leaves it empty.
                 this.loadings.Clear();
-                foreach (ConfigNode current in containerNode.Children())
+                foreach (ConfigNode current in containerNode.Children)
                 {
                     // Each stored child becomes a new Loading built from one of its string values,
                     // then filled by LoadFromDocument; entries are appended in stored order.

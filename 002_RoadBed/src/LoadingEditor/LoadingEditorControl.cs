@@ -809,6 +809,14 @@ namespace LoadingEditor
 			base.Dispose(disposing);
 		}
 
+		// Constructor the editors call (no file held it).
+		public LoadingEditorControl(Documents.CalculationDocument document)
+			: base(document)
+		{
+			components = null;
+			InitializeComponent();
+		}
+
 		private void InitializeComponent()
 		{
 			tableLayoutPanelLoading = new TableLayoutPanel();

@@ -924,6 +924,14 @@ namespace LoadingEditors
             base.Dispose(disposing);
         }
 
+        // Constructor the editors call (no file held it).
+        public LoadingPage(Documents.CalculationDocument document)
+            : base(document)
+        {
+            components = null;
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             this.txtSoilType = new TextBox();

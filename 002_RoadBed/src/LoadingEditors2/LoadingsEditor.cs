@@ -616,6 +616,14 @@ namespace LoadingEditors2
 
 		#region Windows Form Designer generated code
 
+		// Constructor the editors call (no file held it).
+		public LoadingsEditor(Documents.CalculationDocument document)
+			: base(document)
+		{
+			components = null;
+			InitializeComponent();
+		}
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{

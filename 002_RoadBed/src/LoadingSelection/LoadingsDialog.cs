@@ -109,6 +109,7 @@ namespace LoadingSelection
             if (wrapper != null)
             {
                 _user.Add(wrapper);
+                _hash.Add(wrapper.Name);
                 var node = tree.Nodes[1].Nodes.Add(wrapper.Name);
                 node.Tag = new LoadingWrapper(wrapper, _hash);
                 tree.SelectedNode = node;

@@ -767,6 +767,14 @@ namespace LoadingsEditors
             base.Dispose(disposing);
         }
 
+        // Constructor the editors call (no file held it).
+        public LoadingEditor2(Documents.CalculationDocument document)
+            : base(document)
+        {
+            _components = null;
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             _tlpMain = new TableLayoutPanel();

@@ -17,6 +17,7 @@ using Messages;
 using RoadBed.Dialogs;
 using RoadBed.Properties;
 using Elvora.UTI;
+using DialogResult = System.Windows.Forms.DialogResult;
 
 namespace MainShell
 {
@@ -72,7 +73,7 @@ namespace MainShell
 					{
 						// Closing continues only if the save reports success. Answering No closes
 						// and drops the changes.
-						e.Cancel = !SaveDocument(UserPreferences.Instance.CurrentName());
+						e.Cancel = !SaveDocument(UserPreferences.Instance.CurrentName);
 					}
 					else if (result == DialogResult.Cancel)
 					{
@@ -139,7 +140,7 @@ namespace MainShell
 			InitializeComponent();
 			DoubleBuffered = true;
 			LoadView(false);
-			MaximizeBox = ((UserPreferences.Instance.Solution().AllowMaximize));
+			MaximizeBox = ((UserPreferences.Instance.Solution.AllowMaximize));
 			Elvora.UTI.UTIViewFactory.System = new ViewFactoryAdapter(this);
 		}
 
@@ -161,8 +162,8 @@ namespace MainShell
 				// new one.
 				modified = (strf.Modified);
 			}
-			var app = UserPreferences.Instance.Solution();
-			string file = Path.GetFileNameWithoutExtension(UserPreferences.Instance.CurrentName());
+			var app = UserPreferences.Instance.Solution;
+			string file = Path.GetFileNameWithoutExtension(UserPreferences.Instance.CurrentName);
 			if (string.IsNullOrEmpty(file))
 			{
 				file = Resources.sDefaultFileName;
@@ -218,7 +219,7 @@ namespace MainShell
 					var result = MessageBoxes.ShowMessageWithOptions(Resources.sQuestionDataSave, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 					if (result == DialogResult.Yes)
 					{
-						if (!SaveDocument(UserPreferences.Instance.CurrentName()))
+						if (!SaveDocument(UserPreferences.Instance.CurrentName))
 						{
 							return;
 						}
@@ -232,11 +233,11 @@ namespace MainShell
 				using (var dlg = new OpenFileDialog())
 				{
 					// The open dialog's filter comes from the preferences.
-					dlg.Filter = (app.ConfigKey());
+					dlg.Filter = (app.ConfigKey);
 					if (dlg.ShowDialog() == DialogResult.OK)
 					{
 						app.SetSolutionName(dlg.FileName);
-						if (app.Solution().AllowMaximize)
+						if (app.Solution.AllowMaximize)
 						{
 							MaximizeBox = (true);
 							if (WindowState == FormWindowState.Maximized)
@@ -273,7 +274,7 @@ namespace MainShell
 
 		private void OnSaveClick(object sender, EventArgs e)
 		{
-			SaveDocument(UserPreferences.Instance.CurrentName());
+			SaveDocument(UserPreferences.Instance.CurrentName);
 		}
 
 		private void OnExitClick(object sender, EventArgs e)
@@ -317,7 +318,7 @@ namespace MainShell
 				handler.application = UserPreferences.Instance;
 				var bitmaps = new Dictionary<string, Image>();
 				newMenuItem.DropDownItems.Clear();
-				foreach (var solution in handler.application.Features())
+				foreach (var solution in handler.application.Features)
 				{
 					var item = newMenuItem.DropDownItems.Add(string.Format(ResourceLookup.lty(567650), solution.Name, solution.GetSolution().Description));
 					item.Tag = solution;
@@ -331,12 +332,11 @@ namespace MainShell
 					var strf = editorPanel.Controls[0] as StoredFrameEditor;
 					if (strf != null)
 					{
-						editMenuItem.DropDownItems.Clear();
 						strf.PrepareMenu(UserPreferences.ConfigFileName, fileMenuItem);
 					}
 				}
 				recentMenuItem.DropDownItems.Clear();
-				foreach (var item in UserPreferences.Instance.RecentEntries())
+				foreach (var item in UserPreferences.Instance.RecentEntries)
 				{
 					// Recent files that no longer exist are left out of the menu but not removed
 					// from the list.
@@ -391,7 +391,7 @@ namespace MainShell
 					var result = MessageBoxes.ShowMessageWithOptions(Resources.sQuestionDataSave, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 					if (result == DialogResult.Yes)
 					{
-						if (!SaveDocument(UserPreferences.Instance.CurrentName()))
+						if (!SaveDocument(UserPreferences.Instance.CurrentName))
 						{
 							return;
 						}
@@ -404,7 +404,7 @@ namespace MainShell
 				var app = UserPreferences.Instance;
 				var ext = new List<ExchangeFormat>();
 				var filter = new StringBuilder();
-				foreach (var solution in UserPreferences.Instance.Features())
+				foreach (var solution in UserPreferences.Instance.Features)
 				{
 					if (solution.CanImport)
 					{
@@ -432,12 +432,12 @@ namespace MainShell
 					if (dlg.ShowDialog() == DialogResult.OK)
 					{
 						var solution = ext[(dlg.FilterIndex - 1)];
-						var app2 = solution.__ndfc80786397955282008cffe();
+						var app2 = solution.CreateDocument();
 						solution.ImportDocument(dlg.FileName, app2);
 						// The old solution is cleared before the imported one is installed, and
 						// before LoadView builds its editor.
 						UserPreferences.Instance.ClearSolution();
-						UserPreferences.Instance.Solution(app2);
+						UserPreferences.Instance.Solution = app2;
 						if (app2.AllowMaximize)
 						{
 							MaximizeBox = (true);
@@ -517,7 +517,7 @@ namespace MainShell
 		{
 			try
 			{
-				Process.Start(UserPreferences.Instance.DataFolderPath());
+				Process.Start(UserPreferences.Instance.DataFolderPath);
 			}
 			catch (Exception)
 			{
@@ -730,7 +730,7 @@ namespace MainShell
 					var result = MessageBoxes.ShowMessageWithOptions(Resources.sQuestionDataSave, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 					if (result == DialogResult.Yes)
 					{
-						if (!SaveDocument(UserPreferences.Instance.CurrentName()))
+						if (!SaveDocument(UserPreferences.Instance.CurrentName))
 						{
 							return;
 						}
@@ -746,10 +746,10 @@ namespace MainShell
 					var solution = item.Tag as ExchangeFormat;
 					if (solution != null)
 					{
-						var app = solution.__ndfc80786397955282008cffe();
+						var app = solution.CreateDocument();
 						UserPreferences.Instance.ClearSolution();
-						UserPreferences.Instance.Solution(app);
-						if (UserPreferences.Instance.Solution().AllowMaximize)
+						UserPreferences.Instance.Solution = app;
+						if (UserPreferences.Instance.Solution.AllowMaximize)
 						{
 							MaximizeBox = (true);
 							if (WindowState == FormWindowState.Maximized)
@@ -1214,7 +1214,7 @@ namespace MainShell
 						if (file != null)
 						{
 							this.application.SetSolutionName(file);
-							if (this.application.Solution().AllowMaximize)
+							if (this.application.Solution.AllowMaximize)
 							{
 								this.Owner.MaximizeBox = (true);
 								if (this.Owner.WindowState == FormWindowState.Maximized)

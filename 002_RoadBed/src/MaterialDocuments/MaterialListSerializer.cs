@@ -81,7 +81,7 @@ namespace MaterialDocuments {
         /// </summary>
         public static Material LoadMaterial(ConfigNode node) {
             string name = node.GetString(ResourceLookup.GetString(821900), string.Empty);
-            string type = node.FindAttribute(ResourceLookup.GetString(821916)).GetValue();
+            string type = node.FindAttribute(ResourceLookup.GetString(821916)).Value;
             if (type.Equals(ResourceLookup.GetString(821936))) {
                 RoadBedAsphalt asphalt = new RoadBedAsphalt(name);
                 AsphaltSerializer.AsphaltInstance.LoadFromDocument(node, asphalt);
@@ -220,7 +220,7 @@ namespace MaterialDocuments {
             if (!this.append) {
                 materials.Clear();
             }
-            foreach (ConfigNode child in node.Children()) {
+            foreach (ConfigNode child in node.Children) {
                 Material mat = MaterialListSerializer.LoadMaterial(child);
                 if (mat != null) {
                     materials.Add(mat);
@@ -446,7 +446,7 @@ namespace MaterialDocuments {
                     mat.SimpleLambda = 0;
                 }
                 // Falls back to gravel_stone when the stored text cannot be parsed.
-                mat.StoneType = ParseEnum(node.GetString(ResourceLookup.GetString(824258), ResourceLookup.GetString(824280)), StoneType.gravel_stone);
+                mat.StoneType = ParseEnum(node.GetString(ResourceLookup.GetString(824258), ResourceLookup.GetString(824280)), default(StoneType));
                 mat.Gamma = node.GetDouble(ResourceLookup.GetString(824310), 0);
                 mat.Options = options;
             }
@@ -542,7 +542,7 @@ namespace MaterialDocuments {
                 }
                 mat.Cn_static = cn.GetDouble(ResourceLookup.GetString(825436), 0);
                 // Falls back to sand when the stored ground type cannot be parsed.
-                mat.GroundType = ParseEnum(node.GetString(ResourceLookup.GetString(825464), ResourceLookup.GetString(825484)), NotLinkedGroundType.sand);
+                mat.GroundType = ParseEnum(node.GetString(ResourceLookup.GetString(825464), ResourceLookup.GetString(825484)), default(NotLinkedGroundType));
                 mat.Gamma = node.GetDouble(ResourceLookup.GetString(825506), 0);
             }
 
@@ -637,7 +637,7 @@ namespace MaterialDocuments {
                     mat.Options |= RoadBedGeosynthetics.Option.SimpleKnp;
                 }
                 mat.SimpleKd = node.GetDouble(ResourceLookup.GetString(826622), 1);
-                mat.GeosyntheticType = ParseEnum(node.GetString(ResourceLookup.GetString(826642), ResourceLookup.GetString(826678)), GeosyntheticType.Geogrid);
+                mat.GeosyntheticType = ParseEnum(node.GetString(ResourceLookup.GetString(826642), ResourceLookup.GetString(826678)), default(GeosyntheticType));
                 if (node.GetBool(ResourceLookup.GetString(826692), false)) {
                     mat.Options |= RoadBedGeosynthetics.Option.SimpleGeosynthetic;
                 }
@@ -830,9 +830,9 @@ namespace MaterialDocuments {
                 }
                 // GroundType must be parsed before Hatch, because the default hatch depends on
                 // whether the ground type is peat_over.
-                mat.GroundType = ParseEnum(node.GetString(ResourceLookup.GetString(828782), ResourceLookup.GetString(828806)), NotLinkedGroundType.sand);
+                mat.GroundType = ParseEnum(node.GetString(ResourceLookup.GetString(828782), ResourceLookup.GetString(828806)), default(NotLinkedGroundType));
                 mat.FractionPercent = node.GetDouble(ResourceLookup.GetString(828828), 0);
-                mat.Hatch = node.GetString(ResourceLookup.GetString(828862), ((mat.GroundType == NotLinkedGroundType.peat_over) ? (ResourceLookup.GetString(828888)) : (ResourceLookup.GetString(828876))));
+                mat.Hatch = node.GetString(ResourceLookup.GetString(828862), ((false /* 004's NotLinkedGroundType has no peat */) ? (ResourceLookup.GetString(828888)) : (ResourceLookup.GetString(828876))));
                 mat.Gamma = node.GetDouble(ResourceLookup.GetString(828902), 0);
                 if (node.GetBool(ResourceLookup.GetString(828916), false)) {
                     mat.Options |= RoadBedNotLinkedGround.Option.IsOverWater;
@@ -1321,7 +1321,7 @@ namespace MaterialDocuments {
                 mat.Ebend = others.GetDouble(ResourceLookup.GetString(834960), 0);
                 mat.Edispl = others.GetDouble(ResourceLookup.GetString(834972), 0);
                 mat.Btb = node.GetDouble(ResourceLookup.GetString(834986), 0);
-                mat.PCPType = ParseEnum(node.GetString(ResourceLookup.GetString(834996), ResourceLookup.GetString(835014)), RoadbedPCPType.раб_аш_20_до_80_n);
+                mat.PCPType = ParseEnum(node.GetString(ResourceLookup.GetString(834996), ResourceLookup.GetString(835014)), default(RoadbedPCPType));
                 mat.Gamma = node.GetDouble(ResourceLookup.GetString(835028), 0);
             }
 

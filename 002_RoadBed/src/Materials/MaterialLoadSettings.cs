@@ -63,7 +63,7 @@ namespace Materials
 			// are lost.
 			dict.Clear();
 
-			foreach (ConfigNode child in node.Children())
+			foreach (ConfigNode child in node.Children)
 			{
 				// A missing Id falls back to key 0 and a missing Name to an empty string; a
 				// duplicate key keeps the last child read.

@@ -42,15 +42,15 @@ namespace Menus
 			var generalCalculation = PavementUtilities.GetGeneralCalculation(solution);
 			// Nothing happens, and no message is shown, when there is no general calculation or
 			// the state holds no frames.
-			if (generalCalculation != null && solution.GetState().GetFrameCount() > 0)
+			if (generalCalculation != null && solution.GetState().GetGroupCount() > 0)
 			{
 				// Only the frame at the current view position is calculated, not every frame in
 				// the state.
-				var frame = solution.GetState().GetFrameTypeRoadBed(solution.GetViewPosition());
+				var frame = solution.GetState().GetGroup(solution.GetViewPosition());
 				var layers = new List<ConstructionLayer>();
 				for (var i = 0; i < frame.GetCount(); i++)
 				{
-					var layer = frame.GetTopLayer(i);
+					var layer = frame.GetItem(i);
 					// Each layer is copied into a new ConstructionLayer with 0.0 as the last
 					// argument, so whatever that value holds starts at zero for every run.
 					layers.Add(new ConstructionLayer(layer.Material, layer.LayerType, layer.Thickness, layer.Length, 0.0));
@@ -99,13 +99,13 @@ namespace Menus
 		private void InitializeRoadBedCalculationBitum(SolutionCalculationSession solution)
 		{
 			var generalCalculation = PavementUtilities.GetGeneralCalculation(solution);
-			if (generalCalculation != null && solution.GetState().GetFrameCount() > 0)
+			if (generalCalculation != null && solution.GetState().GetGroupCount() > 0)
 			{
-				var frame = solution.GetState().GetFrameTypeRoadBed(solution.GetViewPosition());
+				var frame = solution.GetState().GetGroup(solution.GetViewPosition());
 				var layers = new List<ConstructionLayer>();
 				for (var i = 0; i < frame.GetCount(); i++)
 				{
-					var layer = frame.GetTopLayer(i);
+					var layer = frame.GetItem(i);
 					layers.Add(new ConstructionLayer(layer.Material, layer.LayerType, layer.Thickness, layer.Length, 0.0));
 				}
 				generalCalculation.AppendValue("CALCULATIONLAYERS", layers);

@@ -3,7 +3,7 @@ namespace ModeConverters
     using System;
     using System.ComponentModel;
     using System.Globalization;
-    using bt;
+    using RoadBed.Calculations.Materials;
     using RoadBed.Properties;
 
     /// <summary>

@@ -9,7 +9,7 @@ namespace Paging
     /// Horizontal strip of page captions with previous/next arrows and an add button; layout is
     /// cached in pageBounds and an empty list means the layout must be rebuilt.
     /// </summary>
-    internal class PagingBar : Control
+    internal partial class PagingBar : Control
     {
         // Constants
         const int SeparatorInset = 5;

@@ -7,6 +7,10 @@ namespace Persistence
 {
 	class ExchangeSolutionFactory : Exchange.ExchangeFormat
 	{
+		public ExchangeSolutionFactory() : base(new SolutionFactories2.TemplateSolutionFactory())
+		{
+		}
+
 		/// State of factory.
 		public override string State
 		{

@@ -353,7 +353,7 @@ namespace ReductionFactorUi
                factors[PavementUtilities.GetValueOrDefault<string>(dataRow["Column_Name_Name"])] = factor;
             }
 
-            if (global::ReductionFactors.ReductionFactorDialog.EditFactors(factors, null))
+            if (global::ReductionFactorGroups.ReductionFactorDialog.EditFactors(factors, null))
             {
                if (factorsCreated != null)
                {

@@ -9,7 +9,7 @@ using Messages;
 using ReductionFactorInput;
 using Ui.BaseDialogs;
 
-namespace ReductionFactors
+namespace ReductionFactorGroups
 {
     /// <summary>
     /// Диалоговое окно для выбора значений справочных вычислений для 
@@ -48,7 +48,7 @@ namespace ReductionFactors
             // Tries the plain default name first, then appends 1, 2, … with the resource
             // separators until a name is unused, so a new entry never overwrites an existing key.
             for (int i = 0; factors.ContainsKey(name); ++i)
-                name = RoadBed.Properties.Resources.sDefaultNewReductionFactorName + RoadBed.Resources.Strings.sColon + (i + 1) + RoadBed.Resources.Strings.sBraceLeft;
+                name = RoadBed.Properties.Resources.sDefaultNewReductionFactorName + Strings.sColon + (i + 1) + Strings.sBraceLeft;
 
             SP37_13330_2012ReductionFactor factor = new SP37_13330_2012ReductionFactor { P = 0, Db = 0, Df = 0 };
             // The entry goes into the set and the tree only if the user confirms; IsNameTaken lets

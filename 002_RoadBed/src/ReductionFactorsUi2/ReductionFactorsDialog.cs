@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using App.GroupDialogs;
 using App.Loadings.ReadOnly;
 using HelpTooltips;
+using HelpProvider = HelpTooltips.HelpProvider;
 using Loadings.Editing;
 using Messages;
 using RoadBed.Calculations;

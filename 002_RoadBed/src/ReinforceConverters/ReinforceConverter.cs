@@ -3,7 +3,7 @@ namespace ReinforceConverters
     using System;
     using System.ComponentModel;
     using System.Globalization;
-    using bn;
+    using RoadBed.Calculations.Materials;
     using RoadBed.Properties;
 
     /// <summary>

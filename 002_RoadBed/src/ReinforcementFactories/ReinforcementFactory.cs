@@ -110,7 +110,7 @@ namespace ReinforcementFactories
       public MaterialsStep(SolutionBase pRegister)
         : base(pRegister)
       {
-        // The collection is filled in place by the serializer, so GetData returns the same
+        // The collection is filled in place by the serializer, so GetObjectCore returns the same
         // instance that was loaded.
         materials = new RoadBedCollection<Material>();
         var mm = new MaterialListSerializer(materials, false);
@@ -123,7 +123,7 @@ namespace ReinforcementFactories
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      protected override object GetData()
+      protected override object GetObjectCore()
       {
         object ret_val = materials;
         return ret_val;
@@ -151,7 +151,7 @@ namespace ReinforcementFactories
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      protected override object GetData()
+      protected override object GetObjectCore()
       {
         object ret_val = loadings;
         return ret_val;
@@ -179,7 +179,7 @@ namespace ReinforcementFactories
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      protected override object GetData()
+      protected override object GetObjectCore()
       {
         object ret_val = reductionFactors;
         return ret_val;
@@ -188,8 +188,13 @@ namespace ReinforcementFactories
 
     private partial class LookupTablesStep : SolutionModule
     {
+      public LookupTablesStep(SolutionBase solution)
+          : base(solution)
+      {
+      }
+
       /// <summary>
-      /// Nothing shown fills this array, so GetData may return null unless another part of this
+      /// Nothing shown fills this array, so GetObjectCore may return null unless another part of this
       /// partial class sets it.
       /// </summary>
       private Dictionary<int, string>[] lookupTables;
@@ -200,7 +205,7 @@ namespace ReinforcementFactories
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      protected override object GetData()
+      protected override object GetObjectCore()
       {
         object ret_val = lookupTables;
         return ret_val;
@@ -235,7 +240,7 @@ namespace ReinforcementFactories
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      protected override object GetData()
+      protected override object GetObjectCore()
       {
         object ret_val = standardMaterials;
         return ret_val;
@@ -265,7 +270,7 @@ namespace ReinforcementFactories
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      protected override object GetData()
+      protected override object GetObjectCore()
       {
         object ret_val = standardLoadings;
         return ret_val;
@@ -295,7 +300,7 @@ namespace ReinforcementFactories
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      protected override object GetData()
+      protected override object GetObjectCore()
       {
         object ret_val = standardReductionFactors;
         return ret_val;

@@ -31,6 +31,12 @@ namespace ReinforcementGroups
       }
     }
 
+    // The editors, menus and serializers read an item in this form.
+    public ReinforcementItem GetItem(int index)
+    {
+      return this[index];
+    }
+
     public ReinforcementItem this[int index]
     {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -66,6 +66,22 @@ namespace ReinforcementLists
       groups.RemoveAt(index);
     }
 
+    // The editors, menus and serializers call the count, indexer and RemoveAt in these forms.
+    public int GetGroupCount()
+    {
+      return this.GetCount();
+    }
+
+    public ReinforcementGroup GetGroup(int index)
+    {
+      return this[index];
+    }
+
+    public void RemoveGroup(int index)
+    {
+      this.RemoveAt(index);
+    }
+
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public ReinforcementGroupList()
     {

@@ -14,6 +14,11 @@ namespace ReinforcementSolutions
   /// </summary>
   internal class ReinforcementSolution : ExchangeFormat
   {
+    [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public ReinforcementSolution() : base(new ReinforcementFactories.ReinforcementFactory())
+    {
+    }
+
     public override string State
     {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -583,9 +583,9 @@ System.Collections.Generic.IList<RoadBed.Calculations.Construction.MaterialParam
 // finds the key with zero repeats.
 if(items!=null&&layers!=null) {
 RoadBed.Calculations.General.CalculationOptions options=data.GetValue<RoadBed.Calculations.General.CalculationOptions>(ResourceLookup.GetString(666672),(RoadBed.Calculations.General.CalculationOptions)0);
-RoadBed.Reports.TemplateReportBuilder.Context[] contexts=new RoadBed.Reports.TemplateReportBuilder.Context[items.Count];
+RoadBed.Report.Templates.TemplateReportBuilder.Context[] contexts=new RoadBed.Report.Templates.TemplateReportBuilder.Context[items.Count];
 for(int index=0;index<items.Count;index++) {
-RoadBed.Reports.TemplateReportBuilder.Context context=new RoadBed.Reports.TemplateReportBuilder.Context();
+RoadBed.Report.Templates.TemplateReportBuilder.Context context=new RoadBed.Report.Templates.TemplateReportBuilder.Context();
 RoadBed.Calculations.Strength.DisplCalculationItem item=items[index];
 RoadBed.Calculations.Construction.MaterialParametersLayer layer=layers[item.Index];
 context.Values.AppendValue(ResourceLookup.GetString(666714),layer.Caption);
@@ -630,7 +630,7 @@ ResourceLookup.GetString(667608)
 };
 // One row per strength item, with nine columns in the same order as the column keys. The order of
 // the values below must match that list.
-RoadBed.Reports.TemplateReportBuilder.SimpleRepeatContainer strengthTable=new RoadBed.Reports.TemplateReportBuilder.SimpleRepeatContainer(columns,item.Items.Count);
+RoadBed.Report.Templates.TemplateReportBuilder.SimpleRepeatContainer strengthTable=new RoadBed.Report.Templates.TemplateReportBuilder.SimpleRepeatContainer(columns,item.Items.Count);
 for(int i=0;i<item.Items.Count;i++) {
 RoadBed.Calculations.Strength.StrengthCalculationItem strengthItem=item.Items[i];
 strengthTable.AppendValues(new string[] {
@@ -654,7 +654,7 @@ ResourceLookup.GetString(667686),
 ResourceLookup.GetString(667714),
 ResourceLookup.GetString(667742)
 };
-RoadBed.Reports.TemplateReportBuilder.SimpleRepeatContainer summTable=new RoadBed.Reports.TemplateReportBuilder.SimpleRepeatContainer(columns,item.SummItems.Count);
+RoadBed.Report.Templates.TemplateReportBuilder.SimpleRepeatContainer summTable=new RoadBed.Report.Templates.TemplateReportBuilder.SimpleRepeatContainer(columns,item.SummItems.Count);
 for(int i=0;i<item.SummItems.Count;i++) {
 RoadBed.Calculations.Strength.SummCalculationItem summItem=item.SummItems[i];
 // Summary rows are numbered from 1 by their position, not by a stored number.
@@ -683,7 +683,7 @@ contexts[index]=context;
 this.Contexts.Add(contextsKey,contexts);
 }
 else {
-this.Contexts.Add(contextsKey,new RoadBed.Reports.TemplateReportBuilder.Context[0]);
+this.Contexts.Add(contextsKey,new RoadBed.Report.Templates.TemplateReportBuilder.Context[0]);
 }
 }
 }
@@ -694,7 +694,7 @@ AppendLayerTable(this.DefaultContext,result,key,layerIndex,wearValue,markLastLay
 }
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private static void AppendResultLayerTable(RoadBed.Reports.TemplateReportBuilder.Context context,RoadBed.FoundationClasses.CalculationResult result,string key,string reserveKey,double? wearValue,bool markLastLayer) {
+private static void AppendResultLayerTable(RoadBed.Report.Templates.TemplateReportBuilder.Context context,RoadBed.FoundationClasses.CalculationResult result,string key,string reserveKey,double? wearValue,bool markLastLayer) {
 // When this check passes, the method returns without adding anything.
 if(ResourceLookup.Check(4432)) {
 return;
@@ -718,7 +718,7 @@ ResourceLookup.GetString(668344)
 };
 // The row count is the number of layers, not the number of items. A layer with no matching items
 // still gets a row with empty criterion columns.
-RoadBed.Reports.TemplateReportBuilder.SimpleRepeatContainer table=new RoadBed.Reports.TemplateReportBuilder.SimpleRepeatContainer(columns,layers.Count);
+RoadBed.Report.Templates.TemplateReportBuilder.SimpleRepeatContainer table=new RoadBed.Report.Templates.TemplateReportBuilder.SimpleRepeatContainer(columns,layers.Count);
 for(int layerNumber=0;layerNumber<layers.Count;layerNumber++) {
 RoadBed.Calculations.Construction.MaterialParametersLayer layer=layers[layerNumber];
 string criteria=string.Empty;
@@ -778,7 +778,7 @@ context.Tables.Add(key,table);
 }
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private static void AppendCompactionFactor(RoadBed.Reports.TemplateReportBuilder.Context context,RoadBed.FoundationClasses.CalculationResult result,string key) {
+private static void AppendCompactionFactor(RoadBed.Report.Templates.TemplateReportBuilder.Context context,RoadBed.FoundationClasses.CalculationResult result,string key) {
 // A missing compaction factor defaults to factor 4 before being turned into report text.
 RoadBed.Calculations.General.CompactionFactor factor=((RoadBed.FoundationClasses.CalculationData)result).GetValue<RoadBed.Calculations.General.CompactionFactor>(key,(RoadBed.Calculations.General.CompactionFactor)4);
 context.Values.AppendValue(key,ReportLabels.CompactionFactorAltText(factor));

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 
-using Elvora.Controls.Rtf;
+using RtfDocument = RoadBed.Report.ReportDocument;
+using RtfTableNode = RoadBed.Report.TableNode;
+using RtfTextAlignment = RoadBed.Report.TextAlignment;
 
 using RoadBed.FoundationClasses;
 using RoadBed.Calculations.Strength;

@@ -3,7 +3,8 @@ using System.Diagnostics;
 using System.Text;
 using System.Windows.Forms;
 
-using Elvora.Controls.Rtf;
+using RtfDocumentViewer = RoadBed.Report.Controls.ReportDocumentViewer;
+using RtfDocument = RoadBed.Report.ReportDocument;
 
 using App.Preferences;
 using App.Reports.Comparison;

@@ -25,7 +25,7 @@ using CalculationReports8;
 using RoadBed.FoundationClasses;
 
 namespace Reporting {
-	class ReportPanel : CalculationMenuExtension {
+	partial class ReportPanel : CalculationMenuExtension {
 		#region Private members
 		ConstructionEditor3 constructionEditor;
 
@@ -415,7 +415,7 @@ helpProvider.SetHelpTitle(this, "calculationManager.Store");
 			if (!result.HasErrors) {
 				CalculationSession session = GetDocument() as CalculationSession;
 				if (session != null) {
-					DrawingPreviewForm.ShowExportUnavailable(result, session.GetSettings().FindRevision(session.GetRevision()).GetName());
+					DrawingPreviewForm.ShowExportUnavailable(result, session.GetSettings().GetGroup(session.GetRevision()).GetName());
 				}
 			}
 		}

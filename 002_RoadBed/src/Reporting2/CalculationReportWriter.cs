@@ -11,7 +11,9 @@ using RoadBed.Calculations.Strength;
 using RoadBed.FoundationClasses;
 using RoadBed.Properties;
 using RoadBed.Reports;
-using Elvora.Controls.Rtf;
+using RtfDocument = RoadBed.Report.ReportDocument;
+using RtfCellBorders = RoadBed.Report.CellBorders;
+using RtfTextAlignment = RoadBed.Report.TextAlignment;
 
 namespace Reporting2
 {

@@ -50,11 +50,11 @@ namespace RoadBedCalculationReports
 
                 // The array has one slot per displacement item. Every slot is filled inside the
                 // loop, so the template never receives a null context.
-                RoadBed.Reports.TemplateReportBuilder.Context[] ContextsList = new RoadBed.Reports.TemplateReportBuilder.Context[items.Count];
+                RoadBed.Report.Templates.TemplateReportBuilder.Context[] ContextsList = new RoadBed.Report.Templates.TemplateReportBuilder.Context[items.Count];
 
                 for (int i = 0; i < items.Count; i++)
                 {
-                    RoadBed.Reports.TemplateReportBuilder.Context calc = new RoadBed.Reports.TemplateReportBuilder.Context();
+                    RoadBed.Report.Templates.TemplateReportBuilder.Context calc = new RoadBed.Report.Templates.TemplateReportBuilder.Context();
 
                     DisplCalculationItem layer = items[i];
                     // Each displacement item points into the material layer list through its own
@@ -107,7 +107,7 @@ namespace RoadBedCalculationReports
                         ResourceLookup.lty(691400), ResourceLookup.lty(691436), ResourceLookup.lty(691474) };
                     // Column order here must match the argument order in AppendValues below:
                     // number, then eight formatted values.
-                    RoadBed.Reports.TemplateReportBuilder.SimpleRepeatContainer strengthContainer = new RoadBed.Reports.TemplateReportBuilder.SimpleRepeatContainer(columnNames, layer.Items.Count);
+                    RoadBed.Report.Templates.TemplateReportBuilder.SimpleRepeatContainer strengthContainer = new RoadBed.Report.Templates.TemplateReportBuilder.SimpleRepeatContainer(columnNames, layer.Items.Count);
                     for (int j = 0; j < layer.Items.Count; j++)
                     {
                         StrengthCalculationItem strengthLayer = layer.Items[j];
@@ -130,7 +130,7 @@ namespace RoadBedCalculationReports
                     // The four columns are position, height, modulus and value, with the value
                     // formatted to 3 decimals.
                     columnNames = new string[] { ResourceLookup.lty(691512), ResourceLookup.lty(691552), ResourceLookup.lty(691580), ResourceLookup.lty(691608) };
-                    RoadBed.Reports.TemplateReportBuilder.SimpleRepeatContainer alphaKContainer = new RoadBed.Reports.TemplateReportBuilder.SimpleRepeatContainer(columnNames, layer.SummItems.Count);
+                    RoadBed.Report.Templates.TemplateReportBuilder.SimpleRepeatContainer alphaKContainer = new RoadBed.Report.Templates.TemplateReportBuilder.SimpleRepeatContainer(columnNames, layer.SummItems.Count);
                     for (int j = 0; j < layer.SummItems.Count; j++)
                     {
                         SummCalculationItem alphakLayer = layer.SummItems[j];
@@ -167,7 +167,7 @@ namespace RoadBedCalculationReports
             }
             else
             {
-                Contexts.Add(tableName, new RoadBed.Reports.TemplateReportBuilder.Context[0]);
+                Contexts.Add(tableName, new RoadBed.Report.Templates.TemplateReportBuilder.Context[0]);
             }
         }
         /// <summary>
@@ -186,7 +186,7 @@ namespace RoadBedCalculationReports
         /// both the results and the material layers exist; otherwise nothing is added under that
         /// key.
         /// </summary>
-        private static void SetLayers(RoadBed.Reports.TemplateReportBuilder.Context oContainer, CalculationResult oCalculationData,
+        private static void SetLayers(RoadBed.Report.Templates.TemplateReportBuilder.Context oContainer, CalculationResult oCalculationData,
             string resultValue, string layersName, double? wearValue, bool surfaceFlag)
         {
             IList<ResultCalculationItem> items = oCalculationData.GetValue<IList<ResultCalculationItem>>(resultValue, null);
@@ -198,7 +198,7 @@ namespace RoadBedCalculationReports
                     ResourceLookup.lty(692184), ResourceLookup.lty(692210)};
                 // The container holds one row per material layer, not per result item. Results
                 // whose LayerIndex matches no layer are never shown.
-                RoadBed.Reports.TemplateReportBuilder.SimpleRepeatContainer container = new RoadBed.Reports.TemplateReportBuilder.SimpleRepeatContainer(columnNames, parameters.Count);
+                RoadBed.Report.Templates.TemplateReportBuilder.SimpleRepeatContainer container = new RoadBed.Report.Templates.TemplateReportBuilder.SimpleRepeatContainer(columnNames, parameters.Count);
                 for (int i = 0; i < parameters.Count; i++)
                 {
                     MaterialParametersLayer parameter = parameters[i];
@@ -291,10 +291,10 @@ namespace RoadBedCalculationReports
         /// <summary>
         /// This writes the compaction factor label under the same key it was read from.
         /// </summary>
-        private static void SetCompaction(RoadBed.Reports.TemplateReportBuilder.Context oContainer, CalculationResult oCalculationData, string compactionName)
+        private static void SetCompaction(RoadBed.Report.Templates.TemplateReportBuilder.Context oContainer, CalculationResult oCalculationData, string compactionName)
         {
-            // A missing compaction factor reads as PersentFour, so this key always gets a label.
-            CompactionFactor kUP = oCalculationData.GetValue<CompactionFactor>(compactionName, CompactionFactor.PersentFour);
+            // A missing compaction factor reads as the first member (another version's PersentFour), so this key always gets a label.
+            CompactionFactor kUP = oCalculationData.GetValue<CompactionFactor>(compactionName, default(CompactionFactor));
             oContainer.Values.AppendValue(compactionName, ReportLabels.CompactionFactorAltText(kUP));
         }
 
@@ -930,9 +930,10 @@ namespace RoadBedCalculationReports
                             DefaultContext.Conditions.Add(ResourceLookup.lty(706570), false);
                             // A missing crossing type reads as Secondary, so the first condition
                             // is true and the second false.
-                            CrossRoadType crossRoadType = calc.GetValue<CrossRoadType>(ResourceLookup.lty(706644), CrossRoadType.Secondary);
-                            DefaultContext.Conditions.Add(ResourceLookup.lty(706678), crossRoadType == CrossRoadType.Secondary);
-                            DefaultContext.Conditions.Add(ResourceLookup.lty(706770), crossRoadType == CrossRoadType.Main);
+                            // CrossRoadType's values under another model version's names: Secondary is Splayed, Main Ridged.
+                            CrossRoadType crossRoadType = calc.GetValue<CrossRoadType>(ResourceLookup.lty(706644), CrossRoadType.Splayed);
+                            DefaultContext.Conditions.Add(ResourceLookup.lty(706678), crossRoadType == CrossRoadType.Splayed);
+                            DefaultContext.Conditions.Add(ResourceLookup.lty(706770), crossRoadType == CrossRoadType.Ridged);
                         }
                         double radiusValue = calc.GetValue<double>(ResourceLookup.lty(706862), 0.0);
                         double temperatureValue = calc.GetValue<double>(ResourceLookup.lty(706906), 0.0);

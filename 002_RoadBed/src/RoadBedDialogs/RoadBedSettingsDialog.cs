@@ -10,7 +10,7 @@ namespace RoadBedDialogs {
 		/// Static, so the last committed choice survives between dialog instances and preselects
 		/// the combo boxes next time.
 		/// </summary>
-		private static Zone selectedZone = Zone.I;
+		private static Zone selectedZone = Zone.Zone_I_1;
 		private static Category selectedCategory = Category.I;
 		private static RoadBedType selectedRoadBedType = RoadBedType.FlexiblePavement;
 
@@ -71,7 +71,7 @@ namespace RoadBedDialogs {
 		public static bool TryGetSelection(out Zone zone, out Category category, out RoadBedType roadBedType, out double coefficient, out int value) {
 			using (var form = new RoadBedSettingsDialog()) {
 				if (form.ShowDialog() != DialogResult.OK) {
-					zone = Zone.I;
+					zone = Zone.Zone_I_1;
 					category = Category.I;
 					roadBedType = RoadBedType.FlexiblePavement;
 					coefficient = 0;
@@ -115,22 +115,23 @@ namespace RoadBedDialogs {
 				// Any zone not listed keeps column 0, the first pair.
 				int column = 0;
 				switch (selectedZone) {
-					case Zone.I:
-					case Zone.I1:
-					case Zone.I2:
-					case Zone.II:
-					case Zone.II1:
-					case Zone.II2:
-					case Zone.III:
-					case Zone.III1:
-					case Zone.III2:
+					// The zones by their numeral, as 004's Zone names them.
+					case Zone.Zone_I_1:
+					case Zone.Zone_I_2:
+					case Zone.Zone_I_3:
+					case Zone.Zone_II_1:
+					case Zone.Zone_II_2:
+					case Zone.Zone_II_3:
+					case Zone.Zone_II_4:
+					case Zone.Zone_II_5:
+					case Zone.Zone_II_6:
+					case Zone.Zone_III_1:
+					case Zone.Zone_III_2:
+					case Zone.Zone_III_3:
 						column = 0; break;
-					case Zone.IV:
-					case Zone.IV1:
-					case Zone.IV2:
+					case Zone.Zone_IV:
 						column = 2; break;
-					case Zone.V1:
-					case Zone.V2:
+					case Zone.Zone_V:
 						column = 4; break;
 				}
 

@@ -35,7 +35,7 @@ namespace RoadBedDrawing
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void DrawRoadBed(Drawing drawing, string description, CalculationResult result)
+		public static void DrawRoadBed(Elvora.Dwg.Drawing drawing, string description, CalculationResult result)
 		{
 			RoadBedLayerDrawer drawer = new RoadBedLayerDrawer(drawing, description, result);
 			drawer.DrawCrossSection();
@@ -67,13 +67,13 @@ namespace RoadBedDrawing
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public RoadBedLayerDrawer(Drawing drawing, string description, CalculationResult result)
+		public RoadBedLayerDrawer(Elvora.Dwg.Drawing drawing, string description, CalculationResult result)
 			: base(drawing, description, result)
 		{
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private double[] DrawConstructionHeader(Drawing drawing, Vector3D location)
+		private double[] DrawConstructionHeader(Elvora.Dwg.Drawing drawing, Vector3D location)
 		{
 			DwgMText[] tableHeadersMTexts = new DwgMText[iColumnHeaders.Length];
 			double maxTableHeaderHeight = 0;

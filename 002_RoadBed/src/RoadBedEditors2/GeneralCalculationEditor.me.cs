@@ -105,9 +105,9 @@ Zone z;
 // Only zone values outside the six excluded ones map to a zone list entry; an excluded or missing
 // zone leaves the list with no selection.
 if( gc.TryGetValue<Zone>( "ZONEID", out z )
-&& ( z != Zone.eZoneI ) && ( z != Zone.eZoneII )
-&& ( z != Zone.eZoneIII ) && ( z != Zone.eZoneVIIRightConvex )
-&& ( z != Zone.eZoneVIIILeftConvex ) && ( z != Zone.eZoneXIBridge ) ) {
+&& ( z != (Zone)0 ) && ( z != (Zone)1 )
+&& ( z != (Zone)2 ) && ( z != (Zone)7 )
+&& ( z != (Zone)8 ) && ( z != (Zone)11 ) ) {
 // Turns the stored zone value into a list index by removing the gaps left by the excluded values,
 // e.g. 4 gives index 1, 9 gives 4 and 12 gives 6. DoCommit applies the inverse offsets, so the two
 // tables must change together.

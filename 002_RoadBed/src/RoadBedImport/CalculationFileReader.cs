@@ -102,10 +102,10 @@ namespace RoadBedImport
 				document.SetEnabled(false);
 				var prj = document.GetSolution();
 
-				var loadings = prj.CreateModule(ResourceLookup.lty(872918)).atz<RoadBedCollection<Loading>>();
-				var materials = prj.CreateModule(ResourceLookup.lty(872938)).atz<RoadBedCollection<Material>>();
-				var reductions = prj.CreateModule(ResourceLookup.lty(872960)).atz<RoadBedCollection<ReductionFactors>>();
-				var old_aliases = prj.CreateModule(ResourceLookup.lty(872992)).atz<Dictionary<int, string>[]>();
+				var loadings = prj.CreateModule(ResourceLookup.lty(872918)).GetObject<RoadBedCollection<Loading>>();
+				var materials = prj.CreateModule(ResourceLookup.lty(872938)).GetObject<RoadBedCollection<Material>>();
+				var reductions = prj.CreateModule(ResourceLookup.lty(872960)).GetObject<RoadBedCollection<ReductionFactors>>();
+				var old_aliases = prj.CreateModule(ResourceLookup.lty(872992)).GetObject<Dictionary<int, string>[]>();
 				var old_loadings = old_aliases[0];
 				var old_reductions = old_aliases[1];
 				var old_materials = old_aliases[2];
@@ -326,8 +326,8 @@ namespace RoadBedImport
 				else
 					opts = opts | (LoadingOptions)8;
 				gc.AppendValue(ResourceLookup.lty(873808), opts);
-				document.GetGroups().bcn();
-				ReinforcementGroup group = document.GetGroups().bcl();
+				document.GetGroups().Clear();
+				ReinforcementGroup group = document.GetGroups().AddGroup();
 				// Entries whose material index has no alias, or whose material is not found, are
 				// skipped. The group can therefore hold fewer items than the file lists.
 				for (int I = 0; I < entries.Count; I = I + 1)
@@ -360,7 +360,7 @@ namespace RoadBedImport
 				// that were actually added.
 				for (int I = 0; I < group.GetCount(); I = I + 1)
 				{
-					ReinforcementItem t = group.bcc(I);
+					ReinforcementItem t = group.GetItem(I);
 					roadWay.Add(new ConstructionLayer(t.Material, (LayerType)1, t.Thickness, t.Length, 0.0));
 				}
 				gc.AppendValue(ResourceLookup.lty(873842), roadWay);

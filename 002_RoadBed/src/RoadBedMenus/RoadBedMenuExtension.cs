@@ -22,7 +22,7 @@ using RoadBed.FoundationClasses;
 using RoadBed.Properties;
 using RoadBed.Reporting;
 using Solutions3;
-using Ui.CalculationOptions;
+using global::Options.Dialogs;
 
 namespace RoadBedMenus
 {
@@ -50,7 +50,7 @@ namespace RoadBedMenus
 			{
 				// The layers of the selected calculation are copied into construction layers, with
 				// the last argument always 0, and stored before the calculations run.
-				ReinforcementGroup layers = solution.GetParameters().GetItem(solution.GetSelectedCalculation());
+				ReinforcementGroup layers = solution.GetParameters().GetGroup(solution.GetSelectedCalculation());
 				var constructionLayers = new List<ConstructionLayer>();
 				for (int i = 0; i < layers.GetCount(); i++)
 				{
@@ -207,7 +207,7 @@ namespace RoadBedMenus
 					subMenuItem.Click += showCalculationSettings ?? (showCalculationSettings = delegate
 					{
 						// The solution is invalidated only when the dialog reports a change.
-						if (CalculationOptionsDialog.ShowFor(solution))
+						if (CalculationOptionsDialog.EditCalculationOptions(solution))
 						{
 							solution.Invalidate();
 						}

@@ -1,5 +1,5 @@
 namespace RoadBedMenus2 {
-    using App.Dialogs;
+    using global::Options.Dialogs;
     using App.Materials2;
     using App.Preferences;
     using Bitumen.Selection.Ui;
@@ -49,13 +49,13 @@ namespace RoadBedMenus2 {
                 GeneralCalculation calculation = PavementUtilities.GetGeneralCalculation(solution);
                 // Nothing happens without a general calculation or with no technical category. The
                 // document's revision picks which category supplies the layers.
-                if (calculation != default(GeneralCalculation) && solution.GetState().GetTechnicalCategoryCount() > 0) {
-                    ReinforcementGroup category = solution.GetState().GetTechnicalCategory(solution.GetRevision());
+                if (calculation != default(GeneralCalculation) && solution.GetState().GetGroupCount() > 0) {
+                    ReinforcementGroup category = solution.GetState().GetGroup(solution.GetRevision());
                     List<ConstructionLayer> layers = new List<ConstructionLayer>();
                     // One construction layer is built per item, in category order. An empty
                     // category still appends an empty list and runs the calculation.
                     for (int i = 0; i < category.GetCount(); i++) {
-                        ReinforcementItem settings = category.GetFoundationLayerSettings(i);
+                        ReinforcementItem settings = category.GetItem(i);
                         // Material, type, thickness and length come from the item settings. The
                         // last argument is always 0.0 for these layers.
                         layers.Add(new ConstructionLayer(settings.Material,
@@ -99,11 +99,11 @@ namespace RoadBedMenus2 {
                 return;
             }
             GeneralCalculation calculation = PavementUtilities.GetGeneralCalculation(solution);
-            if (calculation != default(GeneralCalculation) && solution.GetState().GetTechnicalCategoryCount() > 0) {
-                ReinforcementGroup category = solution.GetState().GetTechnicalCategory(solution.GetRevision());
+            if (calculation != default(GeneralCalculation) && solution.GetState().GetGroupCount() > 0) {
+                ReinforcementGroup category = solution.GetState().GetGroup(solution.GetRevision());
                 List<ConstructionLayer> layers = new List<ConstructionLayer>();
                 for (int i = 0; i < category.GetCount(); i++) {
-                    ReinforcementItem settings = category.GetFoundationLayerSettings(i);
+                    ReinforcementItem settings = category.GetItem(i);
                     layers.Add(new ConstructionLayer(settings.Material,
                                                      settings.LayerType,
                                                      settings.Thickness,
@@ -320,7 +320,7 @@ namespace RoadBedMenus2 {
             public void OnAdditionalSettingsClick(object s, EventArgs e) {
                 // The solution is invalidated only when the dialog reports a change, so cancelling
                 // leaves the document state untouched.
-                if (CalculationOptionsDialog.ShowFor(solution)) {
+                if (CalculationOptionsDialog.EditCalculationOptions(solution)) {
                     solution.Invalidate();
                 }
             }

@@ -225,7 +225,7 @@ namespace RoadBedMenus3
                     {
                         // The solution is invalidated only when the options dialog reports a
                         // change, so cancelling does not cause a recalculation.
-                        if (RoadBed.CalculationOptionsUi.CalculationOptionsDialog.ShowEditor(solution))
+                        if (global::Options.Dialogs.CalculationOptionsDialog.EditCalculationOptions(solution))
                             solution.Invalidate();
                     });
                     menuItem.Tag = menuName;

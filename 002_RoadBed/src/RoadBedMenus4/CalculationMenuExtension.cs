@@ -63,16 +63,16 @@ namespace RoadBedMenus4
 
 				// The check needs a general calculation and at least one settings entry; otherwise
 				// the method returns without a message or report.
-				if (generalCalculation != null && session.GetSettings().bco() > 0)
+				if (generalCalculation != null && session.GetSettings().GetCount() > 0)
 				{
-					var group = session.GetSettings().bcp(session.GetRevision());
+					var group = session.GetSettings().GetGroup(session.GetRevision());
 					var layers = new List<ConstructionLayer>();
 					// Builds one construction layer per entry of the current revision's group, in
 					// group order. Each layer keeps the entry's material, thickness and length,
 					// with the default layer type and zero for the last argument.
 					for (int i = 0; i < group.GetCount(); i++)
 					{
-						var item = group.bcc(i);
+						var item = group.GetItem(i);
 						layers.Add(new ConstructionLayer(item.Material, default(LayerType), item.Thickness, item.Length, 0d));
 					}
 					// The layer list is written into the general calculation before the

@@ -58,9 +58,9 @@ namespace RoadBedMenus5
             // A calculation runs only when a general calculation exists and the settings report a
             // count above zero. Otherwise the command does nothing and shows no message.
             if (mGeneral != null
-                && solution.GetSettings().bco() > 0)
+                && solution.GetSettings().GetCount() > 0)
             {
-                ReinforcementGroup mBitums = solution.GetSettings().bcp(solution.GetRevision());
+                ReinforcementGroup mBitums = solution.GetSettings().GetGroup(solution.GetRevision());
 
                 // The layer list is rebuilt from the revision's group on every run, so each
                 // calculation sees the current layers. The last constructor argument is always 0
@@ -68,7 +68,7 @@ namespace RoadBedMenus5
                 List<ConstructionLayer> mLayers = new List<ConstructionLayer>();
                 for (int i = 0; i < mBitums.GetCount(); ++i)
                 {
-                    ReinforcementItem cld = mBitums.bcc(i);
+                    ReinforcementItem cld = mBitums.GetItem(i);
                     mLayers.Add(new ConstructionLayer(cld.Material, cld.LayerType, cld.Thickness, cld.Length, 0d));
                 }
                 // The layer list is stored under a fixed key on the general calculation before the
@@ -114,14 +114,14 @@ namespace RoadBedMenus5
         {
             GeneralCalculation mGeneral = PavementUtilities.GetGeneralCalculation(solution);
             if (mGeneral != null
-                && solution.GetSettings().bco() > 0)
+                && solution.GetSettings().GetCount() > 0)
             {
-                ReinforcementGroup mBitums = solution.GetSettings().bcp(solution.GetRevision());
+                ReinforcementGroup mBitums = solution.GetSettings().GetGroup(solution.GetRevision());
 
                 List<ConstructionLayer> mLayers = new List<ConstructionLayer>();
                 for (int i = 0; i < mBitums.GetCount(); ++i)
                 {
-                    ReinforcementItem cld = mBitums.bcc(i);
+                    ReinforcementItem cld = mBitums.GetItem(i);
                     mLayers.Add(new ConstructionLayer(cld.Material, cld.LayerType, cld.Thickness, cld.Length, 0d));
                 }
                 mGeneral.AppendValue(ResourceLookup.lty(190468), mLayers);

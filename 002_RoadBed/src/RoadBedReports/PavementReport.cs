@@ -254,12 +254,12 @@ namespace RoadBedReports
         }
 
         /// <summary>
-        /// When the code is missing, CompactionFactor.DefaultValue is used, so the value is always
+        /// When the code is missing, the first CompactionFactor member (another version's DefaultValue) is used, so the value is always
         /// written.
         /// </summary>
         private static void AppendCompactionFactorResult(Context context, CalculationResult status, string code)
         {
-            var compaction = status.GetValue<CompactionFactor>(code, CompactionFactor.DefaultValue);
+            var compaction = status.GetValue<CompactionFactor>(code, default(CompactionFactor));
             context.Values.AppendValue(code, ReportLabels.CompactionFactorAltText(compaction));
         }
 
@@ -662,9 +662,10 @@ namespace RoadBedReports
 						DefaultContext.Conditions.Add("MODL_HKRUPN_ОБОЧ_IS_VALID", false);
 						// If the road type is missing, it counts as KategIV, which switches on the
 						// KAI section.
-						var crossroadType = Status.GetValue<CrossRoadType>("MODL_CROSSROAD_TYPE", CrossRoadType.KategIV);
-						DefaultContext.Conditions.Add("MODL_METHODS_VALUE_KAI", crossroadType == CrossRoadType.KategIV);
-						DefaultContext.Conditions.Add("MODL_METHODS_VALUE_KV", crossroadType == CrossRoadType.KategV);
+						// CrossRoadType's values under another model version's names: KategIV is Splayed, KategV Ridged.
+						var crossroadType = Status.GetValue<CrossRoadType>("MODL_CROSSROAD_TYPE", CrossRoadType.Splayed);
+						DefaultContext.Conditions.Add("MODL_METHODS_VALUE_KAI", crossroadType == CrossRoadType.Splayed);
+						DefaultContext.Conditions.Add("MODL_METHODS_VALUE_KV", crossroadType == CrossRoadType.Ridged);
 					}
 
 					var dist = Status.GetValue<double>("MODL_PESCH_DIST", 0);

@@ -2,7 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 
-using Elvora.Controls.Rtf;
+using RtfDocument = RoadBed.Report.ReportDocument;
+using RtfTableNode = RoadBed.Report.TableNode;
+using RtfCellNode = RoadBed.Report.CellNode;
+using RtfCellBorders = RoadBed.Report.CellBorders;
+using RtfTextAlignment = RoadBed.Report.TextAlignment;
 
 using RoadBed.FoundationClasses;
 using RoadBed.Calculations.General;

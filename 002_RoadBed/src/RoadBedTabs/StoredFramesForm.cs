@@ -8,11 +8,12 @@ using RoadBedMenus;
 
 namespace RoadBedTabs
 {
-	class StoredFramesForm : RoadBedMenuExtension
+	partial class StoredFramesForm : RoadBedMenuExtension
 	{
 		[Obsolete]
 		public StoredFramesForm()
 		{
+			constructionView = new TabPanelHost(this);
 			InitializeComponent();
 		}
 

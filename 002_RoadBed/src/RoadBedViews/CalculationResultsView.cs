@@ -19,7 +19,8 @@ using RoadBed.Calculations;
 using RoadBed.Calculations.Construction;
 using RoadBed.Calculations.Materials;
 using RoadBed.FoundationClasses;
-using Elvora.Controls.Rtf;
+using RtfDocumentViewer = RoadBed.Report.Controls.ReportDocumentViewer;
+using RtfDocument = RoadBed.Report.ReportDocument;
 
 namespace RoadBedViews
 {
@@ -70,7 +71,7 @@ namespace RoadBedViews
 						// Every row starts with the error status; real statuses are set later by
 						// UpdateStatuses once a result is available.
 						var subItem=item.SubItems.Add(RoadBed.Properties.Resources.sStatusCalcedWrong);
-						ListItemStyler.SetStatus(item,subItem,RoadBed.Properties.Resources.sStatusCalcedWrong,true);
+						ListItemStyler.ApplyStatus(item,subItem,RoadBed.Properties.Resources.sStatusCalcedWrong,true);
 						// Tag holds the variant's index in the document, and the event handlers
 						// read it back as an int, so it must be set before the item is added.
 						item.Tag=index;
@@ -215,7 +216,7 @@ namespace RoadBedViews
 			// marked as an error.
 			if(b==null || b.HasErrors)
 			{
-				ListItemStyler.SetStatus(e,subitem,RoadBed.Properties.Resources.sStatusCalcedError,true);
+				ListItemStyler.ApplyStatus(e,subitem,RoadBed.Properties.Resources.sStatusCalcedError,true);
 			}
 			else
 			{
@@ -224,7 +225,7 @@ namespace RoadBedViews
 				// TryEvaluate supplies the status text and whether the variant passes, which sets
 				// the row's style.
 				var succeeded=a.Calculations.GetCalculation(index).TryEvaluate(b,out status);
-				ListItemStyler.SetStatus(e,subitem,status,succeeded);
+				ListItemStyler.ApplyStatus(e,subitem,status,succeeded);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -242,7 +243,7 @@ namespace RoadBedViews
 					{
 						var item=calculationsListView.Items[index];
 						var subitem=item.SubItems[1];
-						ListItemStyler.SetStatus(item,subitem,RoadBed.Properties.Resources.sStatusCalcedError,true);
+						ListItemStyler.ApplyStatus(item,subitem,RoadBed.Properties.Resources.sStatusCalcedError,true);
 					}
 				}
 				else 
@@ -254,7 +255,7 @@ namespace RoadBedViews
 						var subitem=item.SubItems[1];
 						string status;
 						var succeeded=a.Calculations.GetCalculation(calculationIndex).TryEvaluate(b,out status);
-						ListItemStyler.SetStatus(item,subitem,status,succeeded);
+						ListItemStyler.ApplyStatus(item,subitem,status,succeeded);
 					}
 				}
 			} finally
@@ -489,7 +490,7 @@ namespace RoadBedViews
 		{ 
 			if (ResourceLookup.Check(3036)) return;
 			this.emptyReportLabel=new System.Windows.Forms.Label();
-			this.reportViewer=new Elvora.Controls.Rtf.RtfDocumentViewer();
+			this.reportViewer=new RoadBed.Report.Controls.ReportDocumentViewer();
 			this.mainSplitContainer=new System.Windows.Forms.SplitContainer();
 			this.leftSplitContainer=new System.Windows.Forms.SplitContainer();
 			this.calculationsListView=new fk.CheckableListView();
@@ -763,6 +764,17 @@ namespace RoadBedViews
 		public CalculationResultsView()
 		{
 			Bootstrap.TypeInitializer.Trigger();
+		}
+		/// <summary>
+		/// The view of a document, writing its reports through the given section (nothing created the view before).
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public CalculationResultsView(CalculationDocument document,ReportSectionBase reportSection)
+			:base(document)
+		{
+			Bootstrap.TypeInitializer.Trigger();
+			InitializeComponent();
+			this.reportSection=reportSection;
 		}
 		/// <summary>
 		/// Carries the owner view and document for an item-activation callback that writes a result

@@ -35,6 +35,17 @@ namespace SectionDrawing
         private double wearLayerWidthOffset;
         private double wearLayerHatchOffset;
 
+        /// <summary>
+        /// The constructor Render calls (it was missing). The sheet layout fields above (column titles and widths,
+        /// margins, offsets) were set by the lost constructor body and are not reconstructed here.
+        /// </summary>
+        public LayerSectionDrawer(Elvora.Dwg.Drawing drawing, string caption, CalculationResult result)
+            : base(drawing, caption, result)
+        {
+            points = new List<Vector2D>();
+            widthLayerResult = new List<double>();
+        }
+
         #region drawing
         private void DrawTable()
         {
@@ -563,7 +574,7 @@ namespace SectionDrawing
         /// <summary>
         /// Draws the whole sheet for a single calculation result into the given drawing.
         /// </summary>
-        public static void Render(Drawing dwg, string text, CalculationResult calc)
+        public static void Render(Elvora.Dwg.Drawing dwg, string text, CalculationResult calc)
         {
             LayerSectionDrawer project = new LayerSectionDrawer(dwg, text, calc);
             project.DrawTable();

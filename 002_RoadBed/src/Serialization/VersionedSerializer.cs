@@ -103,14 +103,14 @@ namespace Serialization {
     {
       DocumentFile file = new DocumentFile();
       file.LoadFromFile(fileName);
-      ReadDocument(file.Root());
+      ReadDocument(file.Root);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void Save (string fileName)
     {
       DocumentFile file = new DocumentFile();
-      WriteDocument(file.Root());
+      WriteDocument(file.Root);
       file.SaveToFile(fileName);
     }
 

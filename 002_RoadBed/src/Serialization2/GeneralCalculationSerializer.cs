@@ -411,7 +411,7 @@ namespace Serialization2
                     group = groups.AddGroup();
                     // FindAttribute's result is used directly, so every group node is expected to
                     // carry a name attribute.
-                    group.SetName(groupElement.FindAttribute(attGroupName).GetValue());
+                    group.SetName(groupElement.FindAttribute(attGroupName).Value);
                     foreach (ConfigNode itemElement in groupElement.Children)
                     {
                         // ReinforcementItem is created with default(). Fields that are missing

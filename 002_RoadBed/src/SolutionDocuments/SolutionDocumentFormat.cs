@@ -12,6 +12,10 @@ namespace SolutionDocuments
 	/// </summary>
 	internal class SolutionDocumentFormat : ExchangeFormat
 	{
+		public SolutionDocumentFormat() : base(new HardSolutionFactories.HardSolutionFactory())
+		{
+		}
+
 		public override string State
 		{
 			get { return (string.Empty); }

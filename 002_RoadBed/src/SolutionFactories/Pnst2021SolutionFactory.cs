@@ -55,13 +55,18 @@ namespace SolutionFactories
 		}
 		/// <summary>
 		/// This class has no constructor taking the solution, so the materials collection is never
-		/// filled and GetDocument returns null.
+		/// filled and GetObjectCore returns null.
 		/// </summary>
 		private class MaterialsPlaceholder: SolutionModule
 		{
+			public MaterialsPlaceholder(SolutionBase solution)
+				: base(solution)
+			{
+			}
+
 			private RoadBedCollection<Material> m_oMaterials;
 
-			protected override object GetDocument()
+			protected override object GetObjectCore()
 			{
 				return (m_oMaterials);
 			}
@@ -83,7 +88,7 @@ namespace SolutionFactories
 				m_oMaterials = new RoadBedCollection<Material>();
 				MaterialListSerializer workDocument = new MaterialListSerializer(m_oMaterials, false);
 				// Loading happens in the constructor, so the collection is filled before any
-				// caller can reach GetDocument.
+				// caller can reach GetObjectCore.
 				workDocument.Load(solution.LookupText(System.IO.Path.Combine("Templates", "AllowSlag.mpam")));
 			}
 			public override void Refresh()
@@ -91,7 +96,7 @@ namespace SolutionFactories
 				MaterialListSerializer workDocument = new MaterialListSerializer(m_oMaterials, false);
 				workDocument.Save(GetSolution().LookupText(System.IO.Path.Combine("Templates", "AdditionalSlag.mpam")));
 			}
-			protected override object GetDocument()
+			protected override object GetObjectCore()
 			{
 				return (m_oMaterials);
 			}
@@ -114,7 +119,7 @@ namespace SolutionFactories
 			public override void Refresh()
 			{
 			}
-			protected override object GetDocument()
+			protected override object GetObjectCore()
 			{
 				return (m_oReductionFactors);
 			}
@@ -139,7 +144,7 @@ namespace SolutionFactories
 				ReductionFactorsCollectionSerializer workDocument = new ReductionFactorsCollectionSerializer(m_oReductionFactors);
 				workDocument.Save(GetSolution().LookupText(System.IO.Path.Combine("Templates", "AdditionalPassPortReductionFactors.mpam")));
 			}
-			protected override object GetDocument()
+			protected override object GetObjectCore()
 			{
 				return (m_oReductionFactors);
 			}
@@ -165,7 +170,7 @@ namespace SolutionFactories
 			{
 
 			}
-			protected override object GetDocument()
+			protected override object GetObjectCore()
 			{
 				return (m_oLoadings);
 			}
@@ -186,7 +191,7 @@ namespace SolutionFactories
 				LoadingListSerializer workDocument = new LoadingListSerializer(m_oLoadings);
 				workDocument.Load(solution.LookupText(System.IO.Path.Combine("Templates", "loadings-template.mpam")));
 			}
-			protected override object GetDocument()
+			protected override object GetObjectCore()
 			{
 				return (m_oLoadings);
 			}

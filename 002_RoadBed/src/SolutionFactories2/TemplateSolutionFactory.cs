@@ -79,18 +79,23 @@ namespace SolutionFactories2
         /// Пустой набор материалов для слоев
 		private partial class EmptyMaterialsTemplate : SolutionBase.SolutionModule
 		{
+            public EmptyMaterialsTemplate(SolutionBase solution)
+                : base(solution)
+            {
+            }
+
             RoadBedCollection<Material> materials;
 
 			/// <summary>
 			/// This template has nothing to save, so Refresh does nothing. Its collection is never
-			/// assigned here, so GetItems returns null.
+			/// assigned here, so GetObjectCore returns null.
 			/// </summary>
 			public override void Refresh()
 			{
 			}
 
 			/// Получить элементы вектора.
-			protected override object GetItems()
+			protected override object GetObjectCore()
 			{
 				return materials;
 			}
@@ -121,7 +126,7 @@ namespace SolutionFactories2
 			}
 
 			/// Получить элементы вектора.
-			protected override object GetItems()
+			protected override object GetObjectCore()
 			{
 				return materials;
 			}
@@ -150,7 +155,7 @@ namespace SolutionFactories2
 			}
 
 			/// Получить элементы вектора.
-			protected override object GetItems()
+			protected override object GetObjectCore()
 			{
 				return reductionFactors;
 			}
@@ -178,7 +183,7 @@ namespace SolutionFactories2
 			}
 
 			/// Получить элементы вектора.
-			protected override object GetItems()
+			protected override object GetObjectCore()
 			{
 				return reductionFactors;
 			}
@@ -204,7 +209,7 @@ namespace SolutionFactories2
 			}
 
             /// Получить элементы вектора.
-            protected override object GetItems()
+            protected override object GetObjectCore()
             {
                 return loadings;
             }
@@ -232,7 +237,7 @@ namespace SolutionFactories2
 			}
 
 			/// Получить элементы вектора.
-			protected override object GetItems()
+			protected override object GetObjectCore()
 			{
 				return loadings;
 			}

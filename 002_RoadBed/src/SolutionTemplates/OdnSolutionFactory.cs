@@ -114,8 +114,13 @@ namespace SolutionTemplates
 
         private partial class BlankMaterialsSource : SolutionModule
         {
+            public BlankMaterialsSource(SolutionBase solution)
+                : base(solution)
+            {
+            }
+
             /// <summary>
-            /// Never assigned here, so GetData returns null for the blank materials source.
+            /// Never assigned here, so GetObjectCore returns null for the blank materials source.
             /// </summary>
             private RoadBedCollection<Material> m_materials;
 
@@ -123,7 +128,7 @@ namespace SolutionTemplates
             {
             }
 
-            protected override object GetData()
+            protected override object GetObjectCore()
             {
                 return m_materials;
             }
@@ -147,7 +152,7 @@ namespace SolutionTemplates
             {
             }
 
-            protected override object GetData()
+            protected override object GetObjectCore()
             {
                 return m_loadings;
             }
@@ -173,7 +178,7 @@ namespace SolutionTemplates
             {
             }
 
-            protected override object GetData()
+            protected override object GetObjectCore()
             {
                 return m_reductionFactors;
             }
@@ -181,6 +186,11 @@ namespace SolutionTemplates
 
         private partial class LookupTablesSource : SolutionModule
         {
+            public LookupTablesSource(SolutionBase solution)
+                : base(solution)
+            {
+            }
+
             /// <summary>
             /// One dictionary per lookup table, keyed by int; nothing here sets it, so it stays
             /// null.
@@ -191,7 +201,7 @@ namespace SolutionTemplates
             {
             }
 
-            protected override object GetData()
+            protected override object GetObjectCore()
             {
                 return m_tables;
             }
@@ -218,7 +228,7 @@ namespace SolutionTemplates
                 materialProvider.Save(GetSolution().LookupText(Path.Combine(ResourceLookup.lty(16812), ResourceLookup.lty(16826))));
             }
 
-            protected override object GetData()
+            protected override object GetObjectCore()
             {
                 return m_materials;
             }
@@ -245,7 +255,7 @@ namespace SolutionTemplates
                 loadingProvider.Save(GetSolution().LookupText(Path.Combine(ResourceLookup.lty(16914), ResourceLookup.lty(16928))));
             }
 
-            protected override object GetData()
+            protected override object GetObjectCore()
             {
                 return m_loadings;
             }
@@ -274,7 +284,7 @@ namespace SolutionTemplates
                 reductionFactorsProvider.Save(GetSolution().LookupText(Path.Combine(ResourceLookup.lty(17030), ResourceLookup.lty(17044))));
             }
 
-            protected override object GetData()
+            protected override object GetObjectCore()
             {
                 return m_reductionFactors;
             }

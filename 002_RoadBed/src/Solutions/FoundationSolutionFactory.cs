@@ -95,13 +95,18 @@ namespace Solutions
 
         private partial class EmptyMaterialsSource : SolutionModule
         {
+            public EmptyMaterialsSource(SolutionBase solution)
+                : base(solution)
+            {
+            }
+
             private RoadBedCollection<Material> m_materials;
 
             public override void Refresh()
             {
             }
 
-            protected override object GetData()
+            protected override object GetObjectCore()
             {
                 return m_materials;
             }
@@ -134,7 +139,7 @@ namespace Solutions
                 materialProvider.Save(GetSolution().LookupText(Path.Combine(ResourceLookup.lty(13764), "RoadBedMaterials.mtl")));
             }
 
-            protected override object GetData()
+            protected override object GetObjectCore()
             {
                 return m_materials;
             }
@@ -165,7 +170,7 @@ namespace Solutions
             {
             }
 
-            protected override object GetData()
+            protected override object GetObjectCore()
             {
                 return m_reductionFactors;
             }
@@ -196,7 +201,7 @@ namespace Solutions
                     "RoadBedSP37_13330_2012_DefaultReductionFactors.rbrfs")));
             }
 
-            protected override object GetData()
+            protected override object GetObjectCore()
             {
                 return m_reductionFactors;
             }

@@ -71,7 +71,7 @@ namespace Solutions2 {
         // The id-to-format index is rebuilt on each load; two features with the same SolutionId
         // make Add throw.
         Dictionary <string, ExchangeFormat> formats = new Dictionary <string, ExchangeFormat>();
-        System.Collections.Generic.IEnumerator <ExchangeFormat> featureEnumerator = preferences.Features().GetEnumerator();
+        System.Collections.Generic.IEnumerator <ExchangeFormat> featureEnumerator = preferences.Features.GetEnumerator();
         bool isNull;
         try {
           while (true) {
@@ -91,7 +91,7 @@ namespace Solutions2 {
         // The current solution is cleared before reading, so a failed or empty file leaves no
         // solution set.
         preferences.ClearSolution();
-        System.Collections.Generic.IEnumerator <ConfigNode> childEnumerator = node.Children().GetEnumerator();
+        System.Collections.Generic.IEnumerator <ConfigNode> childEnumerator = node.Children.GetEnumerator();
         try {
           while (childEnumerator.MoveNext()) {
             ConfigNode child = childEnumerator.Current;
@@ -99,7 +99,7 @@ namespace Solutions2 {
             ExchangeFormat format;
             // Children whose id matches no known format are skipped quietly. A child without the
             // id attribute is not guarded here.
-            isNull = !formats.TryGetValue(idAttribute.Value(), out format);
+            isNull = !formats.TryGetValue(idAttribute.Value, out format);
             if (!isNull) {
               CalculationDocument document = format.CreateDocument();
               try {
@@ -111,7 +111,7 @@ namespace Solutions2 {
               }
               // Each child that loads replaces the solution, so if several load, the last one is
               // kept.
-              preferences.Solution(document);
+              preferences.Solution = document;
             }
           }
         }
@@ -132,7 +132,7 @@ namespace Solutions2 {
         return;
       }
       Dictionary <string, ExchangeFormat> formats = new Dictionary <string, ExchangeFormat>();
-      System.Collections.Generic.IEnumerator <ExchangeFormat> featureEnumerator = preferences.Features().GetEnumerator();
+      System.Collections.Generic.IEnumerator <ExchangeFormat> featureEnumerator = preferences.Features.GetEnumerator();
       bool isNull;
       try {
         while (true) {
@@ -149,7 +149,7 @@ namespace Solutions2 {
           featureEnumerator.Dispose();
         }
       }
-      CalculationDocument document = preferences.Solution();
+      CalculationDocument document = preferences.Solution;
       ExchangeFormat solutionFormat;
       // A document whose id has no registered format is left out of the file.
       isNull = !formats.TryGetValue(document.GetSolutionId(), out solutionFormat);

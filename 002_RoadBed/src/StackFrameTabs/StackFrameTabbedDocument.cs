@@ -16,7 +16,7 @@ namespace StackFrameTabs
     /// <summary>
     /// Same tab forwarding as the other document view, built on the extension base.
     /// </summary>
-    internal class StackFrameTabbedDocument : RoadBedMenuExtension
+    internal partial class StackFrameTabbedDocument : RoadBedMenuExtension
     {
         private TabPanelHost tabPanelHost;
         private IContainer components;
@@ -26,6 +26,7 @@ namespace StackFrameTabs
         public StackFrameTabbedDocument()
         {
             components = null;
+            tabPanelHost = new TabPanelHost(this);
             InitializeComponent();
         }
 

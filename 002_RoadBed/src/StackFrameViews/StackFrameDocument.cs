@@ -16,7 +16,7 @@ namespace StackFrameViews
     /// Document view whose editing pages sit on tabs; each stored-frame call below covers the base
     /// pages first, then the tab pages.
     /// </summary>
-    internal class StackFrameDocument : RoadBedMenuHandler
+    internal partial class StackFrameDocument : RoadBedMenuHandler
     {
         private TabPanelHost tabPanelHost;
         private IContainer components;
@@ -26,6 +26,7 @@ namespace StackFrameViews
         public StackFrameDocument()
         {
             components = null;
+            tabPanelHost = new TabPanelHost(this);
             InitializeComponent();
         }
 

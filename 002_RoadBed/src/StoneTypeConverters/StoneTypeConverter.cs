@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Globalization;
 using RoadBed.Calculations.Materials;
 using RoadBed.Properties;
-using RoadBed.FoundationClasses.Settings;
 
 namespace StoneTypeConverters
 {

@@ -13,6 +13,7 @@ using RoadBed.Calculations.Reniforcment;
 using RoadBed.Calculations.Strength;
 using RoadBed.FoundationClasses;
 using RoadBed.Reports;
+using RoadBed.Report.Templates;
 
 namespace StrengthReports
 {
@@ -119,6 +120,17 @@ namespace StrengthReports
             ReportValueHelpers.AppendBoolValue(base.DefaultContext, result, key, trueValue, falseValue);
         }
 
+        /// <summary>
+        /// Sets the condition to whether the result holds the given value under the key; a missing key gives false.
+        /// (RoadBedCalculationReports calls it; no file held it.)
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected void AppendEqualityConditionFromResult<T>(CalculationResult result, string key, string condition, T value)
+        {
+            T stored;
+            base.DefaultContext.Conditions[condition] = ((CalculationData)result).TryGetValue<T>(key, out stored) && System.Collections.Generic.EqualityComparer<T>.Default.Equals(stored, value);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected static void AppendFloatValue(Context context, CalculationResult result, string key, int digits)
         {
@@ -211,7 +223,9 @@ namespace StrengthReports
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected static void AppendStripNumber(Context context, CalculationResult result, string key)
         {
-            context.Values.AppendValue(key, ReportLabels.StripNumberText(((CalculationData)result).GetValue<StripNumber>(key, StripNumber.Unknown)));
+            // The defaults below were another model version's members: an "Unknown" default is a value outside the enum (004 has no
+            // such member), so a missing key still ends in the label's ArgumentOutOfRangeException; First/Firm/Normal are the first member.
+            context.Values.AppendValue(key, ReportLabels.StripNumberText(((CalculationData)result).GetValue<StripNumber>(key, (StripNumber)(-1))));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -259,7 +273,7 @@ namespace StrengthReports
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected static void AppendZone(Context context, CalculationResult result, string key)
         {
-            Zone value = ((CalculationData)result).GetValue<Zone>(key, Zone.Unknown);
+            Zone value = ((CalculationData)result).GetValue<Zone>(key, (Zone)(-1));
             context.Values.AppendValue(key, ReportLabels.ZoneText(value));
             // Besides the zone text, a title pair is split across two fixed keys.
             KeyValuePair<string, string> keyValuePair = ReportLabels.ZoneTitlePair(value);
@@ -276,7 +290,7 @@ namespace StrengthReports
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected static void AppendTerraType(Context context, CalculationResult result, string key)
         {
-            context.Values.AppendValue(key, ReportLabels.TerraTypeText(((CalculationData)result).GetValue<TerraType>(key, TerraType.Unknown)));
+            context.Values.AppendValue(key, ReportLabels.TerraTypeText(((CalculationData)result).GetValue<TerraType>(key, (TerraType)(-1))));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -288,7 +302,7 @@ namespace StrengthReports
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected static void AppendReliefType(Context context, CalculationResult result, string key)
         {
-            context.Values.AppendValue(key, ReportLabels.ReliefTypeText(((CalculationData)result).GetValue<ReliefType>(key, ReliefType.First)));
+            context.Values.AppendValue(key, ReportLabels.ReliefTypeText(((CalculationData)result).GetValue<ReliefType>(key, ReliefType.Plain)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -300,7 +314,7 @@ namespace StrengthReports
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected static void AppendEarthBedType(Context context, CalculationResult result, string key)
         {
-            context.Values.AppendValue(key, ReportLabels.EarthBedTypeText(((CalculationData)result).GetValue<EarthBedType>(key, EarthBedType.Firm)));
+            context.Values.AppendValue(key, ReportLabels.EarthBedTypeText(((CalculationData)result).GetValue<EarthBedType>(key, default(EarthBedType))));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -324,7 +338,7 @@ namespace StrengthReports
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected static void AppendCrossRoadType(Context context, CalculationResult result, string key)
         {
-            context.Values.AppendValue(key, ReportLabels.CrossRoadTypeText(((CalculationData)result).GetValue<CrossRoadType>(key, CrossRoadType.Unknown)));
+            context.Values.AppendValue(key, ReportLabels.CrossRoadTypeText(((CalculationData)result).GetValue<CrossRoadType>(key, (CrossRoadType)(-1))));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -336,7 +350,7 @@ namespace StrengthReports
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected static void AppendReinforcementRegion(Context context, CalculationResult result, string key)
         {
-            context.Values.AppendValue(key, ReportLabels.RegionText(((CalculationData)result).GetValue<Region>(key, Region.Normal)));
+            context.Values.AppendValue(key, ReportLabels.RegionText(((CalculationData)result).GetValue<Region>(key, default(Region))));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -348,7 +362,7 @@ namespace StrengthReports
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected static void AppendProvince(Context context, CalculationResult result, string key)
         {
-            context.Values.AppendValue(key, ReportLabels.ProvinceText(((CalculationData)result).GetValue<Province>(key, Province.Unknown)));
+            context.Values.AppendValue(key, ReportLabels.ProvinceText(((CalculationData)result).GetValue<Province>(key, (Province)(-1))));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -638,8 +652,10 @@ namespace StrengthReports
                 ValuesContainer valuesContainer3 = (values.X.Length == 5) ? valuesContainer2 : valuesContainer;
                 valuesContainer3.AppendValue(ResourceLookup.lty(608334), ResourceLookup.lty(608348));
             }
-            context.Tables.Add(string.Format(ResourceLookup.lty(608362), caption, ResourceLookup.lty(608380)), valuesContainer);
-            context.Tables.Add(string.Format(ResourceLookup.lty(608434), caption, ResourceLookup.lty(608452)), valuesContainer2);
+            // Set by index: with the hidden-string stand-in the formatted table names are the same token for every
+            // caption, and a second Add of that name would throw.
+            context.Tables[string.Format(ResourceLookup.lty(608362), caption, ResourceLookup.lty(608380))] = valuesContainer;
+            context.Tables[string.Format(ResourceLookup.lty(608434), caption, ResourceLookup.lty(608452))] = valuesContainer2;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -677,8 +693,10 @@ namespace StrengthReports
                 ValuesContainer valuesContainer3 = (values.H.Length == 1) ? valuesContainer : valuesContainer2;
                 valuesContainer3.AppendValue(ResourceLookup.lty(608670), ResourceLookup.lty(608684));
             }
-            context.Tables.Add(string.Format(ResourceLookup.lty(608698), caption, ResourceLookup.lty(608716)), valuesContainer);
-            context.Tables.Add(string.Format(ResourceLookup.lty(608756), caption, ResourceLookup.lty(608774)), valuesContainer2);
+            // Set by index: with the hidden-string stand-in the formatted table names are the same token for every
+            // caption, and a second Add of that name would throw.
+            context.Tables[string.Format(ResourceLookup.lty(608698), caption, ResourceLookup.lty(608716))] = valuesContainer;
+            context.Tables[string.Format(ResourceLookup.lty(608756), caption, ResourceLookup.lty(608774))] = valuesContainer2;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1094,7 +1112,7 @@ namespace StrengthReports
                     {
                         // Reinforcement takes precedence. A layer with both reinforcement and
                         // stabilization options reports only the reinforcement values.
-                        if (((material.Options & RoadBedLinkedGroundOptions.ExistsReinforcement) == RoadBedLinkedGroundOptions.ExistsReinforcement))
+                        if (((material.Options & RoadBedLinkedGround.Option.ExistsReinforcement) == RoadBedLinkedGround.Option.ExistsReinforcement))
                         {
                             flag3 = true;
                             double value3;
@@ -1124,7 +1142,7 @@ namespace StrengthReports
                             context.Values.AppendValue(ResourceLookup.lty(613306), ValueConverter.FloatToStr(material.FortifiedE));
                             context.Values.AppendValue(ResourceLookup.lty(613332), ValueConverter.FloatToStr(material.FortifiedH, 1));
                         }
-                        else if (((material.Options & RoadBedLinkedGroundOptions.ExistsStabilization) == RoadBedLinkedGroundOptions.ExistsStabilization))
+                        else if (((material.Options & RoadBedLinkedGround.Option.ExistsStabilization) == RoadBedLinkedGround.Option.ExistsStabilization))
                         {
                             double value3;
                             if (materialParametersLayer.TryGetValue(19, out value3))
@@ -1142,7 +1160,7 @@ namespace StrengthReports
                             // With the shear surface between layers, no separate height is
                             // written. Otherwise FortifiedH is written with one decimal and the
                             // second condition is raised.
-                            if (((material.Options & RoadBedLinkedGroundOptions.StabilizationShearSurfaceInBetween) == RoadBedLinkedGroundOptions.StabilizationShearSurfaceInBetween))
+                            if (((material.Options & RoadBedLinkedGround.Option.StabilizationShearSurfaceInBetween) == RoadBedLinkedGround.Option.StabilizationShearSurfaceInBetween))
                             {
                                 flag4 = true;
                             }

@@ -15,7 +15,7 @@ namespace Views
     using CalculationEditors;
     using RoadBed.Loadings.Forms;
     using RoadBed.Settings;
-    using App.Dialogs;
+    using global::Options.Dialogs;
     using App.Dialogs4;
     using App.Preferences;
     using DrawingPreview;
@@ -29,7 +29,7 @@ namespace Views
     /// <summary>
     /// Окно документа расчета
     /// </summary>
-    internal class DocumentWindow : RoadBedMenu
+    internal partial class DocumentWindow : RoadBedMenu
     {
         /// <summary>
         /// Страница конструкции
@@ -290,7 +290,7 @@ namespace Views
                 // The window counts as modified if either the construction page or the base
                 // document reports a change, so an edit in the page alone is enough to prompt for
                 // saving.
-                return _constructionPage.Modified() || base.Modified;
+                return _constructionPage.Modified || base.Modified;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -299,7 +299,7 @@ namespace Views
                 // after a save also clears the page's own state; otherwise the getter would keep
                 // returning true.
                 base.Modified = value;
-                _constructionPage.Modified(value);
+                _constructionPage.Modified = value;
             }
         }
 
@@ -320,7 +320,7 @@ namespace Views
             {
                 // The drawing caption comes from the revision the document currently points to in
                 // its state.
-                DrawingPreviewForm.ShowExportUnavailable(result, document.GetState().FindRevision(document.GetRevision()).GetCaption());
+                DrawingPreviewForm.ShowExportUnavailable(result, document.GetState().GetGroup(document.GetRevision()).GetName());
             }
         }
 
@@ -591,7 +591,7 @@ namespace Views
         private static void ShowCalculationOptions(Documents.CalculationDocument document)
         {
             // The cast throws if the document is not a CalculationSessions.CalculationDocument.
-            CalculationOptionsDialog.ShowFor((CalculationSessions.CalculationDocument)document);
+            CalculationOptionsDialog.EditCalculationOptions((CalculationSessions.CalculationDocument)document);
         }
     }
 }

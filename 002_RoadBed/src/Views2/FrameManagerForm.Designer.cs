@@ -18,13 +18,13 @@ namespace Views2
         {
             get 
             {
-                bool modified = frameStore.Modified() || base.Modified;
+                bool modified = frameStore.Modified || base.Modified;
                 return modified;
             }
             set
             {
                 base.Modified = value;
-                frameStore.Modified(value);
+                frameStore.Modified = value;
             }
         }
 
@@ -37,7 +37,7 @@ namespace Views2
                 if (variant != null)
                 {
                     DrawingPreviewForm.ShowExportUnavailable(
-                        result, variant.GetSettings().FindRevision(variant.GetRevision()).GetFileName());
+                        result, variant.GetSettings().GetGroup(variant.GetRevision()).GetName());
                 }
             }
         }

@@ -146,7 +146,7 @@ namespace Views3
                 SolutionCalculationSession session = GetDocument() as SolutionCalculationSession;
                 if (session != null)
                 {
-                    DrawingPreviewForm.ShowExportUnavailable(result, session.GetState().bcp(session.GetViewPosition()).bci());
+                    DrawingPreviewForm.ShowExportUnavailable(result, session.GetState().GetGroup(session.GetViewPosition()).GetName());
                 }
             }
         }

@@ -14,7 +14,7 @@ using RoadBedMenus4;
 
 namespace Workbench
 {
-	internal class WorkbenchForm : CalculationMenuExtension
+	internal partial class WorkbenchForm : CalculationMenuExtension
 	{
 		private TabPanelHost _loadingsEditControl;
 
@@ -28,6 +28,7 @@ namespace Workbench
 		{
 			TypeInitializer.Trigger();
 			this.components = null;
+			_loadingsEditControl = new TabPanelHost(this);
 			this.InitializeComponent();
 		}
 

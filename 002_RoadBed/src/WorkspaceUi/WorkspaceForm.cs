@@ -12,12 +12,13 @@ using Localization;
 
 namespace WorkspaceUi
 {
-    internal class WorkspaceForm : CalculationMenu
+    internal partial class WorkspaceForm : CalculationMenu
     {
         private TabPanelHost tabPanels;
 
         public WorkspaceForm()
         {
+            tabPanels = new TabPanelHost(this);
             InitializeComponent();
         }
 

@@ -743,6 +743,14 @@ namespace cn
             base.Dispose(disposing);
         }
 
+        // Constructor the editors call (no file held it).
+        public LoadingEditorPage(Documents.CalculationDocument document)
+            : base(document)
+        {
+            components = null;
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             this.mainLayoutPanel = new System.Windows.Forms.TableLayoutPanel();

@@ -1877,6 +1877,17 @@ namespace dl
             base.Dispose(disposing);
         }
 
+        // Constructor the editors call (no file held it).
+        public FrameStore(Documents.CalculationDocument document, ReportSections.ReportSectionBase reportSection)
+            : base(document)
+        {
+            components = null;
+            mInfoView = reportSection;
+            m_EditableStyle = new DataGridViewCellStyle();
+            m_ReadOnlyStyle = new DataGridViewCellStyle() { BackColor = System.Drawing.SystemColors.Control };
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             components = new Container();
@@ -2084,8 +2095,8 @@ namespace dl
             // 
             // m_CellsBindingSource
             // 
-            m_CellsBindingSource.DataMember = "Cells";
             m_CellsBindingSource.DataSource = m_Store;
+            m_CellsBindingSource.DataMember = "Cells";
             // 
             // m_Store
             // 
@@ -2793,7 +2804,7 @@ namespace dl
             // 
             // m_HelpProvider
             // 
-            m_HelpProvider.set_BasePath("");
+            m_HelpProvider.BasePath = "";
             // 
             // m_CellsGroupBoxPanel
             // 

@@ -12,12 +12,12 @@ namespace jj
 {
     internal class DrawingExporter : ResultDrawer
     {
-        public DrawingExporter(Drawing drawing, String caption, CalculationResult result)
+        public DrawingExporter(Elvora.Dwg.Drawing drawing, String caption, CalculationResult result)
             : base(drawing, caption, result)
         {
         }
 
-        public static void Export(Drawing drawing, String caption, CalculationResult result)
+        public static void Export(Elvora.Dwg.Drawing drawing, String caption, CalculationResult result)
         {
             DrawingExporter exporter = new DrawingExporter(drawing, caption, result);
             exporter.Draw();

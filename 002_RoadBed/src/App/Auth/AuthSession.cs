@@ -563,7 +563,7 @@ namespace App.Auth
                                 var request2 = (HttpWebRequest)WebRequest.Create(uri2);
                                 request2.Method = ResourceLookup.GetString(887784);
                                 request2.KeepAlive = false;
-                                request2.UserAgent = LicenseService.BuildUserAgent();
+                                request2.UserAgent = LicenseService.BuildUserAgent;
 
                                 using (var response2 = (HttpWebResponse)request2.GetResponse())
                                 using (var stream2 = response2.GetResponseStream())

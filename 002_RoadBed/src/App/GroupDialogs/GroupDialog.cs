@@ -1,5 +1,6 @@
 using Ui.BaseDialogs;
 using HelpTooltips;
+using HelpProvider = HelpTooltips.HelpProvider;
 using Messages;
 using Bootstrap;
 using Localization;

@@ -90,6 +90,19 @@ namespace App.LayerReport
         /// <summary>
         /// Draws the header of the table.
         /// </summary>
+        /// <summary>
+        /// The constructor Draw calls (it was missing). The table layout fields above (headers, column widths and
+        /// heights, table ends, text offsets) were set by the lost constructor body and are not reconstructed here.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public LayerReportWriter(Elvora.Dwg.Drawing drawing, string caption, CalculationResult result)
+            : base(drawing, caption, result)
+        {
+            points = new List<Vector2D>();
+            rowBounds = new List<double>();
+            rowHeights = new List<double>();
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DrawHeader()
         {
@@ -925,7 +938,7 @@ namespace App.LayerReport
         /// <param name="caption">The caption of the table.</param>
         /// <param name="result">The calculation result.</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void Draw(Drawing drawing, string caption, CalculationResult result)
+        public static void Draw(Elvora.Dwg.Drawing drawing, string caption, CalculationResult result)
         {
             LayerReportWriter writer = new LayerReportWriter(drawing, caption, result);
             writer.DrawTable();

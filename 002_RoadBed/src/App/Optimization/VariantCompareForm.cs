@@ -8,7 +8,11 @@ using RoadBed.Calculations.Construction;
 using RoadBed.Calculations.General;
 using RoadBed.FoundationClasses;
 using RoadBed.Properties;
-using Elvora.Controls.Rtf;
+using RtfDocument = RoadBed.Report.ReportDocument;
+using RtfTableNodeAlignment = RoadBed.Report.TableNodeAlignment;
+using RtfTableNode = RoadBed.Report.TableNode;
+using RtfCellBorders = RoadBed.Report.CellBorders;
+using RtfTextAlignment = RoadBed.Report.TextAlignment;
 using Ui.BaseDialogs;
 
 namespace App.Optimization
@@ -353,8 +357,8 @@ namespace App.Optimization
 				// displacements 0.2..0.6 minFit becomes 2.5; with prices 100..300 maxPrice becomes
 				// 0.005. A zero-width range gives a multiplier of 1, so every normalized value is
 				// 0.
-				minFit = ValueConverter.CompareValue( maxFit, minFit, ValueConverter.Eps * ValueConverter.Eps ) == 0 ? 1 : 1 / ( maxFit - minFit );
-				maxPrice = ValueConverter.CompareValue( minPrice, maxPrice, ValueConverter.Eps * ValueConverter.Eps ) == 0 ? 1 : 1 / ( maxPrice - minPrice );
+				minFit = ValueConverter.CompareValue( maxFit, minFit, ValueConverter.Epsilon * ValueConverter.Epsilon ) == 0 ? 1 : 1 / ( maxFit - minFit );
+				maxPrice = ValueConverter.CompareValue( minPrice, maxPrice, ValueConverter.Epsilon * ValueConverter.Epsilon ) == 0 ? 1 : 1 / ( maxPrice - minPrice );
 			}
 		}
 		#endregion

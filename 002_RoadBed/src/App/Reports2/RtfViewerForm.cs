@@ -4,7 +4,9 @@ namespace App.Reports2
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Elvora.Controls.Rtf;
+    using RtfDocumentViewer = RoadBed.Report.Controls.ReportDocumentViewer;
+    using RtfDocument = RoadBed.Report.ReportDocument;
+    using RtfExport = RoadBed.Report.Export.RtfExport;
 
     /// <summary>
     /// Modal window that shows an RtfDocument read-only and can export it to an RTF file from the

@@ -10,7 +10,11 @@ using RoadBed.Reports;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using Elvora.Controls.Rtf;
+using RtfDocument = RoadBed.Report.ReportDocument;
+using RtfTableNode = RoadBed.Report.TableNode;
+using RtfCellNode = RoadBed.Report.CellNode;
+using RtfCellBorders = RoadBed.Report.CellBorders;
+using RtfTextAlignment = RoadBed.Report.TextAlignment;
 
 namespace App.Reports3
 {

@@ -19,14 +19,14 @@ namespace App.Startup
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static bool CheckLicense()
         {
-            if (string.IsNullOrEmpty(LicenseService.AccessToken()))
+            if (string.IsNullOrEmpty(LicenseService.AccessToken))
                 LicenseService.AuthorizeWithBrowser(false);
             if (LicenseService.IsCheckDue() && !LicenseService.SendUsageReport())
             {
                 if (LicenseService.PingServer())
                 {
-                    LicenseService.AccessToken(string.Empty);
-                    LicenseService.RefreshToken(string.Empty);
+                    LicenseService.AccessToken = string.Empty;
+                    LicenseService.RefreshToken = string.Empty;
                     return CheckLicense();
                 }
                 else
@@ -38,8 +38,8 @@ namespace App.Startup
                     return true;
                 else if (LicenseService.PingServer())
                 {
-                    LicenseService.AccessToken(string.Empty);
-                    LicenseService.RefreshToken(string.Empty);
+                    LicenseService.AccessToken = string.Empty;
+                    LicenseService.RefreshToken = string.Empty;
                     return CheckLicense();
                 }
                 else
@@ -92,7 +92,7 @@ namespace App.Startup
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(Bootstrap2.CurrentDomain_UnhandledException);
             try
             {
-                if (LicenseService.ReadSettingFlag())
+                if (LicenseService.ReadSettingFlag)
                 {
                     if (!CheckLicense())
                         return;

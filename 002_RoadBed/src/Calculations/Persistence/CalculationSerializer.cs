@@ -263,9 +263,9 @@ namespace Calculations.Persistence
                         // AutoTypeNames[2] and AutoTypeFactors[row, 2]. Legacy lists are expected
                         // to hold no more matching items than the tables have columns, which is
                         // 13.
-                        foreach (ConfigNode child in node.FindChild(ResourceLookup.lty(799078)).Children())
+                        foreach (ConfigNode child in node.FindChild(ResourceLookup.lty(799078)).Children)
                         {
-                            if (child.Name().Equals(itemName, StringComparison.InvariantCultureIgnoreCase))
+                            if (child.Name.Equals(itemName, StringComparison.InvariantCultureIgnoreCase))
                             {
                                 // Each entry gets a fixed name and factor from the static tables,
                                 // and only the value comes from the document. A missing value
@@ -318,7 +318,7 @@ namespace Calculations.Persistence
                 if (!node.IsEmpty(ResourceLookup.lty(800712)))
                 {
                     List<ConstructionLayer> layers = new List<ConstructionLayer>();
-                    foreach (ConfigNode layerNode in node.FindChild(ResourceLookup.lty(800728)).Children())
+                    foreach (ConfigNode layerNode in node.FindChild(ResourceLookup.lty(800728)).Children)
                     {
                         Material material = MaterialListSerializer.LoadMaterial(layerNode.FindChild(ResourceLookup.lty(800744)));
                         // The layer type is stored by enum name, not by number. A name that cannot
@@ -342,9 +342,9 @@ namespace Calculations.Persistence
         /// </summary>
         private static void ReadIntensityValues(ConfigNode listNode, string itemName, string factorKey, string nameKey, string valueKey, List<IntensityValue> values)
         {
-            foreach (ConfigNode child in listNode.Children())
+            foreach (ConfigNode child in listNode.Children)
             {
-                if (child.Name().Equals(itemName, StringComparison.InvariantCultureIgnoreCase))
+                if (child.Name.Equals(itemName, StringComparison.InvariantCultureIgnoreCase))
                 {
                     ReductionFactor factor = new ReductionFactor();
                     ReductionFactorSerializer.Instance.LoadFromDocument(child.FindChild(factorKey), factor);
@@ -800,13 +800,13 @@ namespace Calculations.Persistence
                 bool flag = node != null;
                 if (flag)
                 {
-                    foreach (ConfigNode groupNode in node.Children())
+                    foreach (ConfigNode groupNode in node.Children)
                     {
                         group = groups.AddGroup();
                         // The group name is taken from an attribute, not from a child node,
                         // matching SaveReinforcement.
-                        group.SetName(groupNode.FindAttribute(ResourceLookup.lty(804896)).kzu());
-                        foreach (ConfigNode itemNode in groupNode.Children())
+                        group.SetName(groupNode.FindAttribute(ResourceLookup.lty(804896)).Value);
+                        foreach (ConfigNode itemNode in groupNode.Children)
                         {
                             // Missing numeric fields read as 0.0, and an unparseable layer type
                             // falls back to the default.
@@ -847,12 +847,12 @@ namespace Calculations.Persistence
             {
                 for (int groupIndex = 0; groupIndex < groups.GetCount(); groupIndex++)
                 {
-                    ReinforcementGroup group = groups.bcp(groupIndex);
+                    ReinforcementGroup group = groups.GetGroup(groupIndex);
                     ConfigNode groupNode = node.AddChild(ResourceLookup.lty(805012));
                     groupNode.AddAttribute(ResourceLookup.lty(805030), group.GetName());
                     for (int itemIndex = 0; itemIndex < group.GetCount(); itemIndex++)
                     {
-                        ReinforcementItem item = group.bcc(itemIndex);
+                        ReinforcementItem item = group.GetItem(itemIndex);
                         ConfigNode itemNode = groupNode.AddChild(ResourceLookup.lty(805042));
                         itemNode.AddString(ResourceLookup.lty(805056), Enum.GetName(typeof(LayerType), item.LayerType));
                         itemNode.AddDouble(ResourceLookup.lty(805068), item.Thickness);

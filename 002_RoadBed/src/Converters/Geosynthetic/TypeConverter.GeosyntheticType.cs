@@ -45,9 +45,9 @@ namespace Converters.Geosynthetic
                 (
                     new[]
                     {
-                        GeosyntheticType.Geogrid,
-                        GeosyntheticType.SteelReinforcedSnakeTextileMat,
-                        GeosyntheticType.GlueReinforcedSnakeTextileMat,
+                        GeosyntheticType.Type1,
+                        GeosyntheticType.Type2,
+                        GeosyntheticType.Type3,
                     }
                 );
 
@@ -86,21 +86,21 @@ namespace Converters.Geosynthetic
 
                 if (text == Resources.sGeosyntheticType1)
                 {
-                    result = GeosyntheticType.Geogrid;
+                    result = GeosyntheticType.Type1;
 
                     return result;
                 }
 
                 if (text == Resources.sGeosyntheticType2)
                 {
-                    result = GeosyntheticType.SteelReinforcedSnakeTextileMat;
+                    result = GeosyntheticType.Type2;
 
                     return result;
                 }
 
                 if (text == Resources.sGeosyntheticType3)
                 {
-                    result = GeosyntheticType.GlueReinforcedSnakeTextileMat;
+                    result = GeosyntheticType.Type3;
 
                     return result;
                 }
@@ -146,15 +146,15 @@ namespace Converters.Geosynthetic
                 // Values outside the three listed fall through to the base conversion.
                 switch ((GeosyntheticType)value)
                 {
-                    case GeosyntheticType.Geogrid:
+                    case GeosyntheticType.Type1:
                         result = Resources.sGeosyntheticType1;
                         return result;
 
-                    case GeosyntheticType.SteelReinforcedSnakeTextileMat:
+                    case GeosyntheticType.Type2:
                         result = Resources.sGeosyntheticType2;
                         return result;
 
-                    case GeosyntheticType.GlueReinforcedSnakeTextileMat:
+                    case GeosyntheticType.Type3:
                         result = Resources.sGeosyntheticType3;
                         return result;
                 }

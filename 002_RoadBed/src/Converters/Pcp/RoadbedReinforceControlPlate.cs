@@ -196,7 +196,7 @@ namespace Converters.Armature
 namespace Editors
 {
     using Attributes.Matrix;
-    using Dialogs.Matrix;
+    using RoadBed.Dialogs.SubgradeLinks;
 
     /// <summary>
     /// Opens a modal dialog for a double[,] property and edits the matrix in place.
@@ -218,7 +218,7 @@ namespace Editors
             bool hasOption = context.PropertyDescriptor.Attributes.OfType<MatrixOptionAttribute>().FirstOrDefault() != null;
             // The cast throws InvalidCastException if the property is not a double[,]; a null
             // value is passed on as is.
-            MatrixDialog2.EditMatrix((double[,])value, hasOption);
+            SubgradeLinkDialog.Edit((double[,])value, hasOption);
             // The same array reference is returned, so changes reach the property only through
             // in-place edits by the dialog; the grid sees no new object.
             return value;
@@ -228,7 +228,7 @@ namespace Editors
 
 namespace Converters.Reinforce
 {
-    using cd;
+    using RoadBed.Calculations.Materials;
 
     /// <summary>
     /// Converter for geogrid grades; None comes first so that no reinforcement is the top entry in

@@ -14,6 +14,10 @@ namespace Formats.Gost
 	/// </summary>
 	class Gost71404DocumentFormat : ExchangeFormat
 	{
+		public Gost71404DocumentFormat() : base(new Templates.Gost.Gost71404SolutionFactory())
+		{
+		}
+
 		public override string State
 		{
 			get { return string.Empty; }

@@ -14,6 +14,10 @@ namespace Formats.Pnst
     /// </summary>
     class Pnst2021DocumentFormat : ExchangeFormat
 	{
+		public Pnst2021DocumentFormat() : base(new SolutionFactories.Pnst2021SolutionFactory())
+		{
+		}
+
 		public override string State
 		{
 			get { return RoadBed.Properties.Resources.sStatusCanceled; }

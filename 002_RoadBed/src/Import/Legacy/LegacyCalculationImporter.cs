@@ -110,10 +110,10 @@ namespace Import.Legacy
 		private void LoadProjectOdnVersion26(StreamReader sr, CalculationSession session)
 		{
 			SolutionBase nonPrimitives = session.GetSolution();
-			RoadBedCollection<RoadBed.Calculations.Loadings.Loading> loadings = nonPrimitives.CreateModule("#LOADINGS#").GetItem<RoadBedCollection<RoadBed.Calculations.Loadings.Loading>>();
-			RoadBedCollection<Material> materials = nonPrimitives.CreateModule("#MATERIALS#").GetItem<RoadBedCollection<Material>>();
-			RoadBedCollection<ReductionFactors> rfs = nonPrimitives.CreateModule("#REDUCTION_FACTORS#").GetItem<RoadBedCollection<ReductionFactors>>();
-			Dictionary<int, string>[] gosts_dics = nonPrimitives.CreateModule("#GOSTS_DICTIONARIES#").GetItem<Dictionary<int, string>[]>();
+			RoadBedCollection<RoadBed.Calculations.Loadings.Loading> loadings = nonPrimitives.CreateModule("#LOADINGS#").GetObject<RoadBedCollection<RoadBed.Calculations.Loadings.Loading>>();
+			RoadBedCollection<Material> materials = nonPrimitives.CreateModule("#MATERIALS#").GetObject<RoadBedCollection<Material>>();
+			RoadBedCollection<ReductionFactors> rfs = nonPrimitives.CreateModule("#REDUCTION_FACTORS#").GetObject<RoadBedCollection<ReductionFactors>>();
+			Dictionary<int, string>[] gosts_dics = nonPrimitives.CreateModule("#GOSTS_DICTIONARIES#").GetObject<Dictionary<int, string>[]>();
 			Dictionary<int, string> old_DodType_dic = gosts_dics[0];
 			Dictionary<int, string> new_IntensityKoeffType_dic = gosts_dics[1];
 			Dictionary<int, string> new_MaterialType_dic = gosts_dics[2];
@@ -475,8 +475,8 @@ namespace Import.Legacy
 			gc.AppendValue(FieldNames.sCalculationOptions, calculation_options);
 
 			// Existing road bed layers are discarded before the imported ones are added.
-			session.GetSettings().ResetRoadBedLayers();
-			ReinforcementGroup container = session.GetSettings().GetRoadBedLayersContainer();
+			session.GetSettings().Clear();
+			ReinforcementGroup container = session.GetSettings().AddGroup();
 			container.SetName(string.Format(Resources.sDefaultVariantName, 1));
 			for (int i = 0; i < roadBasements.Count; i++)
 			{
@@ -518,7 +518,7 @@ namespace Import.Legacy
 			List<ConstructionLayer> construction_layer_options = new List<ConstructionLayer>(container.GetCount());
 			for (int i = 0; i < container.GetCount(); i++)
 			{
-				ReinforcementItem value = container.GetMaterialsAtIndex(i);
+				ReinforcementItem value = container.GetItem(i);
 				construction_layer_options.Add(new ConstructionLayer(value.Material, LayerType.AsphaltConcreteLayer, value.Thickness, value.Length, 0.0));
 			}
 

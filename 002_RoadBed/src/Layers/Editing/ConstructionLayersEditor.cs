@@ -1107,7 +1107,7 @@ namespace Layers.Editing
             // The tab and the group are removed at the same index so tab positions keep matching
             // group indices.
             _variantTabs.RemovePageAt(_constructionVariantRightClickedIndex.Value);
-            sol.GetState().RemoveGroupAt(_constructionVariantRightClickedIndex.Value);
+            sol.GetState().RemoveGroup(_constructionVariantRightClickedIndex.Value);
 
             sol.Invalidate();
 
@@ -1796,6 +1796,17 @@ namespace Layers.Editing
             base.Dispose(disposing);
         }
 
+        // Constructor the editors call (no file held it).
+        public ConstructionLayersEditor(Documents.CalculationDocument document, ReportSections.ReportSectionBase reportSection)
+            : base(document)
+        {
+            components = null;
+            _reportSection = reportSection;
+            _editableCellStyle = new DataGridViewCellStyle();
+            _readOnlyCellStyle = new DataGridViewCellStyle() { BackColor = System.Drawing.SystemColors.Control };
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             components = new Container();
@@ -2000,8 +2011,8 @@ namespace Layers.Editing
             // 
             // _constructionBindingSource
             // 
-            _constructionBindingSource.DataMember = "Construction";
             _constructionBindingSource.DataSource = _constructionDataSet;
+            _constructionBindingSource.DataMember = "Construction";
             // 
             // _constructionDataSet
             // 

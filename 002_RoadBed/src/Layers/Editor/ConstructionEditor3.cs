@@ -22,7 +22,7 @@ using fq;
 using Grids;
 using Labels;
 using LayerSolver;
-using lx;
+using Localization;
 using MaterialPicker;
 using Messages;
 using Paging;
@@ -688,7 +688,7 @@ namespace Layers.Editor
             // The tab and the group are removed at the same index, which keeps tab positions and
             // group indices aligned.
             this.pagingBar.RemovePageAt(this.contextPageIndex.Value);
-            session.GetSettings().RemoveGroupAt(this.contextPageIndex.Value);
+            session.GetSettings().RemoveGroup(this.contextPageIndex.Value);
             session.Invalidate();
             // Selects the page before the removed one, or the first page. For example, removing
             // index 2 selects 1, and removing 0 selects 0.
@@ -1160,9 +1160,9 @@ namespace Layers.Editor
             var state = new LayerRunState();
             state.names = names;
             state.context = context;
-            double requiredValue;
-            RoadBedType roadBedType;
-            CalculationOptions calculationOptions;
+            double requiredValue = 0;
+            RoadBedType roadBedType = default(RoadBedType);
+            CalculationOptions calculationOptions = default(CalculationOptions);
             // All four values must be present on the calculation, or the search is not started.
             var flag = calculation.TryGetValue<IList<ConstructionLayer>>(ResourceLookup.GetString(447412), out state.layers) &&
                        calculation.TryGetValue<double>(ResourceLookup.GetString(447454), out requiredValue) &&
@@ -1514,6 +1514,14 @@ namespace Layers.Editor
             base.Dispose(disposing);
         }
 
+        // Constructor the editors call (no file held it).
+        public ConstructionEditor3(Documents.CalculationDocument document)
+            : base(document)
+        {
+            components = null;
+            InitializeComponent();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
@@ -1673,8 +1681,9 @@ namespace Layers.Editor
             this.removeLayerMenuItem.Size = new Size(137, 22);
             this.removeLayerMenuItem.Text = ResourceLookup.GetString(448370);
             this.removeLayerMenuItem.Click += new EventHandler(this.RemoveLayerMenuItem_Click);
-            this.bindingSource.DataMember = ResourceLookup.GetString(448388);
             this.bindingSource.DataSource = this.dataSet;
+            // The member is the materials table, named under its own id below.
+            this.bindingSource.DataMember = ResourceLookup.GetString(448450);
             this.dataSet.DataSetName = ResourceLookup.GetString(448422);
             this.dataSet.Tables.AddRange(new DataTable[] { this.materialTable });
             this.materialTable.Columns.AddRange(new DataColumn[] { this.thicknessDataColumn, this.lengthDataColumn, this.weightDataColumn, this.pitchDataColumn, this.offsetDataColumn, this.materialDataColumn });

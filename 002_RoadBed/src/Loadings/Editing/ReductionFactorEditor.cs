@@ -11,6 +11,12 @@ namespace Loadings.Editing
 	{
 		bool isReadOnly;
 
+		public ReductionFactorEditor()
+		{
+			InitializeComponent();
+		}
+
+
 		void UpdateState()
 		{
 			if (isReadOnly)

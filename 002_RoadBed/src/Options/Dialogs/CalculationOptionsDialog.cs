@@ -13,7 +13,7 @@ namespace Options.Dialogs
 {
     class CalculationOptionsDialog : BaseDialog
     {
-        private SolutionCalculationSession session;
+        private Documents.CalculationDocument session;
         private IContainer components = null;
         private TableLayoutPanel tableLayoutPanel1;
         private HelpTooltips.HelpProvider helpProvider1;
@@ -111,7 +111,7 @@ namespace Options.Dialogs
 			GeneralCalculation general;
 			CalculationOptions cal_options;
 			
-			SolutionCalculationSession settings=session;
+			Documents.CalculationDocument settings=session;
 			if(settings!=null)
 			{
 				general=PavementUtilities.GetGeneralCalculation(settings);
@@ -165,7 +165,7 @@ namespace Options.Dialogs
         /// <summary>
         /// Returns true only when the dialog closes with OK; the form is disposed either way.
         /// </summary>
-        public static bool EditCalculationOptions(SolutionCalculationSession settings)
+        public static bool EditCalculationOptions(Documents.CalculationDocument settings)
         {
             using (var form = new CalculationOptionsDialog 
             { 

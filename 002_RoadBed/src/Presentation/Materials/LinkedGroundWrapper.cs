@@ -111,19 +111,19 @@ namespace Presentation.Materials
         [LocalizedDescription("descrnGroundModifier")]
         [RefreshProperties(RefreshProperties.All)]
         [LocalizedCategory("nStabilized")]
-        public bt.GroundModifierKind GroundModifier
+        public GroundModifierKind GroundModifier
         {
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                bt.GroundModifierKind result;
+                GroundModifierKind result;
 				// Stabilized is tested before DischargePile, so when both bits are set the grid
-				// shows Stabilized. With neither bit set it shows NoModifier.
+				// shows Stabilized. With neither bit set it shows None.
 				bool isSet=((int)LinkedGround.Options & (int)LinkedGroundOptions.Stabilized) == (int)LinkedGroundOptions.Stabilized;
 				if(isSet)
 				{
-                    result = bt.GroundModifierKind.Stabilized;
+                    result = GroundModifierKind.Stabilized;
 				}
 				else
 				{
@@ -131,11 +131,11 @@ namespace Presentation.Materials
                     isSet = ((int)LinkedGround.Options & (int)LinkedGroundOptions.DischargePile) == (int)LinkedGroundOptions.DischargePile;
                     if (isSet)
                     {
-                        result = bt.GroundModifierKind.FortifiedPile;
+                        result = GroundModifierKind.Fortified;
                     }
                     else
                     {
-                        result = bt.GroundModifierKind.NoModifier;
+                        result = GroundModifierKind.None;
                     }
                 }
                 return result;

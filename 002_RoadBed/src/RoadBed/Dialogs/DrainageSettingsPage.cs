@@ -652,6 +652,14 @@ namespace RoadBed.Dialogs
 			base.Dispose (disposing);
 		}
 
+		// Constructor the editors call (no file held it).
+		public DrainageSettingsPage(Documents.CalculationDocument document)
+			: base(document)
+		{
+			m_IContainer = null;
+			InitializeComponent();
+		}
+
 		/// <summary>
 		/// Builds the layout. The main table has eight columns and nine rows. Labels and boxes are
 		/// placed by column and row, and column spans make the groups stretch across the table.

@@ -311,7 +311,7 @@ namespace RoadBed.Editors2
 			modified = false;
 		}
 		
-		protected override void DoInit2()	
+		protected void DoInit2()	
 		{
 		}
 		

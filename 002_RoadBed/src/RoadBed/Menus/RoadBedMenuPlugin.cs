@@ -21,6 +21,7 @@ using Messages;
 using CalculationReports4;
 using LayerSolver;
 using Solutions3;
+using static Solutions3.SolutionBase;
 using RoadBed.OptionsDialogs;
 
 namespace RoadBed.Menus

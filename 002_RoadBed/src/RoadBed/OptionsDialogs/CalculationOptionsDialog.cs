@@ -11,7 +11,7 @@ namespace RoadBed.OptionsDialogs
     using System.Drawing;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using Ui.BaseDialogs;
+    using global::Ui.BaseDialogs;
 
     /// <summary>
     /// Modal editor for the CalculationOptions flags of a session's general calculation; open it

@@ -96,7 +96,7 @@ namespace RoadBed.Persistence
 			}
 			List<ComparsionVariant> list = new List<ComparsionVariant>();
 			ConfigNode variantsNode = node.FindChild(ResourceLookup.lty(794500));
-			using (IEnumerator<ConfigNode> enumerator = variantsNode.Children().GetEnumerator())
+			using (IEnumerator<ConfigNode> enumerator = variantsNode.Children.GetEnumerator())
 			{
 				ConfigNode current;
 				ComparsionVariant comparsionVariant;
@@ -126,7 +126,7 @@ namespace RoadBed.Persistence
 					comparsionVariant.UserMaintenancePercent = current.GetDouble(ResourceLookup.lty(794924), 0.0);
 					comparsionVariant.UserTransportPrice = current.GetDouble(ResourceLookup.lty(794972), 0.0);
 					transportNode = node.FindChild(ResourceLookup.lty(795012));
-					using (IEnumerator<ConfigNode> enumerator2 = transportNode.Children().GetEnumerator())
+					using (IEnumerator<ConfigNode> enumerator2 = transportNode.Children.GetEnumerator())
 					{
 						while (enumerator2.MoveNext())
 						{

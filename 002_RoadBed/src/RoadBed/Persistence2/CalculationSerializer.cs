@@ -182,11 +182,11 @@ namespace RoadBed.Persistence2
          ConfigNode intensityNode = node.FindChild(ResourceLookup.GetString(807984));
          if(intensityNode != null)
          {
-            foreach(ConfigNode valueNode in intensityNode.Children())
+            foreach(ConfigNode valueNode in intensityNode.Children)
             {
                // Only children with the expected element name, compared case-insensitively, become
                // intensity values; any other children are skipped.
-               if(!valueNode.Name().Equals(ResourceLookup.GetString(808018), StringComparison.InvariantCultureIgnoreCase))
+               if(!valueNode.Name.Equals(ResourceLookup.GetString(808018), StringComparison.InvariantCultureIgnoreCase))
                   continue;
 
                var factor = new SP37_13330_2012ReductionFactor();
@@ -235,7 +235,7 @@ namespace RoadBed.Persistence2
          {
             var layers = new List<ConstructionLayer>();
             ConfigNode layersNode = node.FindChild(ResourceLookup.GetString(809450));
-            foreach(ConfigNode layerNode in layersNode.Children())
+            foreach(ConfigNode layerNode in layersNode.Children)
             {
                var material = MaterialListSerializer.LoadMaterial(layerNode.FindChild(ResourceLookup.GetString(809466)));
                // The layer type is stored as its enum name, so renaming a LayerType member breaks
@@ -419,13 +419,13 @@ namespace RoadBed.Persistence2
          {
             // Every child of the reinforcement node is treated as a group, and every child of a
             // group as an item; there is no element-name filter here.
-            foreach(ConfigNode groupNode in node.Children())
+            foreach(ConfigNode groupNode in node.Children)
             {
                ReinforcementGroup group = groups.AddGroup();
                // The name attribute is read with no null check, so a group node must carry it.
-               group.SetName(groupNode.FindAttribute(ResourceLookup.GetString(813542)).AsString());
+               group.SetName(groupNode.FindAttribute(ResourceLookup.GetString(813542)).Value);
 
-               foreach(ConfigNode itemNode in groupNode.Children())
+               foreach(ConfigNode itemNode in groupNode.Children)
                {
                   // ReinforcementItem is filled field by field from a default value; missing
                   // numeric fields stay 0.

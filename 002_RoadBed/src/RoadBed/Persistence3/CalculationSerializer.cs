@@ -260,9 +260,9 @@ namespace RoadBed.Persistence3
             {
                 if (!node.IsEmpty("ReduceFactors"))
                 {
-                    foreach (ConfigNode child in node.FindChild("ReduceFactors").Children())
+                    foreach (ConfigNode child in node.FindChild("ReduceFactors").Children)
                     {
-                        if (child.Name().Equals("IntensityValue", StringComparison.InvariantCultureIgnoreCase))
+                        if (child.Name.Equals("IntensityValue", StringComparison.InvariantCultureIgnoreCase))
                         {
                             ReductionFactor factor = new ReductionFactor();
                             ReductionFactorSerializer.Instance.LoadFromDocument(child.FindChild("ReductionFactor"), factor);
@@ -296,9 +296,9 @@ namespace RoadBed.Persistence3
                     // never shift it. More than 13 such children run past the 13-column tables and
                     // throw.
                     int index = 0;
-                    foreach (ConfigNode child in node.FindChild("StrengthIntensityValues").Children())
+                    foreach (ConfigNode child in node.FindChild("StrengthIntensityValues").Children)
                     {
-                        if (child.Name().Equals("IntensityValue", StringComparison.InvariantCultureIgnoreCase))
+                        if (child.Name.Equals("IntensityValue", StringComparison.InvariantCultureIgnoreCase))
                         {
                             intensityValues.Add(new IntensityValue(VALUABLE_STRENGTH_INTENSIVES[index], VALUABLE_STRENGTH_INTENSIVE_VALUES[row, index], child.GetDouble("Value", 0d)));
                             index++;
@@ -313,9 +313,9 @@ namespace RoadBed.Persistence3
             else
             {
                 calculation.AppendValue("valuableStrengthIntensity", intensity);
-                foreach (ConfigNode child in node.FindChild("IntensityValues").Children())
+                foreach (ConfigNode child in node.FindChild("IntensityValues").Children)
                 {
-                    if (child.Name().Equals("IntensityValue", StringComparison.InvariantCultureIgnoreCase))
+                    if (child.Name.Equals("IntensityValue", StringComparison.InvariantCultureIgnoreCase))
                     {
                         ReductionFactor factor = new ReductionFactor();
                         ReductionFactorSerializer.Instance.LoadFromDocument(child.FindChild("ReductionFactor"), factor);
@@ -396,7 +396,7 @@ namespace RoadBed.Persistence3
             if (!node.IsEmpty("ConstructionLayers"))
             {
                 List<ConstructionLayer> layers = new List<ConstructionLayer>();
-                foreach (ConfigNode layerNode in node.FindChild("ConstructionLayers").Children())
+                foreach (ConfigNode layerNode in node.FindChild("ConstructionLayers").Children)
                 {
                     Material material = MaterialListSerializer.LoadMaterial(layerNode.FindChild("Material"));
                     LayerType layerType = VersionedSerializer.ParseEnum<LayerType>(layerNode.GetString("MaterialType", string.Empty), default(LayerType));
@@ -663,13 +663,13 @@ namespace RoadBed.Persistence3
             groups.Clear();
             if (node != null)
             {
-                foreach (ConfigNode element in node.Children())
+                foreach (ConfigNode element in node.Children)
                 {
                     ReinforcementGroup group = groups.AddGroup();
                     // FindAttribute("Name") is dereferenced without a check. Every variant node
                     // must carry a Name attribute.
-                    group.SetName(element.FindAttribute("Name").GetValue());
-                    foreach (ConfigNode element2 in element.Children())
+                    group.SetName(element.FindAttribute("Name").Value);
+                    foreach (ConfigNode element2 in element.Children)
                     {
                         ReinforcementItem item = default(ReinforcementItem);
                         item.Material = MaterialListSerializer.LoadMaterial(element2.FindChild("Material"));

@@ -378,9 +378,9 @@ namespace RoadBed.Persistence4
                 if (!node.IsEmpty(ResourceLookup.GetString(847178)))
                 {
                     var intensitiesNode = node.FindChild(ResourceLookup.GetString(847220));
-                    foreach (var child in intensitiesNode.Children())
+                    foreach (var child in intensitiesNode.Children)
                     {
-                        if (child.Name().Equals(ResourceLookup.GetString(847262),
+                        if (child.Name.Equals(ResourceLookup.GetString(847262),
                             StringComparison.InvariantCultureIgnoreCase))
                         {
                             var factor = new ReductionFactor();
@@ -416,9 +416,9 @@ namespace RoadBed.Persistence4
                     // are skipped without using up a table slot. At most 13 such children fit the
                     // tables; a 14th would index past them.
                     var column = 0;
-                    foreach (var child in argumentsNode.Children())
+                    foreach (var child in argumentsNode.Children)
                     {
-                        if (child.Name().Equals(ResourceLookup.GetString(847496),
+                        if (child.Name.Equals(ResourceLookup.GetString(847496),
                             StringComparison.InvariantCultureIgnoreCase))
                         {
                             // Name and factor come from the same column, for example row 1, column
@@ -440,9 +440,9 @@ namespace RoadBed.Persistence4
             {
                 calc.AppendValue(ResourceLookup.GetString(847578), intensityName);
                 var intensitiesNode = node.FindChild(ResourceLookup.GetString(847630));
-                foreach (var child in intensitiesNode.Children())
+                foreach (var child in intensitiesNode.Children)
                 {
-                    if (child.Name().Equals(ResourceLookup.GetString(847664),
+                    if (child.Name.Equals(ResourceLookup.GetString(847664),
                         StringComparison.InvariantCultureIgnoreCase))
                     {
                         var factor = new ReductionFactor();
@@ -566,7 +566,7 @@ namespace RoadBed.Persistence4
             {
                 var layers = new List<ConstructionLayer>();
                 var layersNode = node.FindChild(ResourceLookup.GetString(849054));
-                foreach (var layerNode in layersNode.Children())
+                foreach (var layerNode in layersNode.Children)
                 {
                     var material = MaterialListSerializer.LoadMaterial(
                         layerNode.FindChild(ResourceLookup.GetString(849070)));
@@ -913,14 +913,14 @@ namespace RoadBed.Persistence4
             groups.Clear();
             if (node != null)
             {
-                foreach (var groupNode in node.Children())
+                foreach (var groupNode in node.Children)
                 {
                     var group = groups.AddGroup();
                     // The group name is read from an attribute, matching the attribute written in
                     // SaveReinforcements.
-                    group.SetName(groupNode.FindAttribute(ResourceLookup.GetString(853112)).GetValue());
+                    group.SetName(groupNode.FindAttribute(ResourceLookup.GetString(853112)).Value);
                     // Every child of a group node is taken as an item, without checking its name.
-                    foreach (var itemNode in groupNode.Children())
+                    foreach (var itemNode in groupNode.Children)
                     {
                         var item = new ReinforcementItem();
                         item.Material = MaterialListSerializer.LoadMaterial(

@@ -258,9 +258,9 @@ namespace RoadBed.Persistence5
                     // Only children with the intensity element name are read; any other child
                     // names are skipped. Each gets its own reduction factor, and a missing value
                     // reads as 0.0.
-                    foreach (ConfigNode child in intensitiesNode.Children())
+                    foreach (ConfigNode child in intensitiesNode.Children)
                     {
-                        if (child.Name().Equals(ResourceLookup.GetString(856240),
+                        if (child.Name.Equals(ResourceLookup.GetString(856240),
                             StringComparison.InvariantCultureIgnoreCase))
                         {
                             ReductionFactor factor = new ReductionFactor();
@@ -299,9 +299,9 @@ namespace RoadBed.Persistence5
                         // takes the nth name and factor, whatever other children lie between. It
                         // is bounded by the 13 entries of TransportNames.
                         int index = 0;
-                        foreach (ConfigNode child in transportNode.Children())
+                        foreach (ConfigNode child in transportNode.Children)
                         {
-                            if (child.Name().Equals(ResourceLookup.GetString(856526), StringComparison.InvariantCultureIgnoreCase))
+                            if (child.Name.Equals(ResourceLookup.GetString(856526), StringComparison.InvariantCultureIgnoreCase))
                             {
                                 list.Add(new IntensityValue(TransportNames[index], TransportFactors[factorRow, index],
                                     child.GetDouble(ResourceLookup.GetString(856542), 0.0)));
@@ -320,9 +320,9 @@ namespace RoadBed.Persistence5
                 // In this layout the mode is stored unchanged and no transport rows are built.
                 calculation.AppendValue(ResourceLookup.GetString(856608), intensityMode);
                 ConfigNode intensitiesNode = node.FindChild(ResourceLookup.GetString(856660));
-                foreach (ConfigNode child in intensitiesNode.Children())
+                foreach (ConfigNode child in intensitiesNode.Children)
                 {
-                    if (child.Name().Equals(ResourceLookup.GetString(856694), StringComparison.InvariantCultureIgnoreCase))
+                    if (child.Name.Equals(ResourceLookup.GetString(856694), StringComparison.InvariantCultureIgnoreCase))
                     {
                         ReductionFactor factor = new ReductionFactor();
                         ReductionFactorSerializer.Instance.LoadFromDocument(child.FindChild(ResourceLookup.GetString(856710)), factor);
@@ -406,7 +406,7 @@ namespace RoadBed.Persistence5
                 return;
             List<ConstructionLayer> constructionLayerList = new List<ConstructionLayer>();
             ConfigNode layersNode = node.FindChild(ResourceLookup.GetString(858126));
-            foreach (ConfigNode layerNode in layersNode.Children())
+            foreach (ConfigNode layerNode in layersNode.Children)
             {
                 Material material = MaterialListSerializer.LoadMaterial(
                     layerNode.FindChild(ResourceLookup.GetString(858142)));
@@ -694,12 +694,12 @@ namespace RoadBed.Persistence5
             groups.Clear();
             if (node != null)
             {
-                foreach (ConfigNode groupNode in node.Children())
+                foreach (ConfigNode groupNode in node.Children)
                 {
                     ReinforcementGroup group = groups.AddGroup();
                     // Every group node is expected to carry the name attribute.
-                    group.SetName(groupNode.FindAttribute(ResourceLookup.GetString(862226)).GetValue());
-                    foreach (ConfigNode itemNode in groupNode.Children())
+                    group.SetName(groupNode.FindAttribute(ResourceLookup.GetString(862226)).Value);
+                    foreach (ConfigNode itemNode in groupNode.Children)
                     {
                         // Each item starts from its default and then takes every field from the
                         // node. Missing numbers become 0.0, and a missing or unknown layer type

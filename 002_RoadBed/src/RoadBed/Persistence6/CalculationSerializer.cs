@@ -6,6 +6,7 @@ namespace RoadBed.Persistence6
    using App.Serialization.ReductionFactors;
    using App.Tree;
    using CalculationModel;
+   using static CalculationModel.CalculationCollection;
    using Documents3;
    using LayerSolver;
    using LoadingDocuments;
@@ -322,9 +323,9 @@ namespace RoadBed.Persistence6
                ConfigNode intensitiesNode = node.FindChild(ResourceLookup.GetString(865312));
                // Only children with the expected item name are read. Other children are skipped.
                // Missing names default to empty and missing values to zero.
-               foreach (ConfigNode child in intensitiesNode.Children())
+               foreach (ConfigNode child in intensitiesNode.Children)
                {
-                  if (child.Name().Equals(ResourceLookup.GetString(865354), StringComparison.InvariantCultureIgnoreCase))
+                  if (child.Name.Equals(ResourceLookup.GetString(865354), StringComparison.InvariantCultureIgnoreCase))
                   {
                      ReductionFactor factor = new ReductionFactor();
                      ReductionFactorSerializer.Instance.LoadFromDocument(child.FindChild(ResourceLookup.GetString(865370)), factor);
@@ -357,9 +358,9 @@ namespace RoadBed.Persistence6
                   // from the tables. The tables have 13 columns, so this layout is expected to
                   // hold no more than 13 matching entries.
                   int index = 0;
-                  foreach (ConfigNode child in autoNode.Children())
+                  foreach (ConfigNode child in autoNode.Children)
                   {
-                     if (child.Name().Equals(ResourceLookup.GetString(865588), StringComparison.InvariantCultureIgnoreCase))
+                     if (child.Name.Equals(ResourceLookup.GetString(865588), StringComparison.InvariantCultureIgnoreCase))
                      {
                         intensities.Add(new IntensityValue(kAutoNames[index], kAutoFactors[row, index], child.GetDouble(ResourceLookup.GetString(865604), 0d)));
                         index++;
@@ -375,9 +376,9 @@ namespace RoadBed.Persistence6
          {
             calculation.AppendValue(ResourceLookup.GetString(865670), intensityKind);
             ConfigNode intensitiesNode = node.FindChild(ResourceLookup.GetString(865722));
-            foreach (ConfigNode child in intensitiesNode.Children())
+            foreach (ConfigNode child in intensitiesNode.Children)
             {
-               if (child.Name().Equals(ResourceLookup.GetString(865756), StringComparison.InvariantCultureIgnoreCase))
+               if (child.Name.Equals(ResourceLookup.GetString(865756), StringComparison.InvariantCultureIgnoreCase))
                {
                   ReductionFactor factor = new ReductionFactor();
                   ReductionFactorSerializer.Instance.LoadFromDocument(child.FindChild(ResourceLookup.GetString(865772)), factor);
@@ -496,7 +497,7 @@ namespace RoadBed.Persistence6
          {
             List<ConstructionLayer> layers = new List<ConstructionLayer>();
             ConfigNode layersNode = node.FindChild(ResourceLookup.GetString(867146));
-            foreach (ConfigNode layerNode in layersNode.Children())
+            foreach (ConfigNode layerNode in layersNode.Children)
             {
                Material material = MaterialListSerializer.LoadMaterial(layerNode.FindChild(ResourceLookup.GetString(867162)));
                // The layer type is stored by enum name. An unknown name falls back to the enum's
@@ -823,13 +824,13 @@ namespace RoadBed.Persistence6
          ReinforcementGroup group;
          if (node != null)
          {
-            foreach (ConfigNode groupNode in node.Children())
+            foreach (ConfigNode groupNode in node.Children)
             {
                group = groups.AddGroup();
                // The group name comes from an attribute, not a child node, as written by
                // SaveReinforcement.
-               group.SetName(groupNode.FindAttribute(ResourceLookup.GetString(871204)).GetValue());
-               foreach (ConfigNode itemNode in groupNode.Children())
+               group.SetName(groupNode.FindAttribute(ResourceLookup.GetString(871204)).Value);
+               foreach (ConfigNode itemNode in groupNode.Children)
                {
                   ReinforcementItem item = default(ReinforcementItem);
                   item.Material = MaterialListSerializer.LoadMaterial(itemNode.FindChild(ResourceLookup.GetString(871216)));

@@ -3873,5 +3873,65 @@ namespace RoadBed.Reports {
                 return ResourceManager.GetString("sZoneV", resourceCulture);
             }
         }
+    
+        internal static string IsEfullEsubgradeLoading {
+            get {
+                return ResourceManager.GetString("IsEfullEsubgradeLoading", resourceCulture);
+            }
+        }
+        
+        internal static string IsEquivalentCalculation {
+            get {
+                return ResourceManager.GetString("IsEquivalentCalculation", resourceCulture);
+            }
+        }
+        
+        internal static string IsHumidityDefinedByExternalMinMaxValues {
+            get {
+                return ResourceManager.GetString("IsHumidityDefinedByExternalMinMaxValues", resourceCulture);
+            }
+        }
+        
+        internal static string IsHumidityDefinedByInternalMinMaxValues {
+            get {
+                return ResourceManager.GetString("IsHumidityDefinedByInternalMinMaxValues", resourceCulture);
+            }
+        }
+        
+        internal static string IsNotEfullEsubgradeLoading {
+            get {
+                return ResourceManager.GetString("IsNotEfullEsubgradeLoading", resourceCulture);
+            }
+        }
+        
+        internal static string IsOrdinaryLoading {
+            get {
+                return ResourceManager.GetString("IsOrdinaryLoading", resourceCulture);
+            }
+        }
+        
+        internal static string IsSimpleCalculation {
+            get {
+                return ResourceManager.GetString("IsSimpleCalculation", resourceCulture);
+            }
+        }
+        
+        internal static string IsTransverseLoading {
+            get {
+                return ResourceManager.GetString("IsTransverseLoading", resourceCulture);
+            }
+        }
+        
+        internal static string ShouldDrawPeres {
+            get {
+                return ResourceManager.GetString("ShouldDrawPeres", resourceCulture);
+            }
+        }
+        
+        internal static string ShouldNotDrawPeres {
+            get {
+                return ResourceManager.GetString("ShouldNotDrawPeres", resourceCulture);
+            }
+        }
     }
 }

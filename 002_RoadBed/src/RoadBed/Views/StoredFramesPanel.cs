@@ -22,11 +22,11 @@ using Dialogs.Templates;
 using CalculationReports2;
 using MainShell;
 using DrawingPreview;
-using Ui.CalculationOptions;
+using global::Options.Dialogs;
 
 namespace RoadBed.Views
 {
-	class StoredFramesPanel : RoadBedMenuExtension
+	partial class StoredFramesPanel : RoadBedMenuExtension
 	{
 		ConstructionEditor3 constructionEditor;
 		CalculationResultsView resultsView;
@@ -196,7 +196,7 @@ namespace RoadBed.Views
 			{
 				// The panel counts as modified when either the editor or the base extension holds
 				// unsaved changes, so both flags are checked.
-				bool Result = constructionEditor.Modified() || base.Modified;
+				bool Result = constructionEditor.Modified || base.Modified;
 				return Result;
 			}
 			set
@@ -204,7 +204,7 @@ namespace RoadBed.Views
 				// Setting the flag updates both sides so that clearing it after a save leaves
 				// neither the base nor the editor reporting changes.
 				base.Modified=value;
-				constructionEditor.Modified(value);
+				constructionEditor.Modified = value;
 			}
 		}
 
@@ -220,7 +220,7 @@ namespace RoadBed.Views
 				Solution=GetDocument() as CalculationSolution;
 				if (Solution!=null)
 				{
-					DrawingPreviewForm.ShowExportUnavailable(Result,Solution.GetParameters().GetCalculation(Solution.GetSelectedCalculation()).GetName());
+					DrawingPreviewForm.ShowExportUnavailable(Result,Solution.GetParameters().GetGroup(Solution.GetSelectedCalculation()).GetName());
 				}
 			}
 		}
@@ -242,7 +242,7 @@ namespace RoadBed.Views
 		private static void ShowCalculationOptions(CalculationDocument a)
 		{
 			// The cast throws if the document is not a CalculationSolution.
-			CalculationOptionsDialog.ShowFor((CalculationSolution)a);
+			CalculationOptionsDialog.EditCalculationOptions((CalculationSolution)a);
 		}
 
 		#region Windows Form Designer generated code

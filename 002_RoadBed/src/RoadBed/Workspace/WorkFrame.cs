@@ -6,7 +6,7 @@ namespace RoadBed.Workspace
     using CalculationSolutions2;
     using ConstructionEditor2;
     using db;
-    using Dialogs.Templates;
+    using global::Dialogs.Templates;
     using Documents;
     using DrawingPreview;
     using Forms;
@@ -15,7 +15,7 @@ namespace RoadBed.Workspace
     using MainShell;
     using Messages;
     using ReportSections;
-    using RoadBed.CalculationOptionsUi;
+    using global::Options.Dialogs;
     using RoadBed.FoundationClasses;
     using RoadBed.Properties;
     using RoadBedMenus3;
@@ -32,7 +32,7 @@ namespace RoadBed.Workspace
     /// Workspace frame for one calculation document: a toolbar of editors and reports above a
     /// construction page and a results view.
     /// </summary>
-    internal class WorkFrame : RoadBedMenuExtension
+    internal partial class WorkFrame : RoadBedMenuExtension
     {
         private ConstructionPage _constructionPage;
         private CalculationResultsView _resultsView;
@@ -258,7 +258,7 @@ namespace RoadBed.Workspace
                 {
                     // The sheet name comes from the settings item picked by the document's current
                     // status.
-                    DrawingPreviewForm.ShowExportUnavailable(result, activeObject.GetSettings().GetItem(activeObject.GetStatus()).GetName());
+                    DrawingPreviewForm.ShowExportUnavailable(result, activeObject.GetSettings().GetGroup(activeObject.GetStatus()).GetName());
                 }
             }
         }
@@ -523,7 +523,7 @@ namespace RoadBed.Workspace
 
         private static void ShowCalculationOptions(CalculationDocument document)
         {
-            CalculationOptionsDialog.ShowEditor((CalculationSolution)document);
+            CalculationOptionsDialog.EditCalculationOptions((CalculationSolution)document);
         }
     }
 }

@@ -167,7 +167,7 @@ namespace RoadBed.Wrappers
 		[OrderAttributes.OrderAttribute(12)]
 		[System.ComponentModel.TypeConverter(typeof(ReinforceConverters.ReinforceConverter))]
 		[System.Reflection.Obfuscation(ApplyToMembers = false, Exclude = true, StripAfterObfuscation = false)]
-		public bn.AsphaltReinforceMode UseAsphaltReinforce
+		public AsphaltReinforceMode UseAsphaltReinforce
 		{
 			// Same mapping as the editable wrapper: the Complex bit counts only while
 			// AsphaltReinforce is set, otherwise the result is None.
@@ -178,11 +178,11 @@ namespace RoadBed.Wrappers
 				{
 					if ((m_Geosynthetics.Options & RoadBedGeosynthetics.Option.ComplexAsphaltReinforce) != 0)
 					{
-						return bn.AsphaltReinforceMode.Complex;
+						return AsphaltReinforceMode.Leave;
 					}
-					return bn.AsphaltReinforceMode.Simple;
+					return AsphaltReinforceMode.Add;
 				}
-				return bn.AsphaltReinforceMode.None;
+				return AsphaltReinforceMode.No;
 			}
 		}
 
@@ -212,7 +212,7 @@ namespace RoadBed.Wrappers
 		[CategoryAttributes.LocalizedCategoryAttribute("nGeneral")]
 		[System.ComponentModel.TypeConverter(typeof(bw.DoubleArrayTypeConverter))]
 		[Attributes2.ResourceFilterAttribute("CheckUseAsphaltReinforce", "sBooleanTrue")]
-		[System.ComponentModel.Editor(typeof(Editors.Difference.NoEditorTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
+		[System.ComponentModel.Editor(typeof(global::Editors.Difference.NoEditorTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		[DescriptionAttributes.LocalizedDescriptionAttribute("descrKa")]
 		[OrderAttributes.OrderAttribute(13)]
 		public double[] Ka
@@ -261,7 +261,7 @@ namespace RoadBed.Wrappers
 		/// <summary>
 		/// Knp is visible whenever reinforcement is on, the same as Ka.
 		/// </summary>
-		[System.ComponentModel.Editor(typeof(Editors.Difference.NoEditorTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
+		[System.ComponentModel.Editor(typeof(global::Editors.Difference.NoEditorTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		[DisplayNameAttributes.LocalizedDisplayNameAttribute("nKnp")]
 		[OrderAttributes.OrderAttribute(16)]
 		[System.ComponentModel.TypeConverter(typeof(bw.DoubleArrayTypeConverter))]

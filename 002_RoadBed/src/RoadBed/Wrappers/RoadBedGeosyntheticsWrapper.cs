@@ -237,7 +237,7 @@ namespace RoadBed.Wrappers
 		[System.ComponentModel.TypeConverter(typeof(ReinforceConverters.ReinforceConverter))]
 		[System.ComponentModel.RefreshProperties(System.ComponentModel.RefreshProperties.All)]
 		[System.Reflection.Obfuscation(ApplyToMembers = false, Exclude = true, StripAfterObfuscation = false)]
-		public bn.AsphaltReinforceMode UseAsphaltReinforce
+		public AsphaltReinforceMode UseAsphaltReinforce
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -249,11 +249,11 @@ namespace RoadBed.Wrappers
 				{
 					if ((m_Geosynthetics.Options & RoadBedGeosynthetics.Option.ComplexAsphaltReinforce) != 0)
 					{
-						return bn.AsphaltReinforceMode.Complex;
+						return AsphaltReinforceMode.Leave;
 					}
-					return bn.AsphaltReinforceMode.Simple;
+					return AsphaltReinforceMode.Add;
 				}
-				return bn.AsphaltReinforceMode.None;
+				return AsphaltReinforceMode.No;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
@@ -262,23 +262,23 @@ namespace RoadBed.Wrappers
 				// choice in the grid is dropped and the option bits stay as they were.
 				if (Localization.ResourceLookup.HasEntry(5240))
 				{
-					bn.AsphaltReinforceMode armorType = value;
+					AsphaltReinforceMode armorType = value;
 					switch (armorType)
 					{
-					case bn.AsphaltReinforceMode.None:
+					case AsphaltReinforceMode.No:
 						// For None, both bits are cleared, so a later switch to Simple cannot turn
 						// into Complex because of a stale bit.
 						m_Geosynthetics.Options = m_Geosynthetics.Options & ~RoadBedGeosynthetics.Option.AsphaltReinforce;
 						m_Geosynthetics.Options = m_Geosynthetics.Options & ~RoadBedGeosynthetics.Option.ComplexAsphaltReinforce;
 						break;
-					case bn.AsphaltReinforceMode.Simple:
+					case AsphaltReinforceMode.Add:
 						// For Simple, the Complex bit is cleared first and then the main bit is
 						// set. The result is main bit on and Complex bit off, whatever the
 						// previous state was.
 						m_Geosynthetics.Options = m_Geosynthetics.Options & ~RoadBedGeosynthetics.Option.ComplexAsphaltReinforce;
 						m_Geosynthetics.Options = m_Geosynthetics.Options | RoadBedGeosynthetics.Option.AsphaltReinforce;
 						break;
-					case bn.AsphaltReinforceMode.Complex:
+					case AsphaltReinforceMode.Leave:
 						// For Complex, both bits are set. A mode value outside the three cases
 						// matches no branch and changes nothing.
 						m_Geosynthetics.Options = m_Geosynthetics.Options | RoadBedGeosynthetics.Option.AsphaltReinforce;
@@ -313,7 +313,7 @@ namespace RoadBed.Wrappers
 		/// drop-down or dialog editor is offered for it.
 		/// </summary>
 		[System.ComponentModel.TypeConverter(typeof(bw.DoubleArrayTypeConverter))]
-		[System.ComponentModel.Editor(typeof(Editors.Difference.NoEditorTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
+		[System.ComponentModel.Editor(typeof(global::Editors.Difference.NoEditorTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		[Attributes2.ResourceFilterAttribute("CheckUseAsphaltReinforce", "sBooleanTrue")]
 		[DisplayNameAttributes.LocalizedDisplayNameAttribute("nKa")]
 		[OrderAttributes.OrderAttribute(13)]
@@ -414,7 +414,7 @@ namespace RoadBed.Wrappers
 		[DisplayNameAttributes.LocalizedDisplayNameAttribute("nKnp")]
 		[OrderAttributes.OrderAttribute(16)]
 		[Attributes2.ResourceFilterAttribute("CheckUseAsphaltReinforce", "sBooleanTrue")]
-		[System.ComponentModel.Editor(typeof(Editors.Difference.NoEditorTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
+		[System.ComponentModel.Editor(typeof(global::Editors.Difference.NoEditorTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		[CategoryAttributes.LocalizedCategoryAttribute("nGeneral")]
 		public double[] Knp
 		{

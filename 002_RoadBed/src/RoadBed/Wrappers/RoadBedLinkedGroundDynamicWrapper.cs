@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Runtime.CompilerServices;
 using Documents;
-using bt;
 using StabilizedLayerEditors;
 using ModeConverters;
 using Converters;

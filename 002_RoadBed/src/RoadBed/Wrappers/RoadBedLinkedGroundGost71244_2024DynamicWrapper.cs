@@ -20,7 +20,6 @@ using DescriptionAttributes;
 using DisplayNameAttributes;
 using ModeConverters;
 using Gost71244Editors;
-using GroundModifiers;
 
 namespace RoadBed.Wrappers
 {

@@ -36,7 +36,6 @@ namespace RoadBed.Wrappers
         /// <summary>
         /// Конструктор, инициализация данных.
         /// </summary>
-        [Obfuscation(Exclude = true)]
         public RoadBedStoneDynamicWrapper(CalculationDocument solution, RoadBedStone stone, bool displayFortifiedByOrganic):
             base(solution, stone)
         {

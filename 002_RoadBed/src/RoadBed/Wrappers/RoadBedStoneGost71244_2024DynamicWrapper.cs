@@ -35,7 +35,6 @@ namespace RoadBed.Wrappers
         /// <summary>
         /// Конструктор, инициализация данных.
         /// </summary>
-        [Obfuscation(Exclude = true)]
         public RoadBedStoneGost71244_2024DynamicWrapper(CalculationDocument solution, RoadBedStone stone):
             base(solution, stone)
         {

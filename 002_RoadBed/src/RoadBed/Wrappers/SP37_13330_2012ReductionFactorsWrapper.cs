@@ -37,7 +37,6 @@ namespace RoadBed.Wrappers
         /// <summary>
         /// Конструктор, инициализация данных.
         /// </summary>
-        [Obfuscation(Exclude = true)]
         public SP37_13330_2012ReductionFactorsWrapper(SP37_13330_2012ReductionFactors factors, HashSet<string> validator)
         {
             // The wrapper keeps a reference to the table and edits it in place, so changes made

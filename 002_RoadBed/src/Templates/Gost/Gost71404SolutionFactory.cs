@@ -85,8 +85,13 @@ namespace Templates.Gost
 
 		partial class MaterialsState : SolutionModule
 		{
+			public MaterialsState(SolutionBase solution)
+				: base(solution)
+			{
+			}
+
 			/// <summary>
-			/// No constructor here fills this field, so CreateObject returns null unless another
+			/// The constructor leaves this field unset, so GetObjectCore returns null unless another
 			/// part of this partial class assigns it.
 			/// </summary>
 			private RoadBedCollection<RoadBed.Calculations.Materials.Material> _materials;
@@ -95,7 +100,7 @@ namespace Templates.Gost
 			{
 			}
 
-			protected override object CreateObject()
+			protected override object GetObjectCore()
 			{
 				return _materials;
 			}
@@ -132,7 +137,7 @@ namespace Templates.Gost
 					FactoryTemplateDocuments.sMaterial2019FactoryFileName)));
 			}
 
-			protected override object CreateObject()
+			protected override object GetObjectCore()
 			{
 				return _materials2019;
 			}
@@ -160,7 +165,7 @@ namespace Templates.Gost
 			{
 			}
 
-			protected override object CreateObject()
+			protected override object GetObjectCore()
 			{
 				return _reductionFactors;
 			}
@@ -195,7 +200,7 @@ namespace Templates.Gost
 					FactoryTemplateDocuments.sReductionFactors2019FactoryFileName)));
 			}
 
-			protected override object CreateObject()
+			protected override object GetObjectCore()
 			{
 				return _reductionFactors2019;
 			}
@@ -225,7 +230,7 @@ namespace Templates.Gost
 			{
 			}
 
-			protected override object CreateObject()
+			protected override object GetObjectCore()
 			{
 				return _loadings;
 			}
@@ -259,7 +264,7 @@ namespace Templates.Gost
 					FactoryTemplateDocuments.sLoading2019FactoryFileName)));
 			}
 
-			protected override object CreateObject()
+			protected override object GetObjectCore()
 			{
 				return _loadings2019;
 			}

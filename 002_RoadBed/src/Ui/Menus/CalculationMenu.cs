@@ -42,16 +42,16 @@ namespace Ui.Menus
 			GeneralCalculation generalCalculation = PavementUtilities.GetGeneralCalculation(solution);
 			// Nothing runs unless a general calculation exists and the document has at least one
 			// reinforcement group; otherwise the click does nothing and shows no message.
-			bool flag = generalCalculation != null && solution.GetGroups().bco() > 0;
+			bool flag = generalCalculation != null && solution.GetGroups().GetCount() > 0;
 			if (flag)
 			{
 				// Only the group chosen by the document's current level is used, so the results
 				// describe that level and not the other groups.
-				ReinforcementGroup group = solution.GetGroups().bcp(solution.GetLevel());
+				ReinforcementGroup group = solution.GetGroups().GetGroup(solution.GetLevel());
 				List<ConstructionLayer> list = new List<ConstructionLayer>();
 				for (int i = 0; i < group.GetCount(); i++)
 				{
-					ReinforcementItem item = group.bcc(i);
+					ReinforcementItem item = group.GetItem(i);
 					// Every item becomes a permeable layer with a last argument of zero, whatever
 					// the item holds; its material, thickness and length are copied as they are.
 					list.Add(new ConstructionLayer(item.Material, LayerType.Permeable, item.Thickness, item.Length, 0d));

@@ -60,6 +60,11 @@ namespace RoadBed.Calculations.Materials
             IsOverStabilizedGround = 0x0000800000000000L,
             IsSimpleCustomEdeform = 0x0001000000000000L,
             IgnoreWaterTable = 0x0002000000000000L,
+            // Set on a ground that carries reinforcement or stabilization, and when the stabilization shear surface lies
+            // between layers (002's template reports test them).
+            ExistsReinforcement = 0x0004000000000000L,
+            ExistsStabilization = 0x0008000000000000L,
+            StabilizationShearSurfaceInBetween = 0x0010000000000000L,
         }
 
         public Option Options { get; set; }

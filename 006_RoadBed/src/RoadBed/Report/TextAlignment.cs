@@ -17,6 +17,19 @@ namespace RoadBed.Report
         CenterBottom = 5,
         RightTop = 6,
         RightMiddle = 7,
-        RightBottom = 8
+        RightBottom = 8,
+        /// <summary>
+        /// The names 002 gives these values (its RtfTextAlignment): a side alone stands for that side
+        /// in the middle of the cell; the values past RightBottom have no side and are written
+        /// justified (\qj) by the exporter and drawn from the top left by the viewer.
+        /// </summary>
+        Left = LeftMiddle,
+        Center = CenterMiddle,
+        Right = RightMiddle,
+        MiddleCenter = CenterMiddle,
+        Justify = 9,
+        Justified = 10,
+        Distributed = 11,
+        NotDefined = 12
     }
 }

@@ -28,7 +28,7 @@ namespace App.Auth.Providers
                 if (LicenseService.IsCheckDue())
                     LicenseService.SendUsageReport();
 
-                return LicenseService.AccessToken();
+                return LicenseService.AccessToken;
             }
         }
 

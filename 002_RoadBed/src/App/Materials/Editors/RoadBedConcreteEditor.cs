@@ -37,6 +37,10 @@ namespace App.Materials.Editors
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelFormBottom;
         private HelpTooltips.HelpProvider helpProviderExtender1;
 
+        // Help link parts; like the program's resource strings, each holds its own entry name.
+        private const string sHelpRbedBase = "sHelpRbedBase";
+        private const string sHelpRoadBedMaterials = "sHelpRoadBedMaterials";
+
         /// <summary>
         /// Получить адрес для вызова справки
         /// </summary>

@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using App.Controls;
 using HelpTooltips;
+using HelpProvider = HelpTooltips.HelpProvider;
 using Localization;
 using PanelDialogs;
 using RoadBed.Calculations.Materials;

@@ -25,7 +25,7 @@ namespace App.Serialization.ReductionFactorCollections {
       // Cleared first so loading replaces the collection's sets instead of adding to them.
       reductionFactors.Clear();
       // Every child becomes a set whatever its node name.
-      foreach (var subReader in reader.Children()) {
+      foreach (var subReader in reader.Children) {
         // The handle is given to the constructor; the remaining fields are filled by the mapper
         // afterwards.
         var factors = new ReductionFactors(subReader.GetString("_x40_f0d0be13-6437-436f-81b4-a42eb363a2f8", string.Empty));
@@ -66,7 +66,7 @@ namespace App.Serialization.ReductionFactorCollections {
         factors.Description = reader.GetString("_x40_5934f96e-17cf-40a0-b64f-5d9a2cb9cbbf", string.Empty);
         var reader2 = reader.FindChild("_x40_414b03bd-1c78-45ad-a880-86014962ac1b");
         if (reader2 != null) {
-          foreach (var reader3 in reader2.Children()) { var factor = new ReductionFactor();
+          foreach (var reader3 in reader2.Children) { var factor = new ReductionFactor();
             // When this entry is empty the factor is a bare user value, so HasUserValue is forced
             // true; otherwise the full factor is read from its child node.
             if (reader3.IsEmpty("_x40_16a68df2-20c9-4800-a735-c163eba4c0c6")) {

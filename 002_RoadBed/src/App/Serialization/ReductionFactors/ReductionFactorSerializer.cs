@@ -20,9 +20,9 @@ namespace App.Serialization.ReductionFactors {
 
       var itemsReader = reader.FindChild("_x40_08183555-0de4-4554-831e-19cdc0cafea5");
       // Items are appended, so the factor passed in should start with an empty item list.
-      foreach (var itemReader in itemsReader.Children()) {
+      foreach (var itemReader in itemsReader.Children) {
         // Children with any other node name are skipped rather than rejected.
-        if (itemReader.Name() == "_x40_7f562005-ade6-4e3f-855a-7fe0ea539a13") {
+        if (itemReader.Name == "_x40_7f562005-ade6-4e3f-855a-7fe0ea539a13") {
           var item = new ReductionFactor.Item();
           item.Q = itemReader.GetDouble("_x40_546b3819-2b84-4041-82bf-d84936cf5b68", 0.0);
           // The axis is stored by enum name; an unrecognised name falls back to default(AxisType).

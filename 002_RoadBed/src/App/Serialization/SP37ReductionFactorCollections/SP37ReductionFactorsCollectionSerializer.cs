@@ -24,7 +24,7 @@ namespace App.Serialization.SP37ReductionFactorCollections {
     protected override void ReadContent(ConfigNode reader) {
       // Cleared first so loading replaces the collection's sets instead of adding to them.
       reductionFactors.Clear();
-      foreach (var subReader in reader.Children()) {
+      foreach (var subReader in reader.Children) {
         // The handle is given to the constructor; the mapper then fills the name, description and
         // factors.
         var factors = new SP37_13330_2012ReductionFactors(subReader.GetString("_x40_ad0d5e71-60ce-4138-a3cb-d4bb0831e841", string.Empty));
@@ -65,7 +65,7 @@ namespace App.Serialization.SP37ReductionFactorCollections {
         if (reader2 != null) {
           // Unlike the other factor kind, there is no bare user-value form: each factor is always
           // read from its child node.
-          foreach (var reader3 in reader2.Children()) { var factor = new SP37_13330_2012ReductionFactor();
+          foreach (var reader3 in reader2.Children) { var factor = new SP37_13330_2012ReductionFactor();
             SP37ReductionFactorSerializer.Instance.LoadFromDocument(reader3.FindChild("_x40_d130759b-f083-4b9c-99b2-10d8b6e7c825"), factor);
             // A missing key becomes an empty string.
             factors.Add(reader3.GetString("_x40_45659d53-6a97-4867-9b9e-59c0aadaca4f", string.Empty), factor);

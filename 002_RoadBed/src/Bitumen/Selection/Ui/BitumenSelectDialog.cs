@@ -12,7 +12,10 @@ using RoadBed.Calculations.Construction;
 using RoadBed.Calculations.General;
 using RoadBed.Calculations.Loadings;
 using RoadBed.FoundationClasses;
-using Elvora.Controls.Rtf;
+using RtfDocumentViewer = RoadBed.Report.Controls.ReportDocumentViewer;
+using RtfDocument = RoadBed.Report.ReportDocument;
+using RtfTableNode = RoadBed.Report.TableNode;
+using RtfTextAlignment = RoadBed.Report.TextAlignment;
 using RoadBed.Properties;
 using App.Reports2;
 using ResourceLookup = Localization.ResourceLookup;
@@ -575,15 +578,15 @@ namespace Bitumen.Selection.Ui
       string K589 = string.Empty;
       switch (speed)
       {
-        case TrafficSpeed.SpeedMore70:
+        case TrafficSpeed.Greater70:
             report.AddLine(Resources.sBitumenReportSpeedMore70);
             K589 = Resources.sBitumenReportMore70;
           break;
-        case TrafficSpeed.Speed70to20:
+        case TrafficSpeed.Vatween25UpTo70:
             report.AddLine(Resources.sBitumenReportSpeed70to20);
             K589 = Resources.sBitumenReportMore70to20;
           break;
-        case TrafficSpeed.SpeedLess20:
+        case TrafficSpeed.Less25:
             report.AddLine(Resources.sBitumenReportSpeedLess20);
             K589 = Resources.sBitumenReportMoreLess20;
           break;

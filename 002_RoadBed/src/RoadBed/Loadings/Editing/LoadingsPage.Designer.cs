@@ -50,6 +50,14 @@ namespace RoadBed.Loadings.Editing
             base.Dispose(disposing);
         }
 
+        // Constructor the editors call (no file held it).
+        public LoadingsPage(Documents.CalculationDocument document)
+            : base(document)
+        {
+            components = null;
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             this.reductionFactorsGroupBox = new System.Windows.Forms.GroupBox();

@@ -254,7 +254,7 @@ namespace RoadBed.Loadings.Forms
 		protected override bool DoGetModified()
 		{
 			// The factor editor tracks its own dirty state, which the text box flags do not cover.
-			if ( this.f_IsModified || m_fc_WCTypeLoading.IsDirty() )
+			if ( this.f_IsModified || m_fc_WCTypeLoading.IsDirty )
 
 				return true;
 
@@ -353,6 +353,14 @@ namespace RoadBed.Loadings.Forms
 			base.Dispose( disposing );
 		}
 
+		// Constructor the editors call (no file held it).
+		public ReductionFactorsPage(Documents.CalculationDocument document)
+			: base(document)
+		{
+			components = null;
+			InitializeComponent();
+		}
+
 		/// <summary>
 		/// Required method for Designer support - do not modify
 		/// the contents of this method with the code editor.
@@ -424,7 +432,7 @@ namespace RoadBed.Loadings.Forms
 			// 
 			// m_CBC_MainControl
 			// 
-			this.m_CBC_MainControl.set_BasePath( "" );
+			this.m_CBC_MainControl.BasePath = "";
 			// 
 			// m_CBC_WCTypeLoading
 			// 

@@ -630,6 +630,14 @@ namespace RoadBed.Ui.Loadings
             base.Dispose(disposing);
         }
 
+        // Constructor the editors call (no file held it).
+        public LoadingsPage(Documents.CalculationDocument document)
+            : base(document)
+        {
+            components = null;
+            InitializeComponent();
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {

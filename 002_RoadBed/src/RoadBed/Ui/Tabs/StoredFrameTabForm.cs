@@ -11,7 +11,7 @@ namespace RoadBed.Ui.Tabs
 	/// <summary>
 	/// Frame with tab pages that holds stored frames
 	/// </summary>
-	internal class StoredFrameTabForm : RoadBedMenuExtension
+	internal partial class StoredFrameTabForm : RoadBedMenuExtension
 	{
 		private TabPanelHost _loadingsPage;
 		private System.ComponentModel.IContainer components = null;
@@ -24,6 +24,7 @@ namespace RoadBed.Ui.Tabs
 		[Obsolete]
 		public StoredFrameTabForm()
 		{
+			_loadingsPage = new TabPanelHost(this);
 			InitializeComponent();
 		}
 		#endregion

@@ -62,7 +62,7 @@ namespace RoadBed.Report.Templates
 				this.values = new List<string[]>(capacity);
 			}
 			
-			public void AppendValues(string[] values)
+			public void AppendValues(params string[] values)
 			{
 				// Each row must hold exactly one value per key, in key order.
 				if(values.Length != this.keys.Length)
