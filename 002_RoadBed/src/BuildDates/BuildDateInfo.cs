@@ -10,7 +10,7 @@ namespace BuildDates
         {
             // Invariant culture makes parsing independent of the user's locale. The text is read
             // as day.month.year.
-            BuildDate = DateTime.Parse("19.09.2005",
+            BuildDate = DateTime.ParseExact("19.09.2005", "dd.MM.yyyy",
                                        System.Globalization.CultureInfo.InvariantCulture);
         }
     }

@@ -2162,8 +2162,8 @@ namespace ConstructionEditing2
             this.Column4,
             this.Column5,
             this.Column6});
-            this.dataGridView1.DataMember = "Руководящий документ";
             this.dataGridView1.DataSource = this.dataSet1;
+            this.dataGridView1.DataMember = "Руководящий документ";
             this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.helpProvider1.SetHelpDescription(this.dataGridView1, "");
             this.helpProvider1.SetHelpLink(this.dataGridView1, "");
@@ -2431,8 +2431,8 @@ namespace ConstructionEditing2
             this.MaxColumn,
             this.StepColumn,
             this.PriceColumn});
-            this.dataGridView2.DataMember = "ПикетПК";
             this.dataGridView2.DataSource = this.dataSet1;
+            this.dataGridView2.DataMember = "ПикетПК";
             this.dataGridView2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.helpProvider1.SetHelpDescription(this.dataGridView2, "");
             this.helpProvider1.SetHelpLink(this.dataGridView2, "");

@@ -106,7 +106,12 @@ namespace Dialogs.Values
             this.tableLayoutPanel.ColumnCount = 2;
             this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60F));
             this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40F));
-            this.tableLayoutPanel.RowCount = names.Length + 1;
+            this.tableLayoutPanel.RowCount = names.Length + 2;
+            for (int i = 0; i <= names.Length; i++)
+            {
+                this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 28F));
+            }
+            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.userDefinedCheckBox.AutoSize = true;
             this.userDefinedCheckBox.Name = "userDefinedCheckBox";
             this.userDefinedCheckBox.Text = Resources.sStrengthFactorColumn;

@@ -109,7 +109,11 @@ namespace DocumentStorage
                 {
                     // root-элемент
                     XmlElement root = rootCollection[0] as XmlElement;
-                    _data.ReadXml(xmlDocument, root);
+                    // SaveToFile writes the tree as the root's child element, so that element is
+                    // read back.
+                    XmlElement body = root.FirstChild as XmlElement;
+                    if (body != null)
+                        _data.ReadXml(xmlDocument, body);
                 }// if elments
             }// using
         }

@@ -19,15 +19,14 @@ namespace FactoryTemplates
             Solutions3.SolutionBase.SolutionModule module;
             switch (path)
             {
-                // The class names do not match the lists they hold here: this key builds the
-                // loadings module, and the two keys below build the materials and reduction-factor
-                // modules.
-                case @"%Materials%\колёса.rmaterial": module = new LoadingsPlaceholder(this); break;
-                case @"%Materials%\колёсные_пары_обточенные.rmaterial": module = new MaterialsPlaceholder(this); break;
-                case @"%Materials%\колёсные_пары_проектируемые.rmaterial": module = new ReductionFactorsPlaceholder(this); break;
-                case @"%Materials%\Усилия.rmaterial": module = new LoadingsStore(this); break;
-                case @"%Materials%\УсилияРасчётные.rmaterial": module = new MaterialsStore(this); break;
-                case @"%Materials%\УсилияПроектируемые.rmaterial": module = new ReductionFactorsStore(this); break;
+                // The module names the document's menu (RoadBedMenus.RoadBedMenuExtension) and its loadings
+                // page (RoadBed.Ui.Loadings.LoadingsPage, RoadData) ask for: the library lists and the user's lists.
+                case "LadingsLibrary": module = new LoadingsPlaceholder(this); break;
+                case "LibraryMaterials": module = new MaterialsPlaceholder(this); break;
+                case "WinterReductions": module = new ReductionFactorsPlaceholder(this); break;
+                case "RoadBedLadingsLibrary": module = new LoadingsStore(this); break;
+                case "RoadBedMaterialsLibrary": module = new MaterialsStore(this); break;
+                case "RoadBedReductionFactorsLibrary": module = new ReductionFactorsStore(this); break;
                 default: module = null; break;
             }
             return module;

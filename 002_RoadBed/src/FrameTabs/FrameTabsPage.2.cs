@@ -20,12 +20,14 @@ namespace FrameTabs
             tabHost = new TabPanelHost(this);
             InitializeComponent();
             ReportSections.ReportSectionBase reportSection = new CalculationReports4.CalculationReportBuilder();
-            AddTab(RoadBed.Properties.Resources.sConstructionFrame, new ConstructionEditorForm(session, reportSection));
+            Forms.ManagedForm construction = new ConstructionEditorForm(session, reportSection);
+            AddTab(RoadBed.Properties.Resources.sConstructionFrame, construction);
             AddTab(RoadBed.Properties.Resources.sLoadingsFrame, new LoadingsEditor(session));
             AddTab(RoadBed.Properties.Resources.sDrainageFrame, new GeneralParametersPanel(session));
             AddTab(RoadBed.Properties.Resources.sResultFrame, new CalculationResultsView(session, reportSection));
-            // The frames load the document once, when the editor is built.
-            InitStoredFrames();
+            // The construction frame loads the document's variants once, when the editor is built, as
+            // in the maximized editor (InitStoredFrames initialises the frames of every tab).
+            construction.Init();
         }
 
         private void AddTab(string title, Control frame)

@@ -20,13 +20,15 @@ namespace FrameWindows
             tabHost = new TabPanelHost(this);
             InitializeComponent();
             ReportSections.ReportSectionBase reportSection = new CalculationReports3.CalculationReport();
-            AddTab(RoadBed.Properties.Resources.sConstructionFrame, new ConstructionPage(document, reportSection));
+            Forms.ManagedForm construction = new ConstructionPage(document, reportSection);
+            AddTab(RoadBed.Properties.Resources.sConstructionFrame, construction);
             AddTab(RoadBed.Properties.Resources.sGeneralFrame, new GeneralCalculationForm(document));
             AddTab(RoadBed.Properties.Resources.sLoadingsFrame, new ReductionFactorsPage(document));
             AddTab(RoadBed.Properties.Resources.sDrainageFrame, new GeneralCalculationPage(document));
             AddTab(RoadBed.Properties.Resources.sResultFrame, new CalculationResultsView(document, reportSection));
-            // The frames load the document once, when the editor is built.
-            InitStoredFrames();
+            // The construction frame loads the document's variants once, when the editor is built, as
+            // in the maximized editor (InitStoredFrames initialises the frames of every tab).
+            construction.Init();
         }
 
         private void AddTab(string title, Control frame)

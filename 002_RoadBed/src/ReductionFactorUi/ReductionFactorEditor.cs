@@ -10,7 +10,7 @@ using RoadBed.FoundationClasses;
 
 namespace ReductionFactorUi
 {
-   internal class ReductionFactorEditor : UserControl
+   internal partial class ReductionFactorEditor : UserControl
    {
       /// <summary>
       /// Sentinel for selectedLibraryIndex. While it is set, the next SelectedIndexChanged only

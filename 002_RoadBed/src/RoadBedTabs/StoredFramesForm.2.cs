@@ -21,13 +21,15 @@ namespace RoadBedTabs
 			constructionView = new TabPanelHost(this);
 			InitializeComponent();
 			ReportSections.ReportSectionBase reportSection = new RoadBed.Reporting.CalculationReportWriter();
-			AddTab(RoadBed.Properties.Resources.sConstructionFrame, new ConstructionEditor3(solution, reportSection));
+			Forms.ManagedForm construction = new ConstructionEditor3(solution, reportSection);
+			AddTab(RoadBed.Properties.Resources.sConstructionFrame, construction);
 			AddTab(RoadBed.Properties.Resources.sGeneralFrame, new GeneralCalculationEditor(solution));
 			AddTab(RoadBed.Properties.Resources.sLoadingsFrame, new LoadingsPage(solution));
 			AddTab(RoadBed.Properties.Resources.sDrainageFrame, new DrainageSettingsPage(solution));
 			AddTab(RoadBed.Properties.Resources.sResultFrame, new CalculationResultsView(solution, reportSection));
-			// The frames load the document once, when the editor is built.
-			InitStoredFrames();
+			// The construction frame loads the document's variants once, when the editor is built, as
+			// in the maximized editor (InitStoredFrames initialises the frames of every tab).
+			construction.Init();
 		}
 
 		private void AddTab(string title, Control frame)

@@ -20,13 +20,15 @@ namespace StackFrameViews
             tabPanelHost = new TabPanelHost(this);
             InitializeComponent();
             ReportSections.ReportSectionBase reportSection = new Reporting2.CalculationReportWriter();
-            AddTab(RoadBed.Properties.Resources.sConstructionFrame, new FrameStore(document, reportSection));
+            Forms.ManagedForm construction = new FrameStore(document, reportSection);
+            AddTab(RoadBed.Properties.Resources.sConstructionFrame, construction);
             AddTab(RoadBed.Properties.Resources.sGeneralFrame, new CalculationEditorForm(document));
             AddTab(RoadBed.Properties.Resources.sLoadingsFrame, new LoadingEditorPage(document));
             AddTab(RoadBed.Properties.Resources.sDrainageFrame, new RoadBedSettingsPage(document));
             AddTab(RoadBed.Properties.Resources.sResultFrame, new CalculationResultsView(document, reportSection));
-            // The frames load the document once, when the editor is built.
-            InitStoredFrames();
+            // The construction frame loads the document's variants once, when the editor is built, as
+            // in the maximized editor (InitStoredFrames initialises the frames of every tab).
+            construction.Init();
         }
 
         private void AddTab(string title, Control frame)

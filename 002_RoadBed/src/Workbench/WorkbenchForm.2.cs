@@ -21,13 +21,15 @@ namespace Workbench
 			_loadingsEditControl = new TabPanelHost(this);
 			InitializeComponent();
 			ReportSections.ReportSectionBase reportSection = new App.Reports3.CalculationReport();
-			AddTab(RoadBed.Properties.Resources.sConstructionFrame, new ConstructionEditor3(document));
+			Forms.ManagedForm construction = new ConstructionEditor3(document);
+			AddTab(RoadBed.Properties.Resources.sConstructionFrame, construction);
 			AddTab(RoadBed.Properties.Resources.sGeneralFrame, new GeneralCalculationEditor(document));
 			AddTab(RoadBed.Properties.Resources.sLoadingsFrame, new LoadingPage(document));
 			AddTab(RoadBed.Properties.Resources.sDrainageFrame, new DrainageOptionsPage(document));
 			AddTab(RoadBed.Properties.Resources.sResultFrame, new CalculationResultsView(document, reportSection));
-			// The frames load the document once, when the editor is built.
-			InitStoredFrames();
+			// The construction frame loads the document's variants once, when the editor is built, as
+			// in the maximized editor (InitStoredFrames initialises the frames of every tab).
+			construction.Init();
 		}
 
 		private void AddTab(string title, Control frame)

@@ -18,12 +18,14 @@ namespace WorkspaceUi
             components = null;
             tabPanels = new TabPanelHost(this);
             InitializeComponent();
-            AddTab(RoadBed.Properties.Resources.sConstructionFrame, new ConstructionEditor3(document, new App.Reports4.CalculationReportWriter()));
+            Forms.ManagedForm construction = new ConstructionEditor3(document, new App.Reports4.CalculationReportWriter());
+            AddTab(RoadBed.Properties.Resources.sConstructionFrame, construction);
             AddTab(RoadBed.Properties.Resources.sGeneralFrame, new GeneralCalculationEditor(document));
             AddTab(RoadBed.Properties.Resources.sLoadingsFrame, new LoadingsPage(document));
             AddTab(RoadBed.Properties.Resources.sResultFrame, new ConstructionChartControl(document));
-            // The frames load the document once, when the editor is built.
-            InitStoredFrames();
+            // The construction frame loads the document's variants once, when the editor is built, as
+            // in the maximized editor (InitStoredFrames initialises the frames of every tab).
+            construction.Init();
         }
 
         private void AddTab(string title, Control frame)

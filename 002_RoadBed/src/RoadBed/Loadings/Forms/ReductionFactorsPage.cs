@@ -417,9 +417,9 @@ namespace RoadBed.Loadings.Forms
 			// 
 			// m_fc_WCTypeLoading
 			// 
-			this.m_fc_WCTypeLoading.FactorsCreated( null );
+			this.m_fc_WCTypeLoading.FactorsCreated = null;
 			this.m_fc_WCTypeLoading.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.m_fc_WCTypeLoading.FactorResolver( null );
+			this.m_fc_WCTypeLoading.FactorResolver = null;
 			this.m_CBC_MainControl.SetHelpDescription( this.m_fc_WCTypeLoading, "" );
 			this.m_CBC_MainControl.SetHelpLink( this.m_fc_WCTypeLoading, "Configure factors.htm" );
 			this.m_CBC_MainControl.SetHelpTitle( this.m_fc_WCTypeLoading, "" );
@@ -485,7 +485,7 @@ namespace RoadBed.Loadings.Forms
 			this.m_tbl1.SetColumnSpan( this.label8, 3 );
 			this.label8.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.m_CBC_MainControl.SetHelpDescription( this.label8, "" );
-			this.m_CBC_MainControl.SetHelpLink( this.label8, null );
+			this.m_CBC_MainControl.SetHelpLink( this.label8, "" );
 			this.m_CBC_MainControl.SetHelpTitle( this.label8, "" );
 			this.label8.Location = new System.Drawing.Point( 3, 0 );
 			this.label8.Name = "label8";

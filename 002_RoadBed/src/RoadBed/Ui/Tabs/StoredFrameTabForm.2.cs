@@ -20,13 +20,15 @@ namespace RoadBed.Ui.Tabs
 			_loadingsPage = new TabPanelHost(this);
 			InitializeComponent();
 			ReportSections.ReportSectionBase reportSection = new RoadBedReporting.ReportWriter();
-			AddTab(RoadBed.Properties.Resources.sConstructionFrame, new ConstructionLayersEditor(session, reportSection));
+			Forms.ManagedForm construction = new ConstructionLayersEditor(session, reportSection);
+			AddTab(RoadBed.Properties.Resources.sConstructionFrame, construction);
 			AddTab(RoadBed.Properties.Resources.sGeneralFrame, new RoadBedEditor(session));
 			AddTab(RoadBed.Properties.Resources.sLoadingsFrame, new LoadingEditorControl(session));
 			AddTab(RoadBed.Properties.Resources.sDrainageFrame, new DrainageArrangementsPage(session));
 			AddTab(RoadBed.Properties.Resources.sResultFrame, new CalculationResultsView(session, reportSection));
-			// The frames load the document once, when the editor is built.
-			InitStoredFrames();
+			// The construction frame loads the document's variants once, when the editor is built, as
+			// in the maximized editor (InitStoredFrames initialises the frames of every tab).
+			construction.Init();
 		}
 
 		private void AddTab(string title, Control frame)
