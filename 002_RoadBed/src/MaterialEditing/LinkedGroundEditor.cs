@@ -226,6 +226,24 @@ namespace MaterialEditing {
         }
         
         /// <summary>
+        /// Builds the panel with the table rows DoInit and DoCommit address: one Ebend row, and as
+        /// many Phi, Cn and Wtab rows as a linked ground's tables have.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LinkedGroundEditor() {
+            this.mMaterial = null;
+            this.InitializeComponent();
+            RoadBedLinkedGround shape = new RoadBedLinkedGround(string.Empty);
+            this.ebendDataTable.Rows.Add();
+            for (int i = 0; i < shape.Phi.GetLength(0); i++)
+                this.phiDataTable.Rows.Add();
+            for (int i = 0; i < shape.Cn.GetLength(0); i++)
+                this.cnDataTable.Rows.Add();
+            for (int i = 0; i < shape.Wtab.GetLength(0); i++)
+                this.wtabDataTable.Rows.Add();
+        }
+
+        /// <summary>
         /// Exposes the working clone so the host works on the same object that DoCommit writes to.
         /// </summary>
         public override Material Material {

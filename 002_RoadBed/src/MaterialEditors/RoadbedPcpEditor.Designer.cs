@@ -91,7 +91,7 @@ namespace MaterialEditors
             this.menosE,
             this.dlbe,
             this.menosExp});
-            this.materialControl.DataMember = Localization.ResourceLookup.GetString(275320);
+            this.materialControl.DataMember = this.dataMaterials.TableName;
             this.materialControl.DataSource = this.materialDataSet1;
             dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = SystemColors.Window;
@@ -114,17 +114,17 @@ namespace MaterialEditors
             this.materialControl.Size = new Size(643, 77);
             this.materialControl.TabIndex = 0;
             this.materialControl.DataError += new DataGridViewDataErrorEventHandler(this.dataMaterials_DataError);
-            this.menosE.DataPropertyName = Localization.ResourceLookup.GetString(275366);
+            this.menosE.DataPropertyName = this.colE.ColumnName;
             this.menosE.HeaderText = Localization.ResourceLookup.GetString(275382);
             this.menosE.Name = Localization.ResourceLookup.GetString(275470);
             this.menosE.SortMode = DataGridViewColumnSortMode.NotSortable;
             this.menosE.ToolTipText = Localization.ResourceLookup.GetString(275536);
-            this.dlbe.DataPropertyName = Localization.ResourceLookup.GetString(275624);
+            this.dlbe.DataPropertyName = this.coln.ColumnName;
             this.dlbe.HeaderText = Localization.ResourceLookup.GetString(275638);
             this.dlbe.Name = Localization.ResourceLookup.GetString(275736);
             this.dlbe.SortMode = DataGridViewColumnSortMode.NotSortable;
             this.dlbe.ToolTipText = Localization.ResourceLookup.GetString(275792);
-            this.menosExp.DataPropertyName = Localization.ResourceLookup.GetString(275896);
+            this.menosExp.DataPropertyName = this.colm.ColumnName;
             this.menosExp.HeaderText = Localization.ResourceLookup.GetString(275914);
             this.menosExp.Name = Localization.ResourceLookup.GetString(276002);
             this.menosExp.SortMode = DataGridViewColumnSortMode.NotSortable;

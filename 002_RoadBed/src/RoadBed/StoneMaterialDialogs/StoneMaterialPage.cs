@@ -369,7 +369,7 @@ namespace RoadBed.StoneMaterialDialogs
             this.displacementElasticCoeffColumn,
             this.staticElasticCoeffColumn,
             this.tgTauColumn});
-			this.dataGridViewExperimentResults.DataMember = Localization.ResourceLookup.GetString(555608);
+			this.dataGridViewExperimentResults.DataMember = this.stoneProperties.TableName;
 			this.dataGridViewExperimentResults.DataSource = this.dataSet1;
 			dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
@@ -392,27 +392,27 @@ namespace RoadBed.StoneMaterialDialogs
 			this.dataGridViewExperimentResults.Size = new System.Drawing.Size(634, 95);
 			this.dataGridViewExperimentResults.TabIndex = 0;
 			this.dataGridViewExperimentResults.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.OnDataError);
-			this.bendingElasticCoeffColumn.DataPropertyName = Localization.ResourceLookup.GetString(555654);
+			this.bendingElasticCoeffColumn.DataPropertyName = this.bendingElasticCoeff.ColumnName;
 			this.bendingElasticCoeffColumn.HeaderText = Localization.ResourceLookup.GetString(555670);
 			this.bendingElasticCoeffColumn.Name = Localization.ResourceLookup.GetString(555758);
 			this.bendingElasticCoeffColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			this.bendingElasticCoeffColumn.ToolTipText = Localization.ResourceLookup.GetString(555824);
-			this.deflectionElasticCoeffColumn.DataPropertyName = Localization.ResourceLookup.GetString(555912);
+			this.deflectionElasticCoeffColumn.DataPropertyName = this.deflectionElasticCoeff.ColumnName;
 			this.deflectionElasticCoeffColumn.HeaderText = Localization.ResourceLookup.GetString(555934);
 			this.deflectionElasticCoeffColumn.Name = Localization.ResourceLookup.GetString(556040);
 			this.deflectionElasticCoeffColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			this.deflectionElasticCoeffColumn.ToolTipText = Localization.ResourceLookup.GetString(556112);
-			this.displacementElasticCoeffColumn.DataPropertyName = Localization.ResourceLookup.GetString(556218);
+			this.displacementElasticCoeffColumn.DataPropertyName = this.displacementElasticCoeff.ColumnName;
 			this.displacementElasticCoeffColumn.HeaderText = Localization.ResourceLookup.GetString(556236);
 			this.displacementElasticCoeffColumn.Name = Localization.ResourceLookup.GetString(556324);
 			this.displacementElasticCoeffColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			this.displacementElasticCoeffColumn.ToolTipText = Localization.ResourceLookup.GetString(556392);
-			this.staticElasticCoeffColumn.DataPropertyName = Localization.ResourceLookup.GetString(556480);
+			this.staticElasticCoeffColumn.DataPropertyName = this.staticElasticCoeff.ColumnName;
 			this.staticElasticCoeffColumn.HeaderText = Localization.ResourceLookup.GetString(556500);
 			this.staticElasticCoeffColumn.Name = Localization.ResourceLookup.GetString(556592);
 			this.staticElasticCoeffColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			this.staticElasticCoeffColumn.ToolTipText = Localization.ResourceLookup.GetString(556662);
-			this.tgTauColumn.DataPropertyName = Localization.ResourceLookup.GetString(556754);
+			this.tgTauColumn.DataPropertyName = this.tgTau.ColumnName;
 			this.tgTauColumn.HeaderText = Localization.ResourceLookup.GetString(556766);
 			this.tgTauColumn.Name = Localization.ResourceLookup.GetString(556856);
 			this.tgTauColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
