@@ -66,14 +66,17 @@ namespace FactoryTemplates
         }
 
         /// <summary>
-        /// Refresh does nothing, so changes to this list are never written back. The list field is
-        /// not set in the code shown, so GetObjectCore returns it unset unless it is assigned elsewhere.
+        /// Refresh does nothing, so changes to this list are never written back. Like the other
+        /// read-only modules it loads its list once, through LookupValue, from the file MaterialsStore uses.
         /// </summary>
         private class MaterialsPlaceholder : Solutions3.SolutionBase.SolutionModule
         {
             public MaterialsPlaceholder(Solutions3.SolutionBase solution)
                 : base(solution)
             {
+                this.materials = new RoadBed.FoundationClasses.RoadBedCollection<RoadBed.Calculations.Materials.Material>();
+                MaterialDocuments.MaterialListSerializer s_Load = new MaterialDocuments.MaterialListSerializer(this.materials, false);
+                s_Load.Load(solution.LookupValue(Path.Combine(@"Folder copies\Материалы", @"колёсные_пары_обточенные.xml")));
             }
 
             /// <summary>

@@ -44,6 +44,7 @@ namespace HardSolutionFactories
                 case "LoadingsFile":
                     return (new HardLoadingsFileStore(this));
                 case "MaterialsFile":
+                case "UserMaterials": // the name ConstructionEditorForm asks for
                     return (new HardMaterialsFileStore(this));
                 case "ReductionFactorsFile":
                     return (new HardReductionFactorsFileStore(this));
@@ -52,13 +53,17 @@ namespace HardSolutionFactories
             }
         }
         /// <summary>
-        /// The constructor leaves the collection unset, so GetObjectCore returns null here.
+        /// Materials read through LookupValue, like the other placeholders, from the file
+        /// HardMaterialsFileStore starts from; nothing is written back.
         /// </summary>
         private class HardMaterialsPlaceholder : SolutionModule
         {
             public HardMaterialsPlaceholder(SolutionBase solution)
                 : base(solution)
             {
+                m_oMaterials = new RoadBedCollection<Material>();
+                MaterialListSerializer workDocument = new MaterialListSerializer(m_oMaterials, false);
+                workDocument.Load(solution.LookupValue(System.IO.Path.Combine("Templates", "AllowSlag.mpam")));
             }
 
             private RoadBedCollection<Material> m_oMaterials;

@@ -34,20 +34,21 @@ namespace SolutionFactories
 		public override SolutionModule CreateModule(string name)
 		{
 			// Module names are matched exactly and case-sensitively; any other name yields null,
-			// so callers must handle a missing module.
+			// so callers must handle a missing module. The loadings and reduction-factor lists go by
+			// the names the loadings page (LoadingsEditors.LoadingEditor2) asks for: the library (1) and the user's (2).
 			switch (name)
 			{
-				case "Loadings":
+				case RoadBed.Calculations.General.Names.Loadings1Collection:
 					return (new LoadingsPlaceholder(this));
 				case "Materials":
 					return (new MaterialsPlaceholder(this));
-				case "ReductionFactors":
+				case RoadBed.Calculations.General.Names.ReductionFactors1Collection:
 					return (new ReductionFactorsPlaceholder(this));
-				case "LoadingsFile":
+				case RoadBed.Calculations.General.Names.Loadings2Collection:
 					return (new LoadingsFileStore(this));
 				case "MaterialsFile":
 					return (new MaterialsFileStore(this));
-				case "ReductionFactorsFile":
+				case RoadBed.Calculations.General.Names.ReductionFactors2Collection:
 					return (new ReductionFactorsFileStore(this));
 				default:
 					return (null);

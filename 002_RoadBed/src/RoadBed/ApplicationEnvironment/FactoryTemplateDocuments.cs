@@ -6,6 +6,8 @@ namespace RoadBed.ApplicationEnvironment.Queries.DocumentTemplates
 	/// </summary>
 	internal static class FactoryTemplateDocuments
 	{
+		public const string sMaterialFactoryPath = "sMaterialFactoryPath";
+		public const string sMaterialFactoryFileName = "sMaterialFactoryFileName";
 		public const string sMaterial2019FactoryPath = "sMaterial2019FactoryPath";
 		public const string sMaterial2019FactoryFileName = "sMaterial2019FactoryFileName";
 		public const string sLoadingsFactoryPath = "sLoadingsFactoryPath";

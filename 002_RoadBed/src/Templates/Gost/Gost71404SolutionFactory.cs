@@ -22,7 +22,7 @@ namespace Templates.Gost
 		{
 			switch (name)
 			{
-				// The plain entries load with LookupValue or keep no data, while the 2019 entries
+				// The plain entries load with LookupValue, while the 2019 entries
 				// read and write text files through LookupText.
 				case DocumentTemplatePath.sMaterials:
 					return new MaterialsState(this);
@@ -85,15 +85,21 @@ namespace Templates.Gost
 
 		partial class MaterialsState : SolutionModule
 		{
+			/// <summary>
+			/// Loads the read-only materials through LookupValue, as the other plain entries do.
+			/// </summary>
 			public MaterialsState(SolutionBase solution)
 				: base(solution)
 			{
+				_materials = new RoadBedCollection<RoadBed.Calculations.Materials.Material>();
+
+				MaterialListSerializer materialsIO = new MaterialListSerializer(_materials, false);
+				materialsIO.Load(
+					solution.LookupValue(Path.Combine(
+					FactoryTemplateDocuments.sMaterialFactoryPath,
+					FactoryTemplateDocuments.sMaterialFactoryFileName)));
 			}
 
-			/// <summary>
-			/// The constructor leaves this field unset, so GetObjectCore returns null unless another
-			/// part of this partial class assigns it.
-			/// </summary>
 			private RoadBedCollection<RoadBed.Calculations.Materials.Material> _materials;
 
 			public override void Refresh()
