@@ -1412,14 +1412,16 @@ namespace ConstructionEditing2
 
         private void toolStripMenuItem1_Click(object sender, System.EventArgs e)
         {
-            var session = GetDocument() as CalculationSession;
+            // This editor edits a ReinforcementDocument (as the copy, rename and delete items do);
+            // the CalculationSession form belongs to the session editor (Layers.Editor).
+            var session = GetDocument() as ReinforcementDocument;
             if (session != null)
             {
-                ReinforcementGroup result = session.GetSettings().AddGroup();
-                result.SetName(PavementUtilities.GenerateUniqueName(session.GetSettings(), global::RoadBed.Properties.Resources.sDefaultVariantName));
+                ReinforcementGroup result = session.GetGroups().AddGroup();
+                result.SetName(PavementUtilities.GenerateUniqueName(session.GetGroups(), global::RoadBed.Properties.Resources.sDefaultVariantName));
                 session.Invalidate();
                 pagingBar1.AddPage(result.GetName());
-                pagingBar1.SetSelectedIndex(session.GetSettings().GetCount() - 1);
+                pagingBar1.SetSelectedIndex(session.GetGroups().GetCount() - 1);
                 pagingBar1.Refresh();
                 OnChanged(new EventArgs());
             }
@@ -2163,7 +2165,6 @@ namespace ConstructionEditing2
             this.Column5,
             this.Column6});
             this.dataGridView1.DataSource = this.dataSet1;
-            this.dataGridView1.DataMember = "Руководящий документ";
             this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.helpProvider1.SetHelpDescription(this.dataGridView1, "");
             this.helpProvider1.SetHelpLink(this.dataGridView1, "");
@@ -2432,7 +2433,6 @@ namespace ConstructionEditing2
             this.StepColumn,
             this.PriceColumn});
             this.dataGridView2.DataSource = this.dataSet1;
-            this.dataGridView2.DataMember = "ПикетПК";
             this.dataGridView2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.helpProvider1.SetHelpDescription(this.dataGridView2, "");
             this.helpProvider1.SetHelpLink(this.dataGridView2, "");
@@ -2905,6 +2905,9 @@ namespace ConstructionEditing2
             ((System.ComponentModel.ISupportInitialize)(this.dataSet1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable2)).EndInit();
+            // Mono binds a grid as soon as DataMember is set, and dataSet1 holds its tables only after EndInit.
+            this.dataGridView1.DataMember = "Руководящий документ";
+            this.dataGridView2.DataMember = "ПикетПК";
             this.contextMenuStrip1.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);

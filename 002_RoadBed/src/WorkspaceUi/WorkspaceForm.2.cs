@@ -22,7 +22,10 @@ namespace WorkspaceUi
             AddTab(RoadBed.Properties.Resources.sConstructionFrame, construction);
             AddTab(RoadBed.Properties.Resources.sGeneralFrame, new GeneralCalculationEditor(document));
             AddTab(RoadBed.Properties.Resources.sLoadingsFrame, new LoadingsPage(document));
-            AddTab(RoadBed.Properties.Resources.sResultFrame, new ConstructionChartControl(document));
+            ConstructionChartControl chart = new ConstructionChartControl(document);
+            AddTab(RoadBed.Properties.Resources.sResultFrame, chart);
+            // An edit of the construction redraws the chart, as in FrameDocumentView.
+            construction.Changed += delegate { chart.RefreshReport(); };
             // The construction frame loads the document's variants once, when the editor is built, as
             // in the maximized editor (InitStoredFrames initialises the frames of every tab).
             construction.Init();

@@ -1013,6 +1013,9 @@ namespace dl
         {
             for (int row = 0; row < m_CellsView.RowCount; row++)
             {
+                // Mono lists the bound rows before the grid sits in a form, with null cell values
+                // (.NET lists none yet): such rows are styled on the next update.
+                if (m_CellsView[2, row].Value == null) continue;
                 LayerType layerType = (LayerType)m_CellsView[2, row].Value;
                 // In selection mode a variable layer is searched between min and max, so its h is
                 // read-only and columns 4 to 7 are editable. In every other case only h is

@@ -1435,6 +1435,9 @@ namespace Layers.Editing
         {
             for (int i = 0; i < _constructionGrid.RowCount; i++)
             {
+                // Mono lists the bound rows before the grid sits in a form, with null cell values
+                // (.NET lists none yet): such rows are styled on the next update.
+                if (_constructionGrid[2, i].Value == null) continue;
                 LayerType tag = (LayerType)_constructionGrid[2, i].Value;
                 if (tag == LayerType.Variable && !simpleMode)
                 {
