@@ -149,6 +149,16 @@ namespace RoadBed.Tests
         }
 
         [Fact]
+        public void StationTemperaturesAreDegreesCelsius()
+        {
+            Assert.All(BitumSelectCalculation.MetheoItems, s =>
+            {
+                Assert.InRange(s.T98, 0, 70);
+                Assert.InRange(s.TM98, -60, 0);
+            });
+        }
+
+        [Fact]
         public void ConstructionTypedInComesBackThroughTheResult()
         {
             var asphalt = new RoadBedAsphalt("a") { Name = "Asphalt A", Ebend = 4500 };

@@ -42,6 +42,24 @@ namespace RoadBed.Tests
             Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(rtf, @"\\row\b").Count);
         }
 
+        [Fact]
+        public void RtfExportKeepsEveryWordOfATallCellAndNoFontNameInTheText()
+        {
+            var document = new ReportDocument();
+            document.AddLine("Title");
+            TableNode table = document.AddTable();
+            table.AddCell(0, 0, 2, 1, "Stone fractionated-crushed 40-80 mm");
+            table.AddCell(0, 1, "1");
+            table.AddCell(1, 1, "2");
+            string file = Path.GetTempFileName();
+
+            RtfExport.Export(file, document, false);
+
+            string text = new System.Windows.Forms.RichTextBox { Rtf = File.ReadAllText(file, Encoding.Default) }.Text;
+            Assert.StartsWith("Title", text);
+            Assert.Contains("40-80 mm", text);
+        }
+
         class NameReport : TemplateReportBuilder
         {
             protected override void InitalizeValues()

@@ -155,11 +155,10 @@ namespace RoadBed.Report.Export {
                         for (int r = pre; r < cn.Rows; r++) {
                             lineBuilder.Length = 0;
                             int rowLen = 0;
-                            for (; rowLen < lineLength && lineIndex < lines.Length; lineIndex++) {
+                            // The last row takes every word that is left, so no text is lost.
+                            for (; (rowLen < lineLength || r == cn.Rows - 1) && lineIndex < lines.Length; lineIndex++) {
                                 string line = lines[lineIndex];
                                 if (lineBuilder.Length > 0) {
-                                    // The last row takes every word that is left, so no text is
-                                    // lost.
                                     if (r < cn.Rows - 1 && rowLen + line.Length > lineLength) {
                                         // Push line into next row as row is full and this last line caused it to be too long.
                                         break;
@@ -282,7 +281,7 @@ namespace RoadBed.Report.Export {
 
         private void Write(StringBuilder builder) {
             // Just assume this is our default RTF font
-            builder.Append(@"\fbidis\fnil\fcharset1257 Tahoma;");
+            builder.Append(@"{\fonttbl{\f0\fbidis\fnil\fcharset1257 Tahoma;}}");
         }
 
         private void Write(StringBuilder builder, List<Color> colors) {
