@@ -25,8 +25,9 @@ namespace FrameTabs
             AddTab(RoadBed.Properties.Resources.sLoadingsFrame, new LoadingsEditor(session));
             AddTab(RoadBed.Properties.Resources.sDrainageFrame, new GeneralParametersPanel(session));
             AddTab(RoadBed.Properties.Resources.sResultFrame, new CalculationResultsView(session, reportSection));
-            // The construction frame loads the document's variants once, when the editor is built, as
-            // in the maximized editor (InitStoredFrames initialises the frames of every tab).
+            // Only the construction frame loads the document when the editor is built: InitStoredFrames
+            // would also run the LoadingsEditor frame's DoInit, which asks the factory for its library modules
+            // under hidden ids, gets null and throws.
             construction.Init();
         }
 

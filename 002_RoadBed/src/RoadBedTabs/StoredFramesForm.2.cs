@@ -27,9 +27,8 @@ namespace RoadBedTabs
 			AddTab(RoadBed.Properties.Resources.sLoadingsFrame, new LoadingsPage(solution));
 			AddTab(RoadBed.Properties.Resources.sDrainageFrame, new DrainageSettingsPage(solution));
 			AddTab(RoadBed.Properties.Resources.sResultFrame, new CalculationResultsView(solution, reportSection));
-			// The construction frame loads the document's variants once, when the editor is built, as
-			// in the maximized editor (InitStoredFrames initialises the frames of every tab).
-			construction.Init();
+			// The frames of every tab load the document once, when the editor is built.
+			InitStoredFrames();
 		}
 
 		private void AddTab(string title, Control frame)

@@ -25,9 +25,8 @@ namespace StackFrameTabs
             AddTab(RoadBed.Properties.Resources.sLoadingsFrame, new LoadingEditor2(document));
             AddTab(RoadBed.Properties.Resources.sDrainageFrame, new GeneralCalculationPage(document));
             AddTab(RoadBed.Properties.Resources.sResultFrame, new CalculationResultsView(document, reportSection));
-            // The construction frame loads the document's variants once, when the editor is built, as
-            // in the maximized editor (InitStoredFrames initialises the frames of every tab).
-            construction.Init();
+            // The frames of every tab load the document once, when the editor is built.
+            InitStoredFrames();
         }
 
         private void AddTab(string title, Control frame)

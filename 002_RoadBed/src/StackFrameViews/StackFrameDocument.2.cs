@@ -26,8 +26,9 @@ namespace StackFrameViews
             AddTab(RoadBed.Properties.Resources.sLoadingsFrame, new LoadingEditorPage(document));
             AddTab(RoadBed.Properties.Resources.sDrainageFrame, new RoadBedSettingsPage(document));
             AddTab(RoadBed.Properties.Resources.sResultFrame, new CalculationResultsView(document, reportSection));
-            // The construction frame loads the document's variants once, when the editor is built, as
-            // in the maximized editor (InitStoredFrames initialises the frames of every tab).
+            // Only the construction frame loads the document when the editor is built: InitStoredFrames
+            // would also run the cn.LoadingEditorPage frame's DoInit, which asks the factory for its library modules
+            // under hidden ids, gets null and throws.
             construction.Init();
         }
 

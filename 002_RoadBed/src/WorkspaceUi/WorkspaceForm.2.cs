@@ -26,8 +26,9 @@ namespace WorkspaceUi
             AddTab(RoadBed.Properties.Resources.sResultFrame, chart);
             // An edit of the construction redraws the chart, as in FrameDocumentView.
             construction.Changed += delegate { chart.RefreshReport(); };
-            // The construction frame loads the document's variants once, when the editor is built, as
-            // in the maximized editor (InitStoredFrames initialises the frames of every tab).
+            // Only the construction frame loads the document when the editor is built: InitStoredFrames
+            // would also run the LoadingsPage frame's DoInit, which asks the factory for its library modules
+            // under hidden ids, gets null and throws.
             construction.Init();
         }
 

@@ -26,8 +26,9 @@ namespace RoadBed.Ui.Tabs
 			AddTab(RoadBed.Properties.Resources.sLoadingsFrame, new LoadingEditorControl(session));
 			AddTab(RoadBed.Properties.Resources.sDrainageFrame, new DrainageArrangementsPage(session));
 			AddTab(RoadBed.Properties.Resources.sResultFrame, new CalculationResultsView(session, reportSection));
-			// The construction frame loads the document's variants once, when the editor is built, as
-			// in the maximized editor (InitStoredFrames initialises the frames of every tab).
+			// Only the construction frame loads the document when the editor is built: InitStoredFrames
+			// would also run the LoadingEditorControl frame's DoInit, which asks the factory for its library modules
+			// under hidden ids, gets null and throws.
 			construction.Init();
 		}
 
