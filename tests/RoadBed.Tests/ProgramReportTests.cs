@@ -49,6 +49,20 @@ namespace RoadBed.Tests
         }
 
         [Fact]
+        public void ResultsViewListsTheDocumentsCalculations()
+        {
+            // The frames build the view with the document and their report writer; its rows are what RefreshView rates.
+            object document = Program.GetType("Documents2.OdnFileFormat").GetMethod("CreateDocument").Invoke(
+                Activator.CreateInstance(Program.GetType("Documents2.OdnFileFormat"), true), null);
+            object writer = Activator.CreateInstance(Program.GetType("App.Reports3.CalculationReport"), true);
+            var view = (System.Windows.Forms.Control)Activator.CreateInstance(Program.GetType("RoadBedViews.CalculationResultsView"), Any, null, new[] { document, writer }, null);
+            var rows = (System.Windows.Forms.ListView)view.GetType().GetField("calculationsListView", Any).GetValue(view);
+            Assert.Equal(6, rows.Items.Count);
+            Assert.Equal("sDeflectCalculation", rows.Items[0].Text);
+            Assert.False(rows.Items[5].Checked);
+        }
+
+        [Fact]
         public void TemplateReportBehindRejectInDemoModeFillsTheTemplate()
         {
             // ReportPanel's report button builds CalculationReports8.CalculationReport once RejectInDemoMode lets it

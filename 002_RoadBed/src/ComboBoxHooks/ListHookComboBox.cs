@@ -19,6 +19,9 @@ namespace ComboBoxHooks
 			)
 		{
 			base.OnHandleCreated(e);
+			// Mono: no user32 and no native drop-down list to hook; its combo box finds strings itself.
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+				return;
 
 			/* 
 			 * Get to the list box with more magic.  We need APIs

@@ -775,6 +775,9 @@ namespace RoadBedViews
 			Bootstrap.TypeInitializer.Trigger();
 			InitializeComponent();
 			this.reportSection=reportSection;
+			// The rows of the document's calculations, which RefreshView's statuses and the
+			// handlers' Tags index (nothing else fills them).
+			FillCalculations();
 		}
 		/// <summary>
 		/// Carries the owner view and document for an item-activation callback that writes a result
