@@ -24,6 +24,20 @@ namespace RoadBed.Dialogs.GroundLinks
 
         #endregion
 
+        #region Конструктор
+
+        public GroundLinkDialog()
+        {
+            InitializeComponent();
+            // One row for each estimated moisture W, as DoInit and DoCommit read them.
+            for (int i = 0; i < RoadBedLinkedGround.Westimated.Length; i++)
+            {
+                dataTable.Rows.Add();
+            }
+        }
+
+        #endregion
+
         #region Методы
 
         /// <summary>

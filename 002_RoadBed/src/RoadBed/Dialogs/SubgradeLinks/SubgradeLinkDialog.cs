@@ -24,6 +24,20 @@ namespace RoadBed.Dialogs.SubgradeLinks
 
         #endregion
 
+        #region Конструктор
+
+        public SubgradeLinkDialog()
+        {
+            InitializeComponent();
+            // One row for each estimated moisture W, as DoInit and DoCommit read them.
+            for (int i = 0; i < RoadBedLinkedGround.Westimated.Length; i++)
+            {
+                dataTable.Rows.Add();
+            }
+        }
+
+        #endregion
+
         #region Методы
 
         /// <summary>

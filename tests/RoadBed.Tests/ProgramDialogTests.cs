@@ -1,0 +1,35 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using RoadBed.Calculations.Materials;
+using Xunit;
+
+namespace RoadBed.Tests
+{
+    // 002's dialogs are internal to RoadBed.exe: reached by name, as the property grids' type editors open them.
+    public class ProgramDialogTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        [Fact]
+        public void GroundLinkDialogShowsTheMatrixAndCommitsTypedValuesIntoIt()
+        {
+            var phi = new double[RoadBedLinkedGround.Westimated.Length, 5];
+            phi[2, 1] = 12;
+            Type type = Assembly.Load("RoadBed").GetType("RoadBed.Dialogs.GroundLinks.GroundLinkDialog");
+            using (var dialog = (Form)Activator.CreateInstance(type, true))
+            {
+                type.GetField("values", Any).SetValue(dialog, phi);
+                type.GetMethod("DoInit", Any).Invoke(dialog, null);
+                var table = (DataTable)type.GetField("dataTable", Any).GetValue(dialog);
+                Assert.Equal(12.0, table.Rows[2][1]);
+                Assert.Equal(0.6, table.Rows[2][5]);
+                table.Rows[2][3] = 21.5;
+                Assert.True((bool)type.GetMethod("DoCommit", Any).Invoke(dialog, null));
+            }
+            Assert.Equal(21.5, phi[2, 3]);
+            Assert.Equal(12.0, phi[2, 1]);
+        }
+    }
+}
