@@ -10,7 +10,7 @@ namespace CalculationModel
     /// <summary>
     /// Construction calculation the documents register as "ConstructionCalculation" (no file held
     /// it). It takes the layers the editors put on the general calculation ("OverrideLayers" while
-    /// PavementUtilities.ExecuteWithLayers tries a variant, else "Layers"), hands them on as
+    /// PavementUtilities.ExecuteWithLayers tries a variant, else "Layers" or "ConstructionLayers"), hands them on as
     /// "ConstructionLayers" and gives the construction type ConstructionEditorForm reads: rigid
     /// when a layer is of cement concrete, otherwise flexible.
     /// </summary>
@@ -32,6 +32,9 @@ namespace CalculationModel
             if (result.TryGetValue<IList<ConstructionLayer>>(RoadBed.Common.cOverrideLayers, out layers) && layers != null)
                 return layers;
             if (result.TryGetValue<IList<ConstructionLayer>>("Layers", out layers))
+                return layers;
+            // FrameStore and ConstructionEditor3 put them as "ConstructionLayers".
+            if (result.TryGetValue<IList<ConstructionLayer>>("ConstructionLayers", out layers))
                 return layers;
             return null;
         }

@@ -878,9 +878,11 @@ namespace ConstructionEditing
             {
                 bool hasFixedHeight = false;
                 double fixedHeight = 0d;
-                // Table rows are read by grid index, so the table and the grid must have the same
-                // row count and order.
-                MaterialDynamicWrapper wrapper = LayerTable.Rows[i]["Material"] as MaterialDynamicWrapper;
+                // Mono raises SelectionChanged while the grid still lists a row the table has just
+                // dropped or reset (.NET raises it after): such rows are styled on the next update.
+                DataRowView rowView = dataGridViewMaterialLayers.Rows[i].DataBoundItem as DataRowView;
+                if (rowView == null) continue;
+                MaterialDynamicWrapper wrapper = rowView.Row["Material"] as MaterialDynamicWrapper;
                 if (wrapper != null)
                     hasFixedHeight = Material.HasFixedHeight(wrapper.Material, ref fixedHeight);
                 if (!maximized)
