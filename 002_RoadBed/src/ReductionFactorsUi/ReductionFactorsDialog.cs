@@ -218,6 +218,7 @@ namespace ReductionFactorsUi
           Description = description
         };
         user_.Add(reductionFactors);
+        userCollectionsNames_.Add(reductionFactors.Name);
         // Both the user collection and userNode_ are used without a null check. This relies on
         // userNode_ having been created in OnShown, which happens only when user_ was not null.
         userNode_.Nodes.Add(reductionFactors.Name).Tag = new SP37_13330_2012ReductionFactorsWrapper(reductionFactors, userCollectionsNames_);
@@ -350,9 +351,9 @@ namespace ReductionFactorsUi
       {
         // Only group nodes are renamed here, because a factor's name lives in the tree text and
         // the group's key instead.
-        if (reductionFactorsTreeView.SelectedNode.Tag is ReductionFactorsWrapper)
+        if (reductionFactorsTreeView.SelectedNode.Tag is SP37_13330_2012ReductionFactorsWrapper)
         {
-          var tag = reductionFactorsTreeView.SelectedNode.Tag as ReductionFactorsWrapper;
+          var tag = reductionFactorsTreeView.SelectedNode.Tag as SP37_13330_2012ReductionFactorsWrapper;
           reductionFactorsTreeView.SelectedNode.Text = tag.Name;
         }
 
