@@ -667,6 +667,9 @@ namespace ConstructionEditing
             // After the add, the last grid row is the new layer. Selecting its height cell makes
             // it the current layer.
             DataGridViewRow row = dataGridViewMaterialLayers.Rows[dataGridViewMaterialLayers.Rows.Count - 1];
+            // Mono keeps the previous selection when a cell is selected by code (.NET drops it,
+            // MultiSelect being off), so Delete would remove another layer.
+            dataGridViewMaterialLayers.ClearSelection();
             row.Cells[2].Selected = true;
             StoreLayers(variantsPagingBar.GetSelectedIndex());
             UpdateCalculationLayers(variantsPagingBar.GetSelectedIndex());

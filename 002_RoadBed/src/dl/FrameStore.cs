@@ -817,6 +817,9 @@ namespace dl
             // Selects the type cell of the appended row. This assumes the grid mirrors the table
             // order.
             DataGridViewRow row = m_CellsView.Rows[m_CellsView.Rows.Count - 1];
+            // Mono keeps the previous selection when a cell is selected by code (.NET drops it,
+            // MultiSelect being off), so Delete would remove another layer.
+            m_CellsView.ClearSelection();
             row.Cells[2].Selected = true;
             SaveLayersToVariant(m_VariantsBar.GetSelectedIndex());
             UpdatePavementConstructionCache(m_VariantsBar.GetSelectedIndex());

@@ -1206,6 +1206,9 @@ namespace Layers.Editing
 
             DataGridViewRow addedRow = _constructionGrid.Rows[_constructionGrid.Rows.Count - 1];
             // Cell 2 is the layer type column, so the user can set the type of the new layer next.
+            // Mono keeps the previous selection when a cell is selected by code (.NET drops it,
+            // MultiSelect being off), so Delete would remove another layer.
+            _constructionGrid.ClearSelection();
             addedRow.Cells[2].Selected = true;
 
             UpdateGroupFromTable(_variantTabs.GetSelectedIndex());
