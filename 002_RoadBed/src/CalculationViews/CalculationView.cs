@@ -11,20 +11,20 @@ using RoadBed.Calculations.General;
 using RoadBed.Calculations;
 using RoadBed.Calculations.Construction;
 using RoadBed.Properties;
-using global::Options.Dialogs;
+using RoadBed.CalculationOptionsUi;
 
 using App.Preferences;
 using CalculationModel;
 using CalculationReports5;
 using CalculationSolutions2;
-using fk;
+using CheckableListViews;
 using ConstructionEditor2;
 using Dialogs.Templates;
 using DrawingPreview;
 using Forms;
 using Labels;
 using LayerSolver;
-using fl;
+using ListItemStyling;
 using Messages;
 using RoadBedReports2;
 
@@ -99,7 +99,7 @@ namespace CalculationViews
                     // Each status starts as "wrong/not calculated" in red bold.
                     // MustCalculationsIsCorrect replaces it once the results are evaluated.
                     ListViewItem.ListViewSubItem sub = listItem.SubItems.Add(Resources.sStatusCalcedWrong);
-                    sub.Tag = ListItemStyler.StatusTag;
+                    sub.Tag = ListItemStyler.NotCalced;
                     sub.ForeColor = Color.Red;
                     sub.Font = new Font(listItem.Font, FontStyle.Bold);
                     sub.BackColor = listItem.BackColor;
@@ -267,7 +267,7 @@ namespace CalculationViews
                         if (listItem != null)
                         {
                             ListViewItem.ListViewSubItem sub = listItem.SubItems[1];
-                            ListItemStyler.ApplyStatus(listItem, sub, Resources.sStatusCalcedError, true);
+                            ListItemStyler.SetItemTagRole(listItem, sub, Resources.sStatusCalcedError, true);
 
                             if (listItem.Checked)
                                 hasCheckedCalculations = true;
@@ -287,7 +287,7 @@ namespace CalculationViews
 
                             string message;
                             bool hasError = drawing.Calculations.GetCalculation(index).TryEvaluate(result, out message);
-                            ListItemStyler.ApplyStatus(listItem, sub, message, hasError);
+                            ListItemStyler.SetItemTagRole(listItem, sub, message, hasError);
 
                             if (listItem.Checked)
                                 hasCheckedCalculations = true;
@@ -677,7 +677,7 @@ namespace CalculationViews
             if (drawing != null)
             {
                 // Settings are saved and results redrawn only when the dialog reports a change.
-                if (CalculationOptionsDialog.EditCalculationOptions(drawing))
+                if (CalculationOptionsDialog.ShowEditor(drawing))
                 {
                     SaveCalcMethodCondition();
                     ViewulateCalculation();

@@ -66,7 +66,7 @@ namespace CalculationViews2
 						// The status starts out red and bold until UpdateCalculationStatuses
 						// overwrites it with the evaluated text.
 						ListViewItem.ListViewSubItem LVSubItem = LVItem.SubItems.Add(RoadBed.Properties.Resources.sStatusCalcedWrong);
-						LVSubItem.Tag = fl.ListItemStyler.StatusTag;
+						LVSubItem.Tag = fl.ListItemStyler.DefaultState;
 						LVSubItem.ForeColor = Color.Red;
 						LVSubItem.Font = new Font(LVItem.Font, FontStyle.Bold);
 						LVSubItem.BackColor = LVItem.BackColor;
@@ -234,7 +234,7 @@ namespace CalculationViews2
 						{
 							// Index 1 is the status subitem added in FillCalculationCaptions.
 							ListViewItem.ListViewSubItem lvSubItem = LVItem.SubItems[1];
-							fl.ListItemStyler.ApplyStatus(LVItem, lvSubItem, RoadBed.Properties.Resources.sStatusCalcedError, true);
+							fl.ListItemStyler.SetCalculationResultText(LVItem, lvSubItem, RoadBed.Properties.Resources.sStatusCalcedError, true);
 							// The return value depends only on whether some row is checked, not on
 							// the evaluation outcome.
 							if (LVItem.Checked)
@@ -255,7 +255,7 @@ namespace CalculationViews2
 							ListViewItem.ListViewSubItem lvSubItem = LVItem.SubItems[1];
 							string description;
 							bool isInvalide = dialog.Calculations.GetCalculation(calcI).TryEvaluate(calcResult, out description);
-							fl.ListItemStyler.ApplyStatus(LVItem, lvSubItem, description, isInvalide);
+							fl.ListItemStyler.SetCalculationResultText(LVItem, lvSubItem, description, isInvalide);
 							if (LVItem.Checked)
 							{
 								result = true;

@@ -1,18 +1,18 @@
 namespace ConstructionViews2
 {
-    using global::Options.Dialogs;
+    using App.Dialogs;
     using App.Preferences;
     using CalculationModel;
     using CalculationReports3;
     using CalculationSessions;
-    using fk;
+    using CheckableLists;
     using ConstructionEditor;
     using Dialogs.Templates;
     using DrawingPreview;
     using Forms;
     using Labels;
     using LayerSolver;
-    using fl;
+    using ListStyling;
     using Localization;
     using Messages;
     using RoadBed.Calculations;
@@ -546,7 +546,7 @@ namespace ConstructionViews2
             CalculationDocument document = this.GetDocument() as CalculationDocument;
             if (document != null)
             {
-                if (CalculationOptionsDialog.EditCalculationOptions(document))
+                if (CalculationOptionsDialog.ShowFor(document))
                 {
                     this.ApplyCalculationSelection();
                     this.RefreshResults();

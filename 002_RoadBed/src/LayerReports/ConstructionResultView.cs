@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Text;
 
-using RtfDocument = RoadBed.Report.ReportDocument;
+using Elvora.Controls.Rtf;
 using Elvora.Dwg;
 using Elvora.Planchet;
 
@@ -39,7 +39,7 @@ namespace LayerReports
 		private System.Windows.Forms.ToolStrip tlsReportActions;
 		private System.Windows.Forms.ToolStripButton btnReport;
 		private System.Windows.Forms.ToolStripButton btnExtendedReport;
-		private RoadBed.Report.Controls.ReportDocumentViewer docReport;
+		private Elvora.Controls.Rtf.RtfDocumentViewer docReport;
 		private System.Windows.Forms.Label lblReportPlaceholder;
 		private HelpProvider helpProvider;
 		private System.Windows.Forms.ToolStripSeparator sepReportActions;
@@ -379,7 +379,7 @@ namespace LayerReports
 			this.btnExtendedReport = new System.Windows.Forms.ToolStripButton();
 			this.sepReportActions = new System.Windows.Forms.ToolStripSeparator();
 			this.btnPaste = new System.Windows.Forms.ToolStripButton();
-			this.docReport = new RoadBed.Report.Controls.ReportDocumentViewer();
+			this.docReport = new Elvora.Controls.Rtf.RtfDocumentViewer();
 			this.lblReportPlaceholder = new System.Windows.Forms.Label();
 			this.helpProvider = new HelpProvider();
 			this.gbxTopLayers = new System.Windows.Forms.GroupBox();

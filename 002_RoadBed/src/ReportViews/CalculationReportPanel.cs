@@ -3,8 +3,7 @@ using System.Diagnostics;
 using System.Text;
 using System.Windows.Forms;
 
-using RtfDocumentViewer = RoadBed.Report.Controls.ReportDocumentViewer;
-using RtfDocument = RoadBed.Report.ReportDocument;
+using Elvora.Controls.Rtf;
 
 using App.Preferences;
 using App.Reports.Comparison;

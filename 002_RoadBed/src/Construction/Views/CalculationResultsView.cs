@@ -18,7 +18,7 @@ using App.Preferences;
 using CalculationReports2;
 using Messages;
 using Dialogs.Templates;
-using global::Options.Dialogs;
+using Ui.CalculationOptions;
 using RoadBed.Reporting;
 using Labels;
 using LayerSolver;
@@ -54,7 +54,7 @@ namespace Construction.Views {
                         // later restyles it from the evaluated result, so a row that is never
                         // evaluated keeps showing as failed.
                         var subItem = item.SubItems.Add(RoadBed.Properties.Resources.sStatusCalcedWrong);
-                        subItem.Tag = ListItemStyler.StatusTag;
+                        subItem.Tag = ListItemStyler.gof;
                         subItem.ForeColor = Color.Red;
                         subItem.Font = new Font(item.Font, FontStyle.Bold);
                         subItem.BackColor = item.BackColor;
@@ -377,7 +377,7 @@ namespace Construction.Views {
                         var item = this.calculationsListView.Items[i];
                         if (item != null) {
                             var subItem = item.SubItems[1];
-                            ListItemStyler.ApplyStatus(item, subItem, RoadBed.Properties.Resources.sStatusCalcedError, true);
+                            ListItemStyler.gog(item, subItem, RoadBed.Properties.Resources.sStatusCalcedError, true);
                             if (item.Checked) {
                                 flag = true;
                             }
@@ -394,7 +394,7 @@ namespace Construction.Views {
                             // The status text and style come from evaluating each calculation
                             // against the result. q is the text shown in the status column.
                             var flag2 = calc.TryEvaluate(result, out var q);
-                            ListItemStyler.ApplyStatus(item, subItem, q, flag2);
+                            ListItemStyler.gog(item, subItem, q, flag2);
                             if (item.Checked) {
                                 flag = true;
                             }
@@ -481,7 +481,7 @@ namespace Construction.Views {
             if (document != null) {
                 // Parameters and results are refreshed only when the dialog reports that it
                 // changed something.
-                if (CalculationOptionsDialog.EditCalculationOptions(document)) {
+                if (CalculationOptionsDialog.ShowFor(document)) {
                     this.UpdateCalculationParams();
                     this.UpdateResults2();
                 }

@@ -60,7 +60,7 @@ namespace RoadBed.Views2
                     // restyles it. UseItemStyleForSubItems is turned off above so this sub-item's
                     // own colour and font take effect.
                     ListViewItem.ListViewSubItem subItem = item.SubItems.Add(Properties.Resources.sStatusCalcedWrong);
-                    subItem.Tag = ListItemStyler.StatusTag;
+                    subItem.Tag = ListItemStyler.Red;
                     subItem.ForeColor = Color.Red;
                     subItem.Font = new Font(item.Font, FontStyle.Bold);
                     subItem.BackColor = item.BackColor;
@@ -198,7 +198,7 @@ namespace RoadBed.Views2
                         // method.
                         ListViewItem.ListViewSubItem subItem = item.SubItems[1];
 
-                        ListItemStyler.ApplyStatus(item, subItem, Properties.Resources.sStatusCalcedError, true);
+                        ListItemStyler.SetViewShadow(item, subItem, Properties.Resources.sStatusCalcedError, true);
 
                         if (item.Checked)
                             activeCalcWrong = true;
@@ -222,7 +222,7 @@ namespace RoadBed.Views2
                         string msg;
                         bool okCridet = calcItem.Calculations.GetCalculation(index).TryEvaluate(calcResult, out msg);
 
-                        ListItemStyler.ApplyStatus(item, subItem, msg, okCridet);
+                        ListItemStyler.SetViewShadow(item, subItem, msg, okCridet);
 
                         if (item.Checked)
                             activeCalcWrong = true;

@@ -27,7 +27,7 @@ private RoadBed.FoundationClasses.CalculationResult calculationResult;
 /// Looks up the comparison type stored under the key and appends its label. Renewal is used when
 /// the result has no value for that key.
 /// </summary>
-[MethodImpl(MethodImplOptions.NoInlining)] private static void AppendComparisonType(RoadBed.Report.Templates.TemplateReportBuilder.Context context,RoadBed.FoundationClasses.CalculationResult calculation,string key){
+[MethodImpl(MethodImplOptions.NoInlining)] private static void AppendComparisonType(RoadBed.Reports.TemplateReportBuilder.Context context,RoadBed.FoundationClasses.CalculationResult calculation,string key){
 context.Values.AppendValue(key,Labels.ReportLabels.ComparsionTypeText(calculation.GetValue<RoadBed.Calculations.Comparsion.ComparsionType>(key,RoadBed.Calculations.Comparsion.ComparsionType.Renewal)));
 }
 [MethodImpl(MethodImplOptions.NoInlining)] private void AppendComparisonTypeFromResult(RoadBed.FoundationClasses.CalculationResult calculation,string key){
@@ -45,9 +45,9 @@ IList<RoadBed.Calculations.Comparsion.ComparsionResult>results=calculation.GetVa
 // Otherwise an empty context array is registered under the key, so the template still finds the
 // key and renders zero rows.
 if(variants!=null&&variants.Count>0&&results!=null&&results.Count==variants.Count){
-RoadBed.Report.Templates.TemplateReportBuilder.Context[]contexts=new RoadBed.Report.Templates.TemplateReportBuilder.Context[variants.Count];
+RoadBed.Reports.TemplateReportBuilder.Context[]contexts=new RoadBed.Reports.TemplateReportBuilder.Context[variants.Count];
 for(int i = 0;i<variants.Count;i++){
-RoadBed.Report.Templates.TemplateReportBuilder.Context context=new RoadBed.Report.Templates.TemplateReportBuilder.Context();
+RoadBed.Reports.TemplateReportBuilder.Context context=new RoadBed.Reports.TemplateReportBuilder.Context();
 RoadBed.Calculations.Comparsion.ComparsionVariant variant=variants[i];
 RoadBed.Calculations.Comparsion.ComparsionResult comparison=results[i];
 context.Values.AppendValue(Localization.ResourceLookup.lty(614298),variant.Name);
@@ -78,7 +78,7 @@ contexts[i] = context;
 }
 Contexts.Add(key,contexts);
 }
-else Contexts.Add(key,new RoadBed.Report.Templates.TemplateReportBuilder.Context[]{});
+else Contexts.Add(key,new RoadBed.Reports.TemplateReportBuilder.Context[]{});
 }
 [MethodImpl(MethodImplOptions.NoInlining)] public ComparisonReport(RoadBed.FoundationClasses.CalculationResult calculation){
 calculationResult = calculation;

@@ -64,37 +64,37 @@ namespace RoadBed.Calculations.Strength
 			CalculationOptions calculationOptions;
 			if (!result.TryGetValue("1fm8YTVQtuKZwi3b8BA", out calculationOptions))
 			{
-				result.AppendError(Resources.sCalculationErrorCalculationOptions);
+				result.AppendMessage(Resources.sCalculationErrorCalculationOptions);
 				return false;
 			}
 			IList<MaterialParametersLayer> constructions;
 			if (!result.TryGetValue("1fm8YTVQtuKZwi3b8a8", out constructions))
 			{
-				result.AppendError(Resources.sCalculationErrorConstruction);
+				result.AppendMessage(Resources.sCalculationErrorConstruction);
 				return false;
 			}
 			Category constructionCategory;
 			if (!result.TryGetValue("1fm8YTVQtuKZwi3b8EZ8nshvz9", out constructionCategory))
 			{
-				result.AppendError(Resources.sCalculationErrorCategory);
+				result.AppendMessage(Resources.sCalculationErrorCategory);
 				return false;
 			}
 			double safetyFactor;
 			if (!result.TryGetValue("1fm8YTVQtuKZwi3b8b9v4QBk", out safetyFactor))
 			{
-				result.AppendError(Resources.sCalculationErrorSafetyFactor);
+				result.AppendMessage(Resources.sCalculationErrorSafetyFactor);
 				return false;
 			}
 			ConstructionType constructionType;
 			if (!result.TryGetValue("1fm8YTVQ2wKG4YFWbeHg", out constructionType))
 			{
-				result.AppendError(Resources.sCalculationErrorConstructionType);
+				result.AppendMessage(Resources.sCalculationErrorConstructionType);
 				return false;
 			}
 			RoadBed.Calculations.Loadings.Loading loading;
 			if (!result.TryGetValue("1fm8YTVQ2wKG4i1veYfJ", out loading))
 			{
-				result.AppendError(Resources.sCalculationErrorLoading);
+				result.AppendMessage(Resources.sCalculationErrorLoading);
 				return false;
 			}
 			// The static check does not apply to rigid pavements. The result is recorded as not
