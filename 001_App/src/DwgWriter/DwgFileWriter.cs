@@ -83,7 +83,7 @@ namespace DwgWriter
                 Dictionary<DwgObject, KeyValuePair<int, DwgField>> fields = new Dictionary<DwgObject, KeyValuePair<int, DwgField>>();
                 // Handles below 512 are not given out by the assignment pass. handleSeed comes
                 // back as the next free value and is later written to the aux header and the
-                // header variables (HANDSEED).
+                // objects section.
                 int handleSeed = 512;
                 BlockSelector.uq(drawing, handles, ref handleSeed, dimensionBlocks, fields);
                 DwgBlock modelSpace;
@@ -521,8 +521,8 @@ namespace DwgWriter
         {
             buffer.SetLength(0L);
             BinaryWriter binaryWriter = new BinaryWriter((Stream)buffer);
-            // Leading int (0x0DCA) of the objects section. The objects are then written by
-            // BlockSelector.vb, which also fills the handle map with their offsets.
+            // Leading int of the header variables section. The bit-level content is then produced
+            // by BlockSelector.vb, which also fills the handle map.
             binaryWriter.Write(3530);
             BlockSelector.vb(new BitWriter(AcadVersion.R2004, this.encoding, this.codePage), binaryWriter, map, drawing, handles, dimensionBlocks, fields);
             this.WriteSection(section, buffer, true, output);
@@ -811,8 +811,8 @@ namespace DwgWriter
         }
 
         /// <summary>
-        /// The header variables are written by BlockSelector.uy, from the handles given out at the
-        /// start and the next free handle.
+        /// The objects themselves are written by BlockSelector.uy, starting from the handles given
+        /// out at the start and the next free handle.
         /// </summary>
         private void WriteObjects(
           MemoryStream buffer,

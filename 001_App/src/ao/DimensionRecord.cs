@@ -30,6 +30,9 @@ namespace ao
             return entity;
         }
 
+        /// <summary>ru under the name Polyline3DSerializer and PolyfaceMeshSerializer call it by.</summary>
+        public DwgEntity GetEntity() => ru();
+
         /// <summary>Model space.</summary>
         public DwgBlock ro()
         {

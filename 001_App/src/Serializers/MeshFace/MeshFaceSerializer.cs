@@ -122,7 +122,7 @@ namespace Serializers.MeshFace
             writer.WriteBit(0);
             writer.WriteBit(0);
             writer.WriteBitShort(0);
-            writer.WriteRawByte(BlockSelector.uo(this.entity.Lineweight));
+            writer.WriteRawByte(BlockSelector.ToLineweightIndex(this.entity.Lineweight));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

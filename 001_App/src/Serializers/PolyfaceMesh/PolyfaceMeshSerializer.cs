@@ -32,7 +32,7 @@ namespace Serializers.PolyfaceMesh
         {
             base.WriteObject(obj, handles, output, writer, map);
             DimensionRecord record = (DimensionRecord)obj;
-            DwgPolyfaceMesh dwgPolyfaceMesh = (DwgPolyfaceMesh)record.ru();
+            DwgPolyfaceMesh dwgPolyfaceMesh = (DwgPolyfaceMesh)record.GetEntity();
             // Vertex i gets the mesh handle plus 1 plus i. Face j comes after all vertices. The
             // closing record takes the next handle. Example: a mesh with handle 100, 3 vertices
             // and 8 indices uses 101–103 for vertices, 104–105 for faces and 106 for the closing
@@ -76,7 +76,7 @@ namespace Serializers.PolyfaceMesh
         {
             base.WriteTrailerData(obj, handles, writer);
             DimensionRecord record = (DimensionRecord)obj;
-            DwgPolyfaceMesh dwgPolyfaceMesh = (DwgPolyfaceMesh)record.ru();
+            DwgPolyfaceMesh dwgPolyfaceMesh = (DwgPolyfaceMesh)record.GetEntity();
             int firstHandle = handles[dwgPolyfaceMesh] + 1;
             bool isOldVersion = (int)writer.Version < 7;
             if (isOldVersion)

@@ -31,7 +31,7 @@ namespace Serializers.Polyline3D
         {
             base.WriteObject(obj, handles, output, writer, map);
             DimensionRecord record = (DimensionRecord)obj;
-            DwgPolyline3D dwgPolyline3D = (DwgPolyline3D)record.ru();
+            DwgPolyline3D dwgPolyline3D = (DwgPolyline3D)record.GetEntity();
             int handle = handles[dwgPolyline3D] + 1;
             for (int i = 0; i < dwgPolyline3D.Count; i++)
             {
@@ -64,7 +64,7 @@ namespace Serializers.Polyline3D
         {
             base.WriteTrailerData(obj, handles, writer);
             DimensionRecord record = (DimensionRecord)obj;
-            DwgPolyline3D dwgPolyline3D = (DwgPolyline3D)record.ru();
+            DwgPolyline3D dwgPolyline3D = (DwgPolyline3D)record.GetEntity();
             int firstHandle = handles[dwgPolyline3D] + 1;
             bool isOldVersion = (int)writer.Version < 7;
             if (isOldVersion)

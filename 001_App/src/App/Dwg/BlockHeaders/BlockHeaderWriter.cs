@@ -24,7 +24,7 @@ internal class BlockHeaderWriter : DwgObjectWriter
 		DwgBlock block = (DwgBlock)item;
 		DwgBlock modelSpace;
 		DwgBlock paperSpace;
-		BlockSelector.um(block.Drawing, out modelSpace, out paperSpace);
+		BlockSelector.GetSpaceBlocks(block.Drawing, out modelSpace, out paperSpace);
 		// Model space writes 2 and paper space 1 in this two-bit field; all other blocks write 0.
 		if (block == modelSpace)
 		{
@@ -70,7 +70,7 @@ internal class BlockHeaderWriter : DwgObjectWriter
 		DwgBlock block = (DwgBlock)item;
 		DwgBlock modelSpace;
 		DwgBlock paperSpace;
-		BlockSelector.um(block.Drawing, out modelSpace, out paperSpace);
+		BlockSelector.GetSpaceBlocks(block.Drawing, out modelSpace, out paperSpace);
 		// Only ordinary blocks reference the neighbouring handle; model and paper space skip it.
 		if (block != modelSpace && block != paperSpace)
 		{
