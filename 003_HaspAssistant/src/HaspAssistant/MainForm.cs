@@ -1183,7 +1183,7 @@ namespace HaspAssistant
 		void AuthorizeLicence(HaspLicence licence)
 		{
             string url = StringTable.Get(3848);
-			DateTime currentTime = App.Timing.ExpiryClock.RefreshDeadline.ToUniversalTime();
+			DateTime currentTime = BranevoApi.Worker.Online.ToUniversalTime();
 			string timeSend = currentTime.ToString(StringTable.Get(3964));
 			string txMachineName = Product;
 			string txHostAddress = GetLocalAddress().ToString();

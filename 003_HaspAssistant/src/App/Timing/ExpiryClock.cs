@@ -16,3 +16,14 @@ namespace App.Timing
         }
     }
 }
+
+namespace BranevoApi
+{
+    /// <summary>
+    /// The same time stamp under the name HaspAssistant.MainForm reads it by.
+    /// </summary>
+    static class Worker
+    {
+        public static System.DateTime Online => App.Timing.ExpiryClock.RefreshDeadline;
+    }
+}
