@@ -155,10 +155,11 @@ namespace RoadBed.Report.Export {
                         for (int r = pre; r < cn.Rows; r++) {
                             lineBuilder.Length = 0;
                             int rowLen = 0;
-                            // The last row takes every word that is left, so no text is lost.
                             for (; (rowLen < lineLength || r == cn.Rows - 1) && lineIndex < lines.Length; lineIndex++) {
                                 string line = lines[lineIndex];
                                 if (lineBuilder.Length > 0) {
+                                    // The last row takes every word that is left, so no text is
+                                    // lost.
                                     if (r < cn.Rows - 1 && rowLen + line.Length > lineLength) {
                                         // Push line into next row as row is full and this last line caused it to be too long.
                                         break;
