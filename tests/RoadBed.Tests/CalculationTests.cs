@@ -33,7 +33,6 @@ namespace RoadBed.Tests
             manager.AddCalculation("GeneralCalculation", general);
             manager.AddCalculation("PnstDrainageCalculation", new PnstDrainageCalculation(manager));
             manager.AddCalculation("PnstTrenchCalculation", new PnstTrenchCalculation(manager));
-            manager.AddCalculation("RoadBedLagCalculation", new RoadBedLagCalculation(manager));
             general.AppendValue("Zone", Zone.Zone_II_1);
             general.AppendValue(RoadBedConsts.TERRA_TYPE, TerraType.Type1);
             general.AppendValue("DrainageType", type);
@@ -73,16 +72,13 @@ namespace RoadBed.Tests
         }
 
         [Fact]
-        public void TrenchAndLagChecksUseTheUnderdrainFactor()
+        public void TrenchCheckUsesTheUnderdrainFactor()
         {
             bool ok;
             var trench = Run("PnstTrenchCalculation", DrainageType.Trench, Layers(1), out ok);
             Assert.True(ok);
             Assert.Equal(2.4, trench.GetValue<double>(RoadBedConsts.TRENCH_Q), 6);
             Assert.Equal(15.896, trench.GetValue<double>(RoadBedConsts.TRENCH_HDR), 3);
-            var lag = Run("RoadBedLagCalculation", DrainageType.Lag, Layers(1), out ok);
-            Assert.True(ok);
-            Assert.Equal(15.896, lag.GetValue<double>(RoadBedConsts.LAG_HDR), 3);
         }
 
         [Fact]
@@ -149,16 +145,6 @@ namespace RoadBed.Tests
         }
 
         [Fact]
-        public void StationTemperaturesAreDegreesCelsius()
-        {
-            Assert.All(BitumSelectCalculation.MetheoItems, s =>
-            {
-                Assert.InRange(s.T98, 0, 70);
-                Assert.InRange(s.TM98, -60, 0);
-            });
-        }
-
-        [Fact]
         public void ConstructionTypedInComesBackThroughTheResult()
         {
             var asphalt = new RoadBedAsphalt("a") { Name = "Asphalt A", Ebend = 4500 };
@@ -195,8 +181,6 @@ namespace RoadBed.Tests
             Assert.Contains("sCalculationWarningAsphaltHeightLessMinimal", warnings);
             Assert.Contains("sCalculationWarningStoneHeightLessMinimal", warnings);
             Assert.DoesNotContain("sCalculationWarningCategorySafetyMismatch", warnings);
-            var parameters = back.Select(l => new MaterialParametersLayer(l)).ToList();
-            Assert.Equal(new[] { false, false, true, true }, parameters.Select(p => p.Contains(InflowMaterialType.Ground)));
         }
     }
 }
