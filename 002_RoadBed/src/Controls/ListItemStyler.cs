@@ -16,7 +16,7 @@ namespace fl
         public static readonly object StatusTag = new object();
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void ApplyStatus(ListViewItem item, ListViewItem.ListViewSubItem subItem, string text, bool failed)
+        public static void SetStatus(ListViewItem item, ListViewItem.ListViewSubItem subItem, string text, bool failed)
         {
             item.UseItemStyleForSubItems = false;
             subItem.Text = text;

@@ -71,7 +71,7 @@ namespace RoadBedViews
 						// Every row starts with the error status; real statuses are set later by
 						// UpdateStatuses once a result is available.
 						var subItem=item.SubItems.Add(RoadBed.Properties.Resources.sStatusCalcedWrong);
-						ListItemStyler.ApplyStatus(item,subItem,RoadBed.Properties.Resources.sStatusCalcedWrong,true);
+						ListItemStyler.SetStatus(item,subItem,RoadBed.Properties.Resources.sStatusCalcedWrong,true);
 						// Tag holds the variant's index in the document, and the event handlers
 						// read it back as an int, so it must be set before the item is added.
 						item.Tag=index;
@@ -216,7 +216,7 @@ namespace RoadBedViews
 			// marked as an error.
 			if(b==null || b.HasErrors)
 			{
-				ListItemStyler.ApplyStatus(e,subitem,RoadBed.Properties.Resources.sStatusCalcedError,true);
+				ListItemStyler.SetStatus(e,subitem,RoadBed.Properties.Resources.sStatusCalcedError,true);
 			}
 			else
 			{
@@ -225,7 +225,7 @@ namespace RoadBedViews
 				// TryEvaluate supplies the status text and whether the variant passes, which sets
 				// the row's style.
 				var succeeded=a.Calculations.GetCalculation(index).TryEvaluate(b,out status);
-				ListItemStyler.ApplyStatus(e,subitem,status,succeeded);
+				ListItemStyler.SetStatus(e,subitem,status,succeeded);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -243,7 +243,7 @@ namespace RoadBedViews
 					{
 						var item=calculationsListView.Items[index];
 						var subitem=item.SubItems[1];
-						ListItemStyler.ApplyStatus(item,subitem,RoadBed.Properties.Resources.sStatusCalcedError,true);
+						ListItemStyler.SetStatus(item,subitem,RoadBed.Properties.Resources.sStatusCalcedError,true);
 					}
 				}
 				else 
@@ -255,7 +255,7 @@ namespace RoadBedViews
 						var subitem=item.SubItems[1];
 						string status;
 						var succeeded=a.Calculations.GetCalculation(calculationIndex).TryEvaluate(b,out status);
-						ListItemStyler.ApplyStatus(item,subitem,status,succeeded);
+						ListItemStyler.SetStatus(item,subitem,status,succeeded);
 					}
 				}
 			} finally
