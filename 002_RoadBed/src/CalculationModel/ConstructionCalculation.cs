@@ -23,16 +23,26 @@ namespace CalculationModel
         }
 
         /// <summary>
+        /// The "Layers" lists runs have read. ExecuteWithLayers leaves the override holding the
+        /// "Layers" list it read before its run, and the editors then put a new list as "Layers":
+        /// an override once read as "Layers" is no variant, and the stored layers are taken.
+        /// </summary>
+        private static readonly ConditionalWeakTable<object, object> storedLayers = new ConditionalWeakTable<object, object>();
+
+        /// <summary>
         /// The layers the calculations of one run work on; null when the editors put none.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static IList<ConstructionLayer> GetLayers(CalculationResult result)
         {
-            IList<ConstructionLayer> layers;
-            if (result.TryGetValue<IList<ConstructionLayer>>(RoadBed.Common.cOverrideLayers, out layers) && layers != null)
+            IList<ConstructionLayer> layers, stored;
+            object seen;
+            if (result.TryGetValue<IList<ConstructionLayer>>("Layers", out stored))
+                storedLayers.GetValue(stored, key => key);
+            if (result.TryGetValue<IList<ConstructionLayer>>(RoadBed.Common.cOverrideLayers, out layers) && !storedLayers.TryGetValue(layers, out seen))
                 return layers;
-            if (result.TryGetValue<IList<ConstructionLayer>>("Layers", out layers))
-                return layers;
+            if (stored != null)
+                return stored;
             // FrameStore and ConstructionEditor3 put them as "ConstructionLayers".
             if (result.TryGetValue<IList<ConstructionLayer>>("ConstructionLayers", out layers))
                 return layers;

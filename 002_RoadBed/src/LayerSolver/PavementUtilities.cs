@@ -176,8 +176,8 @@ namespace LayerSolver
         }
         /// <summary>
         /// Runs the calculations with layers temporarily substituted for the stored ones. The
-        /// override is removed in finally, so an exception in the calculations cannot leave the
-        /// trial layers in place and later runs read the stored "Layers" again. If the general calculation has no
+        /// override is reset in finally to the layers read before the run, so an exception in the
+        /// calculations cannot leave the trial layers in place. If the general calculation has no
         /// "Layers" value, nothing is run, Result is null and the method returns false.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -200,7 +200,7 @@ namespace LayerSolver
             }
             finally
             {
-                general.RemoveValue(RoadBed.Common.cOverrideLayers);
+                general.AppendValue(RoadBed.Common.cOverrideLayers, current_layers);
             }
         }
 
