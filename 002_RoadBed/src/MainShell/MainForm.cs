@@ -332,6 +332,7 @@ namespace MainShell
 					var strf = editorPanel.Controls[0] as StoredFrameEditor;
 					if (strf != null)
 					{
+						editMenuItem.DropDownItems.Clear();
 						strf.PrepareMenu(UserPreferences.ConfigFileName, fileMenuItem);
 					}
 				}
