@@ -7,6 +7,7 @@ using CalculationSessions;
 using Forms;
 using LayerSolver;
 using HelpTooltips;
+using HelpProvider = HelpTooltips.HelpProvider;
 using fq;
 namespace CalculationEditors
 {
@@ -39,7 +40,7 @@ namespace CalculationEditors
 		private System.Windows.Forms.TableLayoutPanel layoutPanel;
 		private System.Windows.Forms.TextBox subgradeHeightTextBox;
 		private System.Windows.Forms.Label subgradeHeightLabel;
-		private HelpTooltips.HelpProvider helpProvider;
+		private HelpProvider helpProvider;
 		private ClickableLabel terrainTypeHelpLabel;
 		private ClickableLabel regionDaysHelpLabel;
 		private ClickableLabel categoryHelpLabel;
@@ -538,7 +539,7 @@ namespace CalculationEditors
 			filterMoistureHelpLabel = new ClickableLabel();
 			compactionHelpLabel = new ClickableLabel();
 			subgradeHeightHelpLabel = new ClickableLabel();
-			helpProvider = new HelpTooltips.HelpProvider();
+			helpProvider = new HelpProvider();
 			layoutPanel.SuspendLayout();
 			base.SuspendLayout();
 			layoutPanel.ColumnCount = 7;

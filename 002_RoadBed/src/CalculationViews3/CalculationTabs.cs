@@ -31,7 +31,6 @@ namespace CalculationViews3
 		public CalculationTabs()
 		{
 			components = null;
-			tabHost = new TabPanelHost(this);
 			InitializeComponent();
 		}
 

@@ -532,7 +532,7 @@ namespace ConstructionEditing
             if (MessageBoxes.ShowMessageWithOptions(Resources.sRemoveConstructionTab, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 variantsPagingBar.RemovePageAt(_currentVariantIndex.Value);
-                session.GetState().RemoveGroup(_currentVariantIndex.Value);
+                session.GetState().RemoveGroupAt(_currentVariantIndex.Value);
                 session.Invalidate();
                 // Selects the variant to the left of the removed one, or the first. Example:
                 // removing index 0 or 1 both select index 0.

@@ -1457,7 +1457,7 @@ namespace ConstructionEditing2
                     // The page and the group are removed at the same index so the two lists stay
                     // aligned. The previous page, or the first one, is then selected.
                     pagingBar1.RemovePageAt(context_page.Value);
-                    solution.GetGroups().RemoveGroup(context_page.Value);
+                    solution.GetGroups().RemoveGroupAt(context_page.Value);
                     solution.Invalidate();
 
                     int index = Math.Max(context_page.Value - 1, 0);

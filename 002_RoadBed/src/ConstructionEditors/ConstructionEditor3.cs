@@ -630,7 +630,7 @@ namespace ConstructionEditors
 					// The page is removed before the group so both lists shift together. The
 					// previous page, or the first one when deleting page 0, becomes current.
 					fCollection.RemovePageAt( fSelectedTab.Value );
-					solution.GetParameters().RemoveGroup( fSelectedTab.Value );
+					solution.GetParameters().RemoveGroupAt( fSelectedTab.Value );
 
 					solution.Invalidate();
 

@@ -25,7 +25,6 @@ namespace FrameTabs
             // afterwards.
             components = null;
 
-            tabHost = new TabPanelHost(this);
             InitializeComponent();
         }
 

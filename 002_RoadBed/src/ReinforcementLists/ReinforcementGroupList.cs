@@ -77,7 +77,7 @@ namespace ReinforcementLists
       return this[index];
     }
 
-    public void RemoveGroup(int index)
+    public void RemoveGroupAt(int index)
     {
       this.RemoveAt(index);
     }

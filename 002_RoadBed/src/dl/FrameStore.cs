@@ -684,7 +684,7 @@ namespace dl
                 // The bar page and the settings group are removed at the same index, which keeps
                 // pages and groups aligned.
                 m_VariantsBar.RemovePageAt(m_ContextRowForActions.Value);
-                solution.GetSettings().RemoveGroup(m_ContextRowForActions.Value);
+                solution.GetSettings().RemoveGroupAt(m_ContextRowForActions.Value);
                 solution.Invalidate();
                 // After a delete, the previous variant is selected, or the first when index 0 was
                 // removed.

@@ -88,9 +88,6 @@ namespace App.LayerReport
         private List<double> rowHeights;
 
         /// <summary>
-        /// Draws the header of the table.
-        /// </summary>
-        /// <summary>
         /// The constructor Draw calls (it was missing). The table layout fields above (headers, column widths and
         /// heights, table ends, text offsets) were set by the lost constructor body and are not reconstructed here.
         /// </summary>
@@ -103,6 +100,9 @@ namespace App.LayerReport
             rowHeights = new List<double>();
         }
 
+        /// <summary>
+        /// Draws the header of the table.
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DrawHeader()
         {

@@ -1107,7 +1107,7 @@ namespace Layers.Editing
             // The tab and the group are removed at the same index so tab positions keep matching
             // group indices.
             _variantTabs.RemovePageAt(_constructionVariantRightClickedIndex.Value);
-            sol.GetState().RemoveGroup(_constructionVariantRightClickedIndex.Value);
+            sol.GetState().RemoveGroupAt(_constructionVariantRightClickedIndex.Value);
 
             sol.Invalidate();
 

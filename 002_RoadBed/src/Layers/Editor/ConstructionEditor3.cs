@@ -688,7 +688,7 @@ namespace Layers.Editor
             // The tab and the group are removed at the same index, which keeps tab positions and
             // group indices aligned.
             this.pagingBar.RemovePageAt(this.contextPageIndex.Value);
-            session.GetSettings().RemoveGroup(this.contextPageIndex.Value);
+            session.GetSettings().RemoveGroupAt(this.contextPageIndex.Value);
             session.Invalidate();
             // Selects the page before the removed one, or the first page. For example, removing
             // index 2 selects 1, and removing 0 selects 0.

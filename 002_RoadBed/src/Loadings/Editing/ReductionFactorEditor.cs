@@ -16,7 +16,6 @@ namespace Loadings.Editing
 			InitializeComponent();
 		}
 
-
 		void UpdateState()
 		{
 			if (isReadOnly)
