@@ -5,6 +5,7 @@ using System.Reflection;
 using RoadBed.Calculations.Materials;
 using System.ComponentModel.Design;
 using RoadBed.Wrappers;
+using bt;
 using gt;
 using Attributes2;
 using CategoryAttributes;

@@ -3,7 +3,7 @@ namespace ModeConverters
     using System;
     using System.ComponentModel;
     using System.Globalization;
-    using RoadBed.Calculations.Materials;
+    using bt;
     using RoadBed.Properties;
 
     /// <summary>

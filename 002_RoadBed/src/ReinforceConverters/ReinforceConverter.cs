@@ -3,7 +3,7 @@ namespace ReinforceConverters
     using System;
     using System.ComponentModel;
     using System.Globalization;
-    using RoadBed.Calculations.Materials;
+    using bn;
     using RoadBed.Properties;
 
     /// <summary>

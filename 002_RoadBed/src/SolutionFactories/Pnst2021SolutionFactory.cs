@@ -34,21 +34,20 @@ namespace SolutionFactories
 		public override SolutionModule CreateModule(string name)
 		{
 			// Module names are matched exactly and case-sensitively; any other name yields null,
-			// so callers must handle a missing module. The loadings and reduction-factor lists go by
-			// the names the loadings page (LoadingsEditors.LoadingEditor2) asks for: the library (1) and the user's (2).
+			// so callers must handle a missing module.
 			switch (name)
 			{
-				case RoadBed.Calculations.General.Names.Loadings1Collection:
+				case "Loadings":
 					return (new LoadingsPlaceholder(this));
 				case "Materials":
 					return (new MaterialsPlaceholder(this));
-				case RoadBed.Calculations.General.Names.ReductionFactors1Collection:
+				case "ReductionFactors":
 					return (new ReductionFactorsPlaceholder(this));
-				case RoadBed.Calculations.General.Names.Loadings2Collection:
+				case "LoadingsFile":
 					return (new LoadingsFileStore(this));
 				case "MaterialsFile":
 					return (new MaterialsFileStore(this));
-				case RoadBed.Calculations.General.Names.ReductionFactors2Collection:
+				case "ReductionFactorsFile":
 					return (new ReductionFactorsFileStore(this));
 				default:
 					return (null);

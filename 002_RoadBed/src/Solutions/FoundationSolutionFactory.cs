@@ -24,8 +24,7 @@ namespace Solutions
 
         /// <summary>
         /// Maps a module key to a new source object on every call; unknown keys return null, and
-        /// callers must check for it. The reduction-factor lists go by the names the reduction-factors
-        /// page (RoadBed.Loadings.Forms.ReductionFactorsPage) asks for: the library first, the user's second.
+        /// callers must check for it.
         /// </summary>
         public override SolutionBase.SolutionModule CreateModule(string sModuleName)
         {
@@ -41,11 +40,11 @@ namespace Solutions
                 {
                     return new MaterialsFileSource(this);
                 }
-                case RoadBed.Calculations.General.ValueNames.Factors.SP37_13330_2012Factors4Loading: // "LOADING_LIBRARY"
+                case "LOADING_LIBRARY":
                 {
                     return new EmptyReductionFactorsSource(this);
                 }
-                case RoadBed.Calculations.General.ValueNames.Factors.SP37_13330_2012Factors4Deflection: // "EXTENDED_LOADING_LIBRARY"
+                case "EXTENDED_LOADING_LIBRARY":
                 {
                     return new ReductionFactorsFileSource(this);
                 }

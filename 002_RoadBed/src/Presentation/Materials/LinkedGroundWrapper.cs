@@ -111,19 +111,19 @@ namespace Presentation.Materials
         [LocalizedDescription("descrnGroundModifier")]
         [RefreshProperties(RefreshProperties.All)]
         [LocalizedCategory("nStabilized")]
-        public GroundModifierKind GroundModifier
+        public bt.GroundModifierKind GroundModifier
         {
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                GroundModifierKind result;
+                bt.GroundModifierKind result;
 				// Stabilized is tested before DischargePile, so when both bits are set the grid
-				// shows Stabilized. With neither bit set it shows None.
+				// shows Stabilized. With neither bit set it shows NoModifier.
 				bool isSet=((int)LinkedGround.Options & (int)LinkedGroundOptions.Stabilized) == (int)LinkedGroundOptions.Stabilized;
 				if(isSet)
 				{
-                    result = GroundModifierKind.Stabilized;
+                    result = bt.GroundModifierKind.Stabilized;
 				}
 				else
 				{
@@ -131,11 +131,11 @@ namespace Presentation.Materials
                     isSet = ((int)LinkedGround.Options & (int)LinkedGroundOptions.DischargePile) == (int)LinkedGroundOptions.DischargePile;
                     if (isSet)
                     {
-                        result = GroundModifierKind.Fortified;
+                        result = bt.GroundModifierKind.FortifiedPile;
                     }
                     else
                     {
-                        result = GroundModifierKind.None;
+                        result = bt.GroundModifierKind.NoModifier;
                     }
                 }
                 return result;

@@ -13,6 +13,7 @@ using Documents;
 using LayerSolver;
 using OrderAttributes;
 using ReinforceConverters;
+using bn;
 using RoadBed.Calculations.Construction;
 using RoadBed.Calculations.General;
 using RoadBed.Calculations.Materials;

@@ -167,7 +167,7 @@ namespace RoadBed.Wrappers
 		[OrderAttributes.OrderAttribute(12)]
 		[System.ComponentModel.TypeConverter(typeof(ReinforceConverters.ReinforceConverter))]
 		[System.Reflection.Obfuscation(ApplyToMembers = false, Exclude = true, StripAfterObfuscation = false)]
-		public AsphaltReinforceMode UseAsphaltReinforce
+		public bn.AsphaltReinforceMode UseAsphaltReinforce
 		{
 			// Same mapping as the editable wrapper: the Complex bit counts only while
 			// AsphaltReinforce is set, otherwise the result is None.
@@ -178,11 +178,11 @@ namespace RoadBed.Wrappers
 				{
 					if ((m_Geosynthetics.Options & RoadBedGeosynthetics.Option.ComplexAsphaltReinforce) != 0)
 					{
-						return AsphaltReinforceMode.Leave;
+						return bn.AsphaltReinforceMode.Complex;
 					}
-					return AsphaltReinforceMode.Add;
+					return bn.AsphaltReinforceMode.Simple;
 				}
-				return AsphaltReinforceMode.No;
+				return bn.AsphaltReinforceMode.None;
 			}
 		}
 

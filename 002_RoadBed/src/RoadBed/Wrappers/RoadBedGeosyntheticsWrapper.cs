@@ -237,7 +237,7 @@ namespace RoadBed.Wrappers
 		[System.ComponentModel.TypeConverter(typeof(ReinforceConverters.ReinforceConverter))]
 		[System.ComponentModel.RefreshProperties(System.ComponentModel.RefreshProperties.All)]
 		[System.Reflection.Obfuscation(ApplyToMembers = false, Exclude = true, StripAfterObfuscation = false)]
-		public AsphaltReinforceMode UseAsphaltReinforce
+		public bn.AsphaltReinforceMode UseAsphaltReinforce
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -249,11 +249,11 @@ namespace RoadBed.Wrappers
 				{
 					if ((m_Geosynthetics.Options & RoadBedGeosynthetics.Option.ComplexAsphaltReinforce) != 0)
 					{
-						return AsphaltReinforceMode.Leave;
+						return bn.AsphaltReinforceMode.Complex;
 					}
-					return AsphaltReinforceMode.Add;
+					return bn.AsphaltReinforceMode.Simple;
 				}
-				return AsphaltReinforceMode.No;
+				return bn.AsphaltReinforceMode.None;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
@@ -262,23 +262,23 @@ namespace RoadBed.Wrappers
 				// choice in the grid is dropped and the option bits stay as they were.
 				if (Localization.ResourceLookup.HasEntry(5240))
 				{
-					AsphaltReinforceMode armorType = value;
+					bn.AsphaltReinforceMode armorType = value;
 					switch (armorType)
 					{
-					case AsphaltReinforceMode.No:
+					case bn.AsphaltReinforceMode.None:
 						// For None, both bits are cleared, so a later switch to Simple cannot turn
 						// into Complex because of a stale bit.
 						m_Geosynthetics.Options = m_Geosynthetics.Options & ~RoadBedGeosynthetics.Option.AsphaltReinforce;
 						m_Geosynthetics.Options = m_Geosynthetics.Options & ~RoadBedGeosynthetics.Option.ComplexAsphaltReinforce;
 						break;
-					case AsphaltReinforceMode.Add:
+					case bn.AsphaltReinforceMode.Simple:
 						// For Simple, the Complex bit is cleared first and then the main bit is
 						// set. The result is main bit on and Complex bit off, whatever the
 						// previous state was.
 						m_Geosynthetics.Options = m_Geosynthetics.Options & ~RoadBedGeosynthetics.Option.ComplexAsphaltReinforce;
 						m_Geosynthetics.Options = m_Geosynthetics.Options | RoadBedGeosynthetics.Option.AsphaltReinforce;
 						break;
-					case AsphaltReinforceMode.Leave:
+					case bn.AsphaltReinforceMode.Complex:
 						// For Complex, both bits are set. A mode value outside the three cases
 						// matches no branch and changes nothing.
 						m_Geosynthetics.Options = m_Geosynthetics.Options | RoadBedGeosynthetics.Option.AsphaltReinforce;

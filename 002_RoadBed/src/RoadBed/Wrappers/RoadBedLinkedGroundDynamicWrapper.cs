@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Runtime.CompilerServices;
 using Documents;
+using bt;
 using StabilizedLayerEditors;
 using ModeConverters;
 using Converters;

@@ -20,6 +20,7 @@ using DescriptionAttributes;
 using DisplayNameAttributes;
 using ModeConverters;
 using Gost71244Editors;
+using bt;
 
 namespace RoadBed.Wrappers
 {

@@ -1,6 +1,6 @@
 namespace RoadBed.Calculations.General
 {
-    // Ключи данных расчёта по СП 37.13330.2012 и имена модулей с его коэффициентами
+    // Ключи данных расчёта по СП 37.13330.2012 и имена модулей с его коэффициентами (ключи FoundationSolutionFactory)
     public static class ValueNames
     {
         public static class Calc
@@ -10,8 +10,8 @@ namespace RoadBed.Calculations.General
 
         public static class Factors
         {
-            public const string SP37_13330_2012Factors4Loading = "SP37_13330_2012Factors4Loading";
-            public const string SP37_13330_2012Factors4Deflection = "SP37_13330_2012Factors4Deflection";
+            public const string SP37_13330_2012Factors4Loading = "LOADING_LIBRARY";
+            public const string SP37_13330_2012Factors4Deflection = "EXTENDED_LOADING_LIBRARY";
         }
 
         public const string LoadingOptions = Calculation.LoadingOptions;
