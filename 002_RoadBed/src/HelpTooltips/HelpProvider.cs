@@ -154,7 +154,7 @@ namespace HelpTooltips
                     this.entries.Remove(component);
                 }
             }
-            else if (value.Length > 0)
+            else if (!string.IsNullOrEmpty(value))
             {
                 strArray = new string[] { string.Empty, string.Empty, string.Empty };
                 strArray[index] = value;

@@ -293,8 +293,8 @@ namespace RoadBedCalculationReports
         /// </summary>
         private static void SetCompaction(RoadBed.Report.Templates.TemplateReportBuilder.Context oContainer, CalculationResult oCalculationData, string compactionName)
         {
-            // A missing compaction factor reads as the first member (another version's PersentFour), so this key always gets a label.
-            CompactionFactor kUP = oCalculationData.GetValue<CompactionFactor>(compactionName, default(CompactionFactor));
+            // A missing compaction factor reads as PersentFour, member 4 (the other copies of this method write (CompactionFactor)4), so this key always gets a label.
+            CompactionFactor kUP = oCalculationData.GetValue<CompactionFactor>(compactionName, (CompactionFactor)4);
             oContainer.Values.AppendValue(compactionName, ReportLabels.CompactionFactorAltText(kUP));
         }
 

@@ -254,12 +254,12 @@ namespace RoadBedReports
         }
 
         /// <summary>
-        /// When the code is missing, the first CompactionFactor member (another version's DefaultValue) is used, so the value is always
+        /// When the code is missing, CompactionFactor.DefaultValue, member 4 (the other copies write (CompactionFactor)4), is used, so the value is always
         /// written.
         /// </summary>
         private static void AppendCompactionFactorResult(Context context, CalculationResult status, string code)
         {
-            var compaction = status.GetValue<CompactionFactor>(code, default(CompactionFactor));
+            var compaction = status.GetValue<CompactionFactor>(code, (CompactionFactor)4);
             context.Values.AppendValue(code, ReportLabels.CompactionFactorAltText(compaction));
         }
 

@@ -13,7 +13,6 @@ namespace RoadBedTabs
 		[Obsolete]
 		public StoredFramesForm()
 		{
-			constructionView = new TabPanelHost(this);
 			InitializeComponent();
 		}
 

@@ -26,7 +26,6 @@ namespace StackFrameTabs
         public StackFrameTabbedDocument()
         {
             components = null;
-            tabPanelHost = new TabPanelHost(this);
             InitializeComponent();
         }
 

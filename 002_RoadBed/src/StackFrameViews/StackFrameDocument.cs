@@ -26,7 +26,6 @@ namespace StackFrameViews
         public StackFrameDocument()
         {
             components = null;
-            tabPanelHost = new TabPanelHost(this);
             InitializeComponent();
         }
 

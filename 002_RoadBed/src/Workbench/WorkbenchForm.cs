@@ -28,7 +28,6 @@ namespace Workbench
 		{
 			TypeInitializer.Trigger();
 			this.components = null;
-			_loadingsEditControl = new TabPanelHost(this);
 			this.InitializeComponent();
 		}
 

@@ -18,7 +18,6 @@ namespace WorkspaceUi
 
         public WorkspaceForm()
         {
-            tabPanels = new TabPanelHost(this);
             InitializeComponent();
         }
 

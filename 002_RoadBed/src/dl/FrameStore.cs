@@ -2101,6 +2101,8 @@ namespace dl
             // 
             // m_CellsBindingSource
             // 
+            // DataSource first: Mono drops a DataMember set before its DataSource while the Cells table
+            // is not yet in the data set (.NET keeps it).
             m_CellsBindingSource.DataSource = m_Store;
             m_CellsBindingSource.DataMember = "Cells";
             // 

@@ -485,7 +485,7 @@ namespace RoadBed.Loadings.Forms
 			this.m_tbl1.SetColumnSpan( this.label8, 3 );
 			this.label8.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.m_CBC_MainControl.SetHelpDescription( this.label8, "" );
-			this.m_CBC_MainControl.SetHelpLink( this.label8, "" );
+			this.m_CBC_MainControl.SetHelpLink( this.label8, null );
 			this.m_CBC_MainControl.SetHelpTitle( this.label8, "" );
 			this.label8.Location = new System.Drawing.Point( 3, 0 );
 			this.label8.Name = "label8";

@@ -24,7 +24,6 @@ namespace RoadBed.Ui.Tabs
 		[Obsolete]
 		public StoredFrameTabForm()
 		{
-			_loadingsPage = new TabPanelHost(this);
 			InitializeComponent();
 		}
 		#endregion
