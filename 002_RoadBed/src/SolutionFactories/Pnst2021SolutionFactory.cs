@@ -54,7 +54,7 @@ namespace SolutionFactories
 			}
 		}
 		/// <summary>
-		/// This class has no constructor taking the solution, so the materials collection is never
+		/// Its constructor only passes the solution on, so the materials collection is never
 		/// filled and GetObjectCore returns null.
 		/// </summary>
 		private class MaterialsPlaceholder: SolutionModule
