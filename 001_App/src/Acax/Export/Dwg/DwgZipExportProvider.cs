@@ -39,8 +39,8 @@ namespace Acax.Export.Dwg
             Directory.CreateDirectory(foldername);
             
             // The drawing file name is known only when the target is a FileStream; for any other
-            // stream the path stays empty.
-            var drawingPath = string.Empty;
+            // stream a default file name inside the folder is used.
+            var drawingPath = Path.Combine(foldername, "drawing.dwg");
             var fileStream = stream as FileStream;
             if (fileStream != null)
             {
