@@ -96,7 +96,7 @@ namespace App.Dwg.Images
             {
                 dxf.WriteBitShort((Int16)0x01);
                 dxf.WriteRawPoint2D(new Vector2D(-0.5, -0.5));
-                dxf.WriteRawPoint2D(new Vector2D(image.Width - 0.5, image.Height - 0.5));
+                dxf.WriteRawPoint2D(new Vector2D(imageWidth - 0.5, imageHeight - 0.5));
             }
         }
 
