@@ -60,7 +60,7 @@ namespace DwgEntityWriters
 
 			TextAlignment textAlignment = obj1.Justify;
 			// Bottom justifications fold into their baseline equivalents; after this,
-			// BottomLeft/BottomCenter/BottomRight never reach the switches below.
+			// BottomLeft/BottomCenter/BottomRight never reach the swap switch below.
 			if (textAlignment == TextAlignment.BottomLeft)
 				textAlignment = TextAlignment.Left;
 			else if (textAlignment == TextAlignment.BottomCenter)
@@ -102,7 +102,7 @@ namespace DwgEntityWriters
 
 			short hzFlag = 0;
 			short vtFlag = 0;
-			switch (textAlignment)
+			switch (obj1.Justify)
 			{
 			case TextAlignment.TopCenter:
 				hzFlag = 1;
