@@ -646,7 +646,7 @@ namespace DwgWriter
             buffer.SetLength(0L);
             BinaryWriter binaryWriter = new BinaryWriter((Stream)buffer);
             BitWriter bitWriter = new BitWriter(AcadVersion.R2004, this.encoding, this.codePage);
-            bitWriter.WriteBitShort((short)532);
+            bitWriter.WriteBitShort((short)533);
             bitWriter.WriteRawByte(0);
             bitWriter.WriteRawByte(0);
             bitWriter.WriteBool(true);
