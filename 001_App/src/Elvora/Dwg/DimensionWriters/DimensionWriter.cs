@@ -220,7 +220,7 @@ namespace Elvora.Dwg.DimensionWriters
                         xdict[175] = Convert.ToInt32((bool)item.Value);
                         break;
                     case "DIMALTRND":
-                        xdict[176] = CadColor.FromCompressValue((int)item.Value).ToIndexColor();
+                        xdict[176] = (float)item.Value;
                         break;
                     case "DIMCLRE":
                         xdict[177] = CadColor.FromCompressValue((int)item.Value).ToIndexColor();
