@@ -230,9 +230,9 @@ namespace LayersWriting
         private static string GetEquationText(
             DwgLayersFilterEquation f)
         {
-            // The builder is created only when the flag check fails, but the color, linetype,
-            // lineweight and plot part below runs either way.
-            System.Text.StringBuilder sb = null;
+            // The builder is always created, and the color, linetype, lineweight and plot part
+            // below runs whether or not the flag is set.
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
             if (!FeatureFlags.xn(260))
             {
                 sb = new System.Text.StringBuilder();
