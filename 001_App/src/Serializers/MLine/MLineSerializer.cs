@@ -23,7 +23,7 @@ namespace Serializers.MLine
             writer.WriteRawByte((byte)dwgMLine.Justification);
             writer.WritePoint3D(dwgMLine[0]);
             writer.WritePoint3D(Vector3D.UnitZ);
-            writer.WriteBitShort(1);
+            writer.WriteBitShort((short)(dwgMLine.Closed ? 3 : 1));
             writer.WriteRawByte((byte)dwgMLine.Style.Count);
             writer.WriteBitShort((short)dwgMLine.Count);
             // Duplicate points are removed from this copy only. Later loops still index it up to
@@ -167,7 +167,7 @@ namespace Serializers.MLine
                 segmentDirection.Length = 1.0;
                 writer.WritePoint3D(segmentDirection);
                 Vector3D miterDirection = (Vector3D)(normalLine[m] - centerLine[m]);
-                miterDirection.Z = dwgMLine[m].Z;
+                miterDirection.Z = 0.0;
                 miterDirection.Length = 1.0;
                 writer.WritePoint3D(miterDirection);
                 for (int n = 0; n < dwgMLine.Style.Count; n++)
