@@ -27,8 +27,8 @@ namespace TextCodecs
             // is stored.
             alignmentPoint.Z = position.Z;
             TextAlignment alignment = text.Justify;
-            // The bottom alignments are folded onto their baseline forms first, so the bottom
-            // cases in the switch below are never reached.
+            // The bottom alignments are folded onto their baseline forms for the point handling;
+            // the alignment codes below are taken from the original justification.
             if (alignment == TextAlignment.BottomLeft)
             {
                 alignment = TextAlignment.Left;
@@ -96,7 +96,7 @@ namespace TextCodecs
             }
             short horizontalAlignment = 0;
             short verticalAlignment = 0;
-            switch (alignment)
+            switch (text.Justify)
             {
                 case TextAlignment.BottomCenter:
                 {
