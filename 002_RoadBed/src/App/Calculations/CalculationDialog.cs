@@ -94,11 +94,11 @@ namespace App.Calculations
       }
       else
       {
-        // With no stored settings the repair choice is disabled, and its combo keeps no selection,
+        // With no stored settings the repair choice stays enabled, and its combo keeps no selection,
         // which DoCommit treats as index 0.
         this.keepShortNullsCheckBox.Checked = false;
-        this.modelRepairLabel.Enabled = false;
-        this.modelRepairComboBox.Enabled = false;
+        this.modelRepairLabel.Enabled = true;
+        this.modelRepairComboBox.Enabled = true;
       }
     }
 
@@ -123,9 +123,9 @@ namespace App.Calculations
         b |= CalculationOptions.KeepShortNulls;
       }
 
-      // Index 1 and index 2 each set one removal flag only; index 2 does not also set
-      // RemoveExtremeNulls, though DoInit maps it back to index 2 either way.
-      if (this.modelRepairComboBox.SelectedIndex == 1)
+      // Index 1 sets RemoveExtremeNulls, and index 2 sets it too along with
+      // RemoveIsolatedTriangles; DoInit maps it back to index 2 either way.
+      if (this.modelRepairComboBox.SelectedIndex >= 1)
       {
         b |= CalculationOptions.RemoveExtremeNulls;
       }
