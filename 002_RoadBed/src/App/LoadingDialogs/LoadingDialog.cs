@@ -88,8 +88,8 @@ internal class LoadingDialog : BaseDialog
 		textBoxDdynamic.Text = RoadBed.FoundationClasses.ValueConverter.FloatToStr(valueDdynamic);
 		textBoxDstatic.Text = RoadBed.FoundationClasses.ValueConverter.FloatToStr(valueDstatic);
 		textBoxC.Text = RoadBed.FoundationClasses.ValueConverter.FloatToStr(valueC);
-		// manualC is never set from an existing loading, so the checkbox reflects the last commit
-		// rather than how that loading's C was obtained.
+		// For an existing loading, manualC is set from whether its C differs from the value
+		// computed from Q; for a new loading the checkbox reflects the last commit.
 		checkBoxManualC.Checked = manualC;
 		UpdateCReadOnly();
 	}
@@ -167,6 +167,7 @@ internal class LoadingDialog : BaseDialog
 		valueDdynamic = loading.Ddynamic;
 		valueDstatic = loading.Dstatic;
 		valueC = loading.C;
+		manualC = loading.C != Loading.CalcC(loading.Q);
 		// On OK the statics hold the committed values, so they are copied back in the same order
 		// they were read.
 		if (dialog.ShowDialog() == DialogResult.OK)
