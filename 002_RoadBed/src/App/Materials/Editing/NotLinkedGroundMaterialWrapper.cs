@@ -347,7 +347,7 @@ namespace App.Materials.Editing
 			{
 				// Every assignment also appends a localized entry to the material's UserChanges
 				// list, so each set adds one more entry.
-				NotLinkedGround.Options |= RoadBedNotLinkedGround.Option.UseDrainage;
+				NotLinkedGround.Options = value ? NotLinkedGround.Options | RoadBedNotLinkedGround.Option.UseDrainage : NotLinkedGround.Options & ~RoadBedNotLinkedGround.Option.UseDrainage;
 				((Material)NotLinkedGround).UserChanges.Add(ResourceLookup.GetString(887004));
 			}
 		}
