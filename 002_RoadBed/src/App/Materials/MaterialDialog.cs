@@ -240,7 +240,8 @@ namespace App.Materials
             "PCP",
             "Stone",
             "LinkedGround",
-            "NotLinkedGround"});
+            "NotLinkedGround",
+            "Geosynthetics"});
             this.mType.Location = new System.Drawing.Point(128, 37);
             this.mType.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.mType.Name = "mType";
