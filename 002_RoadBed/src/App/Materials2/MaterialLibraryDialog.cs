@@ -239,7 +239,7 @@ namespace App.Materials2
                 userMaterials.Add(material);
                 // The stored path is the tree path with the user-root label and its separator cut
                 // off. For example, "User materials\Base\Sand" becomes "Base\Sand".
-                material.Path = parentNode.FullPath.Replace(Resources.sUserMaterials + "\\", "");
+                material.Path = parentNode.Tag == userRootTag ? "" : parentNode.FullPath.Replace(Resources.sUserMaterials + "\\", "");
                 TreeNode materialNode = parentNode.Nodes.Add(material.Name);
                 userMaterialNames.Add(material.Name);
                 materialNode.Tag = PavementUtilities.CreateMaterialWrapper(material, userMaterialNames);
@@ -373,7 +373,7 @@ namespace App.Materials2
             TreeNode draggedNode = (TreeNode)e.Data.GetData(typeof(TreeNode));
             // The checks reject dropping a node on itself or into its own subtree, which would
             // detach the subtree from the tree. Only user groups and the user root accept drops.
-            if (targetNode != null && draggedNode.Equals(targetNode) == false && IsAncestor(draggedNode, targetNode) == false && e.Effect == DragDropEffects.Move &&
+            if (targetNode != null && draggedNode != null && draggedNode.Equals(targetNode) == false && IsAncestor(draggedNode, targetNode) == false && e.Effect == DragDropEffects.Move &&
                 (targetNode.Tag == userGroupTag || targetNode.Tag == userRootTag))
             {
                 // A TreeNode can belong to only one collection, so it must be removed before it is
@@ -384,7 +384,7 @@ namespace App.Materials2
                 if (wrapper != null) {
                     // The path is recomputed after the move because Parent now points at the
                     // target group.
-                    wrapper.Material.Path = draggedNode.Parent.FullPath.Replace(Resources.sUserMaterials + "\\", "");
+                    wrapper.Material.Path = draggedNode.Parent.Tag == userRootTag ? "" : draggedNode.Parent.FullPath.Replace(Resources.sUserMaterials + "\\", "");
                 }
                 targetNode.Expand();
             }
