@@ -865,7 +865,7 @@ namespace BitumSelectorUi
                     {
                         RtfReport.AddLine(string.Format(Resources.sBitumenReportTHLow1, (mm + 1).ToString(), rItem.H.FloatToStr(0), rPart50, rItem.Trmax.FloatToStr(2), rItem.K.FloatToStr(2), rItem.Tmax.FloatToStr(2)));
                         RtfReport.AddLine(string.Format(Resources.sBitumenReportKLow, rItem.K.FloatToStr(2)));
-                        RtfReport.AddLine(string.Format(Resources.sBitumenReportTminLow1, (mm + 1).ToString(), rItem.Trmin.FloatToStr(2), rPart50, rItem.F.FloatToStr(2), rItem.Tmin.FloatToStr(2)));
+                        RtfReport.AddLine(string.Format(Resources.sBitumenReportTminLow1, (mm + 1).ToString(), rPart50, rItem.Trmin.FloatToStr(2), rItem.F.FloatToStr(2), rItem.Tmin.FloatToStr(2)));
                         RtfReport.AddLine(string.Format(Resources.sBitumenReportFLow, rItem.F.FloatToStr(2)));
                     }
 
