@@ -428,7 +428,7 @@ namespace Bitumen.Selection.Ui
           report.AddLine(Resources.sLessEDeflectGost71009_part1);
           report.AddLine(Resources.sLessEDeflectGost71009_part2);
         }
-        report.AddLine(string.Format(Resources.sBitumenGost71009ReportMarkMinimum, ValueConverter.FloatToStr(material.Gost584001.Key, 1), ValueConverter.FloatToStr(material.Gost584002.Value, 1)), RtfTextAlignment.Left, true);
+        report.AddLine(string.Format(Resources.sBitumenGost71009ReportMarkMinimum, ValueConverter.FloatToStr(material.Gost584001.Key, 1), ValueConverter.FloatToStr(material.Gost584001.Value, 1)), RtfTextAlignment.Left, true);
         report.AddLine(string.Format(Resources.sBitumenGost71009ReportMarkMinimum2, ValueConverter.FloatToStr(material.Gost584002.Key, 1), ValueConverter.FloatToStr(material.Gost584002.Value, 1), material.Z), RtfTextAlignment.Left, true);
 
         StringBuilder vmoEtXvList = new StringBuilder();
