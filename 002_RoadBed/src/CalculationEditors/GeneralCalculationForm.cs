@@ -220,7 +220,7 @@ namespace CalculationEditors
 							}
 							else if (category == RoadBed.Calculations.General.Category.Five || category == RoadBed.Calculations.General.Category.Six || category == RoadBed.Calculations.General.Category.Seven || category == RoadBed.Calculations.General.Category.Eight || category == RoadBed.Calculations.General.Category.Nine)
 							{
-								categoryComboBox.SelectedIndex = (int)category - 1;
+								categoryComboBox.SelectedIndex = ((int)category - 1 < categoryComboBox.Items.Count) ? (int)category - 1 : -1;
 							}
 							else
 							{
