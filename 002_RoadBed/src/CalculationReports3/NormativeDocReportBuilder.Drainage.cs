@@ -364,8 +364,8 @@ namespace CalculationReports3
                     // the caption. The number cell spans both rows.
                     var RowCount = Layer.Contains(19) || Layer.Contains(22) ? 2 : 1;
 
-                    // The printed layer number is the current Row value.
-                    Table3.AddCell(Row, 0, RowCount, 1, string.Format(ResourceLookup.lty(632724), Row), RtfTextAlignment.Left);
+                    // The printed layer number is the layer's position in the list, counted from 1.
+                    Table3.AddCell(Row, 0, RowCount, 1, string.Format(ResourceLookup.lty(632724), j + 1), RtfTextAlignment.Left);
 
                     // The first layer always uses single spanning cells, even when it holds 19 or
                     // 22.
@@ -402,7 +402,7 @@ namespace CalculationReports3
                         }
                     }
 
-                    Row++;
+                    Row += RowCount;
                 }
 
                 Table3.ColumnWidth(0, 50);
