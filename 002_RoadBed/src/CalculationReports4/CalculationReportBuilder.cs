@@ -752,8 +752,8 @@ namespace CalculationReports4
         // line. All other layers take one.
         int rowCount = (par.Contains(19) || par.Contains(22)) ? 2 : 1;
 
-        // The label uses row and not i, so layers after a two-row layer are numbered by table row.
-        layerTable.AddCell(row, 0, rowCount, 1, String.Format(ResourceLookup.lty(687268), row), RtfTextAlignment.Left);
+        // The label uses i and not row, so layers after a two-row layer keep consecutive numbers.
+        layerTable.AddCell(row, 0, rowCount, 1, String.Format(ResourceLookup.lty(687268), i + 1), RtfTextAlignment.Left);
         if (i == 0)
         {
           // Only the top layer includes the wear value in its height. Without WearValueOnce, the
@@ -805,9 +805,8 @@ namespace CalculationReports4
         {
           layerTable.AddCell(row, 3, rowCount, 1, Resources.sExistingLayer, RtfTextAlignment.Left);
         }
-        // Row grows by one per layer even when rowCount is 2, so the next layer starts on the
-        // second row of a two-row layer. Its merged cells then overlap that row.
-        row++;
+        // Row grows by rowCount, so the next layer starts below every row of this layer.
+        row += rowCount;
       }
       layerTable.ColumnWidth(0, 50);
       layerTable.ColumnWidth(1, 100);
