@@ -97,7 +97,7 @@ namespace CalculationViews2
 			{
 				recordsList.Items.Clear();
 				IList<MaterialParametersLayer> layersRecords;
-				if (recordSet.TryGetValue(StgCalcDescriptions.MpslLayersListKey, out layersRecords))
+				if (recordSet != null && recordSet.TryGetValue(StgCalcDescriptions.MpslLayersListKey, out layersRecords))
 				{
 					for (int layerI = 0; layerI < layersRecords.Count; ++layerI)
 					{
@@ -510,6 +510,7 @@ namespace CalculationViews2
 				{
 					ApplyEnabledCalculations();
 					RefreshPage();
+					UpdateReportButtons();
 				}
 			}
 		}
@@ -558,6 +559,7 @@ namespace CalculationViews2
 					ApplyEnabledCalculations();
 					dialog.CurrentCalculation = calcI;
 					RefreshPage();
+					UpdateReportButtons();
 				}
 			}
 		}
