@@ -26,6 +26,12 @@ namespace Cells
                     cellStyle, singleVerticalBorderAdded, singleHorizontalBorderAdded,
                     isFirstDisplayedColumn, isFirstDisplayedRow);
             }
+            else
+            {
+                base.PositionEditingControl(setLocation, setSize, cellBounds, cellClip,
+                    cellStyle, singleVerticalBorderAdded, singleHorizontalBorderAdded,
+                    isFirstDisplayedColumn, isFirstDisplayedRow);
+            }
         }
 
         protected override void Paint(Graphics g, Rectangle clipBounds, Rectangle cellBounds, int rowIndex,
