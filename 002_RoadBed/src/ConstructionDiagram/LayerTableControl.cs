@@ -632,10 +632,11 @@ namespace ConstructionDiagram
                 // table, not just the visible part.
                 using (Bitmap bitmap = new Bitmap(size.Width, size.Height, graphics))
                 {
-                    // Paints into the bitmap through the same handlers as on screen. OnPaint still
-                    // shifts by DisplayRectangle, so a scrolled control draws into the bitmap with
-                    // that offset. The Graphics created from the bitmap is never disposed.
+                    // Paints into the bitmap through the same handlers as on screen. OnPaint
+                    // shifts by DisplayRectangle, so the bitmap origin is moved back by the same
+                    // offset first. The Graphics created from the bitmap is never disposed.
                     PaintEventArgs args = new PaintEventArgs(Graphics.FromImage(bitmap), Bounds);
+                    args.Graphics.TranslateTransform(-DisplayRectangle.X, -DisplayRectangle.Y);
                     OnPaintBackground(args);
                     OnPaint(args);
                     bitmap.Save(fileName);
