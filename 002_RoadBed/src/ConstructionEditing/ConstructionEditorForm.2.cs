@@ -188,7 +188,7 @@ namespace ConstructionEditing
                 group.Add(new ReinforcementItem()
                 {
                     Material = wrapper.Material,
-                    LayerType = 0,
+                    LayerType = (LayerType)PavementUtilities.GetValueOrDefault<int>(row[6]),
                     Thickness = PavementUtilities.GetValueOrDefault<double>(row["Height"]),
                     Length = PavementUtilities.GetValueOrDefault<double>(row["Price"]),
                     Weight = PavementUtilities.GetValueOrDefault<double>(row["MaxHeight"]),
@@ -1207,15 +1207,20 @@ namespace ConstructionEditing
                     if (!variantResult.HasErrors)
                         DrawingPreviewForm.ShowExportUnavailable(variantResult, solution.GetState().GetGroup(solution.GetViewPosition()).GetName());
                 };
-                // Builds the table rows that compare variants. It calculates with layers, the
-                // stored layers, and not with the variant's thicknesses. Criteria not in
+                // Builds the table rows that compare variants. It calculates with the stored
+                // layers set to the variant's thicknesses. Criteria not in
                 // ConditionKeys still get a row showing only the layer number, name and height.
                 Func<PavementUtilities.SolutionResult, IList<string[]>> buildLayerReport = variant =>
                 {
                     CalculationResult variantResult;
-                    // The variant argument is not used here. Every call uses the same stored
-                    // layers.
-                    PavementUtilities.ExecuteWithLayers(solution, calculations, layers, out variantResult);
+                    // Each call builds its own copy of the stored layers with the variant's heights.
+                    List<ConstructionLayer> variantLayers = new List<ConstructionLayer>(layers.Count);
+                    for (int j = 0; j < layers.Count; j++)
+                    {
+                        ConstructionLayer source = layers[j];
+                        variantLayers.Add(new ConstructionLayer(source.Material, source.LayerType, variant.LayerHeights[j], source.Price, source.AgeFactor));
+                    }
+                    PavementUtilities.ExecuteWithLayers(solution, calculations, variantLayers, out variantResult);
                     if (variantResult.HasErrors)
                         return null;
                     IList<RoadBed.Calculations.ResultCalculationItem> items = variantResult.GetValue<IList<RoadBed.Calculations.ResultCalculationItem>>("ResultItems", null);
