@@ -301,7 +301,8 @@ namespace ConstructionEditing2
             {
                 // Mode 0 is used when the document is enabled and mode 1 otherwise.
                 // comboBox1_SelectedIndexChanged applies the inverse mapping.
-                comboBox1.SelectedIndex = solution.GetEnabled() ? 0 : 1;
+                if (solution != null)
+                    comboBox1.SelectedIndex = solution.GetEnabled() ? 0 : 1;
             }
             finally
             {
@@ -1687,6 +1688,7 @@ namespace ConstructionEditing2
                                 }
 
                                 propertyGrid1.SelectedObject = row.Row["MaterialId"];
+                                RetrieveSoilLayers();
                                 RetrieveTables(pagingBar1.GetSelectedIndex());
                                 ApplyGroup(pagingBar1.GetSelectedIndex());
                                 UpdateMaterialNames(dgv, dt);
