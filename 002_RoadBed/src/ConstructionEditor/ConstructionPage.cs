@@ -1132,7 +1132,7 @@ namespace ConstructionEditor
                 return false;
             }
 
-            // The three callbacks below overwrite tempLayers with the picked solution's heights
+            // The callbacks below overwrite tempLayers with the picked solution's heights
             // before calculating. Each call therefore replaces the state left by the previous one.
             Action<PavementUtilities.SolutionResult> updateLayerHeights = solution =>
             {
@@ -1195,8 +1195,13 @@ namespace ConstructionEditor
 
             Func<PavementUtilities.SolutionResult, IList<string[]>> buildReportRows = solution =>
             {
+                for (int i = 0; i < tempLayers.Count; i++)
+                {
+                    ConstructionLayer layer = tempLayers[i];
+                    tempLayers[i] = new ConstructionLayer(layer.Material, layer.LayerType, solution.LayerHeights[i], layer.Price, layer.AgeFactor);
+                }
                 CalculationResult layerResult;
-                PavementUtilities.ExecuteWithLayers(document, calculations, layers, out layerResult);
+                PavementUtilities.ExecuteWithLayers(document, calculations, tempLayers, out layerResult);
                 if (layerResult.HasErrors) return null;
                 IList<ResultCalculationItem> items = layerResult.GetValue<IList<ResultCalculationItem>>(ResourceLookup.GetString(894766), null);
                 IList<MaterialParametersLayer> parameters = layerResult.GetValue<IList<MaterialParametersLayer>>(ResourceLookup.GetString(894808), null);
