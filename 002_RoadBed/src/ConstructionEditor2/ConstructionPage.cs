@@ -1488,8 +1488,7 @@ namespace ConstructionEditor2
 
 			Func<PavementUtilities.SolutionResult, IList<string[]>> buildReportRows = variant =>
 			{
-				CalculationResult variantResult;
-				PavementUtilities.ExecuteWithLayers(solution, calculations, layers, out variantResult);
+				CalculationResult variantResult = calculateVariant(variant);
 
 				if (variantResult.HasErrors)
 					return null;
@@ -1742,7 +1741,7 @@ namespace ConstructionEditor2
 		{
 			Rectangle rect;
 
-			if (e.Button == MouseButtons.Right)
+			if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
 			{
 				// A right-click first selects the cell, so that the menu actions apply to it.
 				layersGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
