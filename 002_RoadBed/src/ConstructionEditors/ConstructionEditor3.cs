@@ -1597,9 +1597,15 @@ namespace ConstructionEditors
 				Func<PavementUtilities.SolutionResult, IList<String[]>> rows_builder = variant =>
 				{
 					CalculationResult variant_result;
-					// The rows for the comparison table come from the saved layers, not from the
+					// The rows for the comparison table come from the saved layers with the
 					// variant heights.
-					PavementUtilities.ExecuteWithLayers( solution, calculations, layers, out variant_result );
+					List<ConstructionLayer> variant_layers = new List<ConstructionLayer>( layers.Count );
+					for( Int32 j = 0; j < layers.Count; j++ )
+					{
+						ConstructionLayer source = layers[ j ];
+						variant_layers.Add( new ConstructionLayer( source.Material, source.LayerType, variant.LayerHeights[ j ], source.Price, source.AgeFactor ) );
+					}
+					PavementUtilities.ExecuteWithLayers( solution, calculations, variant_layers, out variant_result );
 					if( variant_result.HasErrors )
 						return null;
 
