@@ -160,10 +160,11 @@ using Localization;
                 g.DrawRectangle(SystemPens.ActiveBorder, rect);
             }
 
-            // GetResult is called without a null check. RefreshReport treats a null result as a
-            // failed calculation, so the paint handler depends on being called only when a result
-            // exists.
+            // RefreshReport treats a null result as a failed calculation; in that case only the
+            // panel frame is drawn.
             var calc = GetDocument().GetResult();
+            if (calc == null)
+                return;
             var layersMain = calc.GetValue<IList<ConstructionLayer>>(ResourceLookup.GetString(458228), null);
             var layersCompaction = calc.GetValue<IList<ConstructionLayer>>(ResourceLookup.GetString(458270), null);
 
