@@ -369,6 +369,7 @@ namespace ConstructionViews2
                     }
                 }
             }
+            this.activated = false;
             this.calculationsListView.BeginUpdate();
             try
             {
@@ -530,7 +531,7 @@ namespace ConstructionViews2
         private void drawingButton_Click(object sender, EventArgs e)
         {
             CalculationResult result = this.GetDocument().GetResult();
-            if (!result.HasErrors)
+            if (result != null && !result.HasErrors)
             {
                 CalculationDocument document = this.GetDocument() as CalculationDocument;
                 if (document != null)
