@@ -117,16 +117,16 @@ namespace Converters.Flags
 
             flags = Convert.ToInt32(value);
 
-            // When zero has no named member, GetName returns null and GetField throws. With no
-            // description it falls through to the base conversion.
+            // When zero has no named member there is no field to read. With no description it
+            // falls through to the base conversion.
             if (flags == 0)
             {
                 System.Reflection.FieldInfo field;
-                field = enumType.GetField(Enum.GetName(enumType, value));
+                field = enumType.GetField(Enum.GetName(enumType, value) ?? string.Empty);
 
                 {
                     DescriptionAttribute description;
-                    description = (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));
+                    description = field == null ? null : (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));
 
                     if (description != null)
                     {
