@@ -73,14 +73,18 @@ namespace Descriptors
                                         if (filter != null)
                                         {
                                             hasFilter = true;
-                                            // The linked property is looked up in the same
-                                            // filtered-by-attributes set; if the name is missing
-                                            // there or its value is null, the next line throws.
-                                            linkedProperty = allProperties[filter.GetPropertyName()];
+                                            // The linked property is looked up among all properties,
+                                            // whatever the attribute filter; if the name is missing
+                                            // or its value is null, no key matches.
+                                            linkedProperty = TypeDescriptor.GetProperties(this, true)[filter.GetPropertyName()];
                                             // Values are compared by their ToString text, so the
                                             // linked property's display text must equal the
                                             // resource text exactly, including case.
-                                            currentValue = linkedProperty.GetValue(this).ToString();
+                                            {
+                                                object linkedValue;
+                                                linkedValue = (linkedProperty != null) ? linkedProperty.GetValue(this) : null;
+                                                currentValue = (linkedValue != null) ? linkedValue.ToString() : null;
+                                            }
 
                                             {
                                                 string[] keys;
@@ -102,7 +106,7 @@ namespace Descriptors
                                                         // The first matching key is enough; with several
                                                         // filters on one property, a match from any of them
                                                         // keeps it.
-                                                        if (currentValue.Equals(resourceText))
+                                                        if (currentValue != null && currentValue.Equals(resourceText))
                                                         {
                                                             matched = true;
                                                             break;
