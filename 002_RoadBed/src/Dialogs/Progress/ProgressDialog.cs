@@ -14,6 +14,7 @@ namespace Dialogs.Progress
 		private System.Windows.Forms.LinkLabel llCancel;
 		private System.ComponentModel.BackgroundWorker bgWorker;
 		private System.Windows.Forms.Label lblMessage;
+		private Exception m_workError = null;
 
 		public static Boolean IsCancelRequested
 		{
@@ -51,6 +52,8 @@ namespace Dialogs.Progress
 					// completion handler would have nothing left to close.
 					if ( m_current.bgWorker.IsBusy )
 						m_current.ShowDialog();
+					if ( form.m_workError != null )
+						throw form.m_workError;
 				}
 			}
 			finally
@@ -86,7 +89,12 @@ namespace Dialogs.Progress
 		{
 			// Setting DialogResult closes the modal dialog, which ends ShowDialog in
 			// RunWithProgress.
-			if ( e.Cancelled )
+			if ( e.Error != null )
+			{
+				m_workError = e.Error;
+				DialogResult = DialogResult.Abort;
+			}
+			else if ( e.Cancelled )
 				DialogResult = DialogResult.Cancel;
 			else
 				DialogResult = DialogResult.OK;
