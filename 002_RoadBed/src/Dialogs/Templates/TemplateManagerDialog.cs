@@ -63,9 +63,9 @@ namespace Dialogs.Templates
 						iSelectItem = m_lbxTemplateList.Items.Count - 1;
 				}
 
-				// If no record's label matches, the first item is selected; an empty list still
-				// sets index 0.
-				m_lbxTemplateList.SelectedIndex = iSelectItem;
+				// If no record's label matches, the first item is selected; an empty list is left
+				// without a selection.
+				m_lbxTemplateList.SelectedIndex = m_lbxTemplateList.Items.Count > 0 ? iSelectItem : -1;
 			}
 			finally
 			{
