@@ -143,6 +143,8 @@ namespace DrawingPreview
         {
             if (disposing && components != null)
                 components.Dispose();
+            if (disposing)
+                CadView.InvokeAction -= CadViewInvokeAction;
             base.Dispose(disposing);
         }
 
