@@ -19,6 +19,7 @@ namespace FrameWindows
       TypeInitializer.Trigger();
       tabHost = new TabPanelHost(this);
       InitializeComponent();
+      this.Disposed += new EventHandler(this.OnPaneDisposed);
     }
 
     public override void Activate()
