@@ -1311,7 +1311,7 @@ namespace GeneralCalculationEditors
             "5-я и 6-я параллели 3-я зона",
             "7-я параллель 1-я зона",
             "7-я параллель 2-я зона",
-            "8-я параллель 2-я зона",
+            "8-я параллель 1-я зона",
             "8-я параллель 2-я зона"});
                 this.m_parallelPlaneComboBox.Location = new System.Drawing.Point(530, 80);
                 this.m_parallelPlaneComboBox.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
