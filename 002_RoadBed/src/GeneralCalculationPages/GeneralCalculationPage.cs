@@ -485,11 +485,13 @@ namespace GeneralCalculationPages
         /// </summary>
         private void OnTwoSideAutoChanged(object sender, System.EventArgs e)
         {
+            this.modified = true;
             this.liftingCheckBox.Checked = (!this.twoSideAutoCheckBox.Checked);
         }
         
         private void OnLiftingChanged(object sender, System.EventArgs e)
         {
+            this.modified = true;
             this.twoSideAutoCheckBox.Checked = (!this.liftingCheckBox.Checked);
         }
         
