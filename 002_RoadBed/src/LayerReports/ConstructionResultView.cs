@@ -294,7 +294,7 @@ namespace LayerReports
 		private void btnReport_Click(object sender, System.EventArgs e)
 		{
 			CalculationResult result = GetDocument().GetResult();
-			if (!result.HasErrors)
+			if (result != null && !result.HasErrors)
 			{
 				reportWriter.WriteResultSection(result, 65535);
 			}
@@ -342,7 +342,7 @@ namespace LayerReports
 		private void btnPaste_Click(object sender, System.EventArgs e)
 		{
 			CalculationResult result = GetDocument().GetResult();
-			if (!result.HasErrors)
+			if (result != null && !result.HasErrors)
 			{
 				ReinforcementDocument document = GetDocument() as ReinforcementDocument;
 				if (document != null)
