@@ -484,6 +484,7 @@ namespace LayerSolver
                         res.MinReductionCoefficient = Math.Min(res.MinReductionCoefficient, max_list[ii].Kzap);
                     }
                     res.TotalDisplacement = set ? Math.Min(tmp, res.TotalDisplacement) : tmp;
+                    set = true;
                 }
                 var bkpr_max_list = result.GetValue<List<Calculations.Strength.DisplCalculationItem>>(Calculations.Strength.RoadBedStrength.cStrengthBkprMaxDispl, null);
                 if (bkpr_max_list != null && bkpr_max_list.Count > 0)
