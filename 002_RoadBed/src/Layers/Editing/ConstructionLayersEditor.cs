@@ -2836,6 +2836,12 @@ namespace Layers.Editing
                 CalculationResult res;
                 PavementUtilities.ExecuteWithLayers(Context.solution, Inputs.calculations, temp_layers, out res);
 
+                if (res == null)
+                {
+                    MessageBoxes.ShowMessageWithOptions(Resources.sConstructionCalculationFailed, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
+
                 if (!res.HasErrors)
                     Context.Owner._reportSection.WriteResultSection(res, 65535);
             }
