@@ -2445,8 +2445,16 @@ namespace Layers.Editor
             [MethodImpl(MethodImplOptions.NoInlining)]
             public IList<string[]> BuildResultRows(PavementUtilities.SolutionResult value)
             {
+                var variantLayers = new List<ConstructionLayer>(this.layers.Count);
+                for (var index = 0; index < this.layers.Count; index++)
+                {
+                    var layer = this.layers[index];
+                    variantLayers.Add(new ConstructionLayer(layer.Material, layer.LayerType,
+                        value.LayerHeights[index], layer.Price, layer.AgeFactor));
+                }
+
                 CalculationResult result;
-                PavementUtilities.ExecuteWithLayers(this.context.solution, this.names.calculations, this.layers, out result);
+                PavementUtilities.ExecuteWithLayers(this.context.solution, this.names.calculations, variantLayers, out result);
                 if (result.HasErrors)
                     return null;
                 var results = ((CalculationData) result).GetValue<IList<ResultCalculationItem>>(
