@@ -1332,7 +1332,7 @@ namespace LoadingEditor
 			reductionFactorsControl.Name = ResourceLookup.lty(347156);
 			reductionFactorsControl.Size = new Size(717, 171);
 			reductionFactorsControl.TabIndex = 0;
-			reductionFactorsControl.Changed += new EventHandler(OnHelpLabelClick);
+			reductionFactorsControl.Changed += new EventHandler(OnValueChanged);
 			// 
 			// tableLayoutPanelNp
 			// 
