@@ -297,8 +297,8 @@ namespace LoadingEditors
             this.label6.Enabled = true;
             this.txtTransferedLoadDistValue.ReadOnly = false;
             this.txtNrFrom.ReadOnly = !this.chbRoadBedUserNp.Checked;
-            this.grbReductionFactors.Enabled = false;
-            this.reductionFactorsControl1.Enabled = true;
+            this.grbReductionFactors.Enabled = !this.chbRoadBedUserNp.Checked;
+            this.reductionFactorsControl1.Enabled = !this.chbRoadBedUserNp.Checked;
         }
 
         private void VerifyUserNp()
@@ -1032,7 +1032,7 @@ namespace LoadingEditors
             this.reductionFactorsControl1.Name = "reductionFactorsControl1";
             this.reductionFactorsControl1.Size = new System.Drawing.Size(719, 204);
             this.reductionFactorsControl1.TabIndex = 0;
-            this.reductionFactorsControl1.Changed += new EventHandler(this.help_Click);
+            this.reductionFactorsControl1.Changed += new EventHandler(this.chbNr_CheckedChanged_1);
             this._ReductionFactorsTableLayoutPanel.ColumnCount = 6;
             this._ReductionFactorsTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30f));
             this._ReductionFactorsTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 20f));
