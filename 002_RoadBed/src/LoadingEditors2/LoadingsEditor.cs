@@ -61,7 +61,7 @@ namespace LoadingEditors2
 						index = i;
 					}
 				}
-				for (int i = 0; i < userLoadings.Count; i++)
+				for (int i = 0; userLoadings != null && i < userLoadings.Count; i++)
 				{
 					Loading loading = userLoadings[i];
 					cmbLoading.Items.Add(new LoadingItem { Loading = loading });
@@ -1153,7 +1153,7 @@ namespace LoadingEditors2
 			this.loadingIntensity.Name = ResourceLookup.lty(250148);
 			this.loadingIntensity.Size = new System.Drawing.Size(717, 168);
 			this.loadingIntensity.TabIndex = 0;
-			this.loadingIntensity.Changed += new System.EventHandler(this.Button_Click);
+			this.loadingIntensity.Changed += new System.EventHandler(this.loadingIntensity_ComboBoxTypeChanged);
 			// 
 			// tlpUserCoefs
 			// 
