@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using RoadBed.FoundationClasses;
 using RoadBed.Calculations.Loadings;
@@ -33,6 +34,7 @@ namespace Loadings.Editing
 			}
 			else
 			{
+				nameTextBox.ReadOnly = false;
 				forceIsEnteredCheckBox.Enabled = true;
 
 				// A custom value disables the table and the method, and only the value box is
@@ -69,7 +71,7 @@ namespace Loadings.Editing
 
 					qGridColumn.Visible = false;
 					axisGridColumn.Visible = false;
-					axles2QGridColumn.Visible = false;
+					axles2QGridColumn.Visible = true;
 
 				}
 				else
@@ -116,10 +118,17 @@ namespace Loadings.Editing
 
             try
             {
+                List<int> rowIndexes = new List<int>();
                 for (int i = 0; i < itemsGrid.SelectedCells.Count; i++)
                 {
                     DataGridViewCell cell = itemsGrid.SelectedCells[i];
-                    reductionFactorTable.Rows.RemoveAt(cell.RowIndex);
+                    if (!rowIndexes.Contains(cell.RowIndex))
+                        rowIndexes.Add(cell.RowIndex);
+                }
+                rowIndexes.Sort();
+                for (int i = rowIndexes.Count - 1; i >= 0; i--)
+                {
+                    reductionFactorTable.Rows.RemoveAt(rowIndexes[i]);
                 }
             }
 			finally
