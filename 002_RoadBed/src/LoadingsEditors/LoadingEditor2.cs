@@ -1285,7 +1285,7 @@ namespace LoadingsEditors
             _dgvDamage2.Name = "_dgvDamage2";
             _dgvDamage2.Size = new Size(717, 171);
             _dgvDamage2.TabIndex = 0;
-            _dgvDamage2.Changed += new EventHandler(_lLoading_Click);
+            _dgvDamage2.Changed += new EventHandler(_textBox_TextChanged);
             // 
             // _tlpThickness
             // 
