@@ -942,9 +942,10 @@ namespace MainShell
 									if (count > 0)
 									{
 										batch.jobs = new ViewFactoryAdapter.DelayedInvoker.DelayedJob[count];
+										pendingJobs.CopyTo(0, batch.jobs, 0, count);
+										pendingJobs.RemoveRange(0, count);
 										for (int i = 0; i < count; i++)
 										{
-											batch.jobs[i] = pendingJobs[i];
 											if (batch.jobs[i].isRecurring)
 											{
 												DelayedJob again = new DelayedJob();
@@ -958,10 +959,9 @@ namespace MainShell
 												// gives 1250.
 												again.dueTime = batch.jobs[i].dueTime + batch.jobs[i].delay;
 												again.runsOnThreadPool = batch.jobs[i].runsOnThreadPool;
-												// The copies are inserted before the prefix is
-												// removed. RemoveRange(0, count) assumes they sort
-												// after the first count entries, so it drops exactly
-												// the batch.
+												// The copies are inserted after the batch has been
+												// removed from the list, so a copy that is already
+												// due stays queued.
 												int index = FindIndex(again.dueTime);
 												if (index >= 0)
 												{
@@ -977,7 +977,6 @@ namespace MainShell
 												}
 											}
 										}
-										pendingJobs.RemoveRange(0, count);
 									}
 								}
 								else
@@ -990,10 +989,10 @@ namespace MainShell
 								int count = 0;
 								for (int i = 0; i < batch.jobs.Length; i++)
 								{
-									// Jobs flagged runsOnThreadPool are counted for the batch
-									// posted to the form. Every other job is queued on its own
+									// Jobs not flagged runsOnThreadPool are counted for the batch
+									// posted to the form. Flagged jobs are each queued on their own
 									// pool thread here.
-									if (batch.jobs[i].runsOnThreadPool)
+									if (!batch.jobs[i].runsOnThreadPool)
 									{
 										count++;
 									}
@@ -1160,7 +1159,7 @@ namespace MainShell
 						{
 							try
 							{
-								if (jobs[i].runsOnThreadPool)
+								if (!jobs[i].runsOnThreadPool)
 								{
 									jobs[i].action();
 								}
@@ -1184,9 +1183,15 @@ namespace MainShell
 
 					public void ExecuteJob(object state)
 					{
-						// This runs on a pool thread. An exception thrown here is not caught in
-						// this method.
-						job.action();
+						// This runs on a pool thread. An exception thrown by the action is caught
+						// here.
+						try
+						{
+							job.action();
+						}
+						catch (Exception)
+						{
+						}
 					}
 				}
 			}
