@@ -332,9 +332,10 @@ namespace Paging
                 {
                     if (addBounds.Contains(e.Location))
                     {
-                        // An add click does not return; the caption loop below still runs on the
+                        // An add click returns here; the caption loop below does not run on the
                         // same point.
                         this.RaiseAddRequested();
+                        return;
                     }
                     for (int i = 0; i < pageBounds.Count; i++)
                     {
