@@ -32,6 +32,15 @@ namespace Persistence2 {
       if (!found) {
         type = Type.GetType(name);
       }
+      // A ToString name of a type from another assembly is looked up in the loaded assemblies.
+      if (type == null) {
+        foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies()) {
+          type = assembly.GetType(name);
+          if (type != null) {
+            break;
+          }
+        }
+      }
       Type result = type;
       return result;
     }
