@@ -95,9 +95,9 @@ namespace ReductionFactorDialogs
             // Если узел не выбран, показать только сообщение о том, что коэффициент не выбран
             if (node == null)
             {
-                // With no selection the add button is disabled too, so a new factor can't be
+                // With no selection the add button stays enabled, so a new factor can still be
                 // created from an empty catalogue through this button.
-                this.tsbAddCoef.Enabled = false;
+                this.tsbAddCoef.Enabled = true;
                 this.tsbRemCoef.Enabled = false;
                 this.lEmptyState.Visible = true;
                 this.rfControl.Visible = false;
