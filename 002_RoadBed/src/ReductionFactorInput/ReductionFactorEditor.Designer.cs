@@ -42,7 +42,7 @@ namespace ReductionFactorInput
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateUserInterface()
         {
-            if (editable)
+            if (!editable)
             {
                 this.textBoxURDName.ReadOnly = true;
                 this.textBoxPrimaryMaterialGround.ReadOnly = true;
