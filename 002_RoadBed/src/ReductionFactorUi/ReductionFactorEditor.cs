@@ -251,6 +251,9 @@ namespace ReductionFactorUi
                {
                   valuesTable.EndLoadData();
                }
+
+               factorsChanged = true;
+               isDirty = true;
             }
          }
       }
@@ -370,7 +373,7 @@ namespace ReductionFactorUi
                   // The new set goes just before the last item, so the custom entry stays last,
                   // where the selection handler and UpdateControlsState expect it.
                   cmbLibraries.Items.Insert(cmbLibraries.Items.Count - 1, new ComboItem { DisplayName = factors.Name, Handle = factors.Handle });
-                  cmbLibraries.SelectedIndex = cmbLibraries.Items.Count - 1;
+                  cmbLibraries.SelectedIndex = cmbLibraries.Items.Count - 2;
                   selectedLibraryIndex = cmbLibraries.SelectedIndex;
                }
                finally
