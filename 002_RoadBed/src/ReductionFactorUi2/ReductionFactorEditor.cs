@@ -231,6 +231,8 @@ namespace ReductionFactorUi2
                     {
                         valuesTable.EndLoadData();
                     }
+                    factorSetChanged = true;
+                    valuesChanged = true;
                 }
             }
         }
@@ -295,10 +297,10 @@ namespace ReductionFactorUi2
             valuesTable.BeginLoadData();
             try
             {
-                for (int i = 0; i < valuesGrid.SelectedCells.Count; i++)
+                List<int> rowIndices = valuesGrid.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex).Distinct().OrderByDescending(r => r).ToList();
+                for (int i = 0; i < rowIndices.Count; i++)
                 {
-                    DataGridViewCell cell = valuesGrid.SelectedCells[i];
-                    valuesTable.Rows.RemoveAt(cell.RowIndex);
+                    valuesTable.Rows.RemoveAt(rowIndices[i]);
                 }
             }
             finally
