@@ -83,7 +83,7 @@ namespace ReductionFactorGroups
         {
             if (tvFactorsList.SelectedNode == null)
             {
-                btnAdd.Enabled = false;
+                btnAdd.Enabled = true;
                 btnRemove.Enabled = false;
                 lblMessage.Visible = true;
                 doorDetails.Visible = false;
@@ -412,7 +412,7 @@ namespace ReductionFactorGroups
             this.doorDetails.Location = new Point(0, 0);
             this.doorDetails.Margin = new Padding(3, 4, 3, 4);
             this.doorDetails.Name = ResourceLookup.lty(268696);
-            this.doorDetails.Editable = false;
+            this.doorDetails.Editable = true;
             this.doorDetails.Size = new Size(234, 307);
             this.doorDetails.TabIndex = 0;
             // 
