@@ -150,7 +150,7 @@ namespace ReductionFactorsUi
       }
 
       // The wrapper tag marks only user groups. Built-in groups carry a ReductionFactorsView tag,
-      // fall through both checks, and leave the controls as they were.
+      // fall through both checks, and get every button disabled.
       if (node.Tag is SP37_13330_2012ReductionFactorsWrapper)
       {
         newCollectionToolStripButton.Enabled = true;
@@ -176,8 +176,18 @@ namespace ReductionFactorsUi
         deleteReductionFactorToolStripButton.Enabled = !tag.IsSystem;
         reductionFactorPropertyGrid.Visible = true;
         reductionFactorsPropertyGrid.Visible = false;
-        reductionFactorPropertyGrid.Editable = tag.IsSystem;
+        reductionFactorPropertyGrid.Editable = !tag.IsSystem;
         messageLabel.Visible = false;
+      }
+      else
+      {
+        newCollectionToolStripButton.Enabled = false;
+        deleteReductionFactorsCollectionToolStripButton.Enabled = false;
+        newReductionFactorToolStripButton.Enabled = false;
+        deleteReductionFactorToolStripButton.Enabled = false;
+        reductionFactorPropertyGrid.Visible = false;
+        reductionFactorsPropertyGrid.Visible = false;
+        messageLabel.Visible = true;
       }
 
       #endregion Выбран коэффициент
