@@ -296,6 +296,17 @@ namespace ReductionFactorsUi2
           reductionFactorCtl.SetEditMode(treeNode.IsSystem);
           prompt.Visible = false;
         }
+        else
+        {
+          btnAddGroup.Enabled = false;
+          btnRemoveGroup.Enabled = false;
+          btnAdd.Enabled = false;
+          btnRemove.Enabled = false;
+
+          propertyGrid.Visible = false;
+          reductionFactorCtl.Visible = false;
+          prompt.Visible = true;
+        }
       }
     }
 
