@@ -105,10 +105,10 @@ namespace ReportSelection
                             if (ii == 0)
                             {
                                 lvi.Selected = true;
-                                minimalPrice = res.TotalDisplacement;
+                                minimalPrice = res.TotalPrice;
                             }
                             else
-                                minimalPrice = Math.Min(res.TotalDisplacement, minimalPrice);
+                                minimalPrice = Math.Min(res.TotalPrice, minimalPrice);
                         }
                         if (selectCheapest)
                         {
@@ -121,7 +121,7 @@ namespace ReportSelection
                             for (int ii = 0; ii < listView.Items.Count; ii++)
                             {
                                 ListViewItem lvi = listView.Items[ii];
-                                double price = results[ii].TotalDisplacement;
+                                double price = results[ii].TotalPrice;
                                 if (ValueConverter.CompareValue(Math.Round(price, 3), minimalPrice) <= 0)
                                     lvi.ForeColor = System.Drawing.Color.Green;
                                 else
