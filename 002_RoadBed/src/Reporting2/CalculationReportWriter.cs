@@ -603,13 +603,13 @@ namespace Reporting2
                 for ( Int32 index = 0; index < layers.Count; index++ ) {
                     var layer = layers [index];
                     // A layer with parameter 19 or 22 takes two rows, one for the extra line below
-                    // it. Note that row increases by only 1 per layer, so the next layer starts at
-                    // row + 1.
+                    // it. Row increases by rowSpan per layer, so the next layer starts after both
+                    // rows.
                     Int32 rowSpan = layer.Contains (19) || layer.Contains (22) ? 2 : 1;
 
-                    // This prints the row counter rather than the layer index, so the number
-                    // matches the table row.
-                    layersTable.AddCell (row, 0, rowSpan, 1, string.Format (ResourceLookup.lty (657666), row), RtfTextAlignment.Center);
+                    // This prints the layer number, not the row counter, which a two-row layer
+                    // moves on by two.
+                    layersTable.AddCell (row, 0, rowSpan, 1, string.Format (ResourceLookup.lty (657666), index + 1), RtfTextAlignment.Center);
 
                     // For the first layer, the height includes the wear value. Without bottom
                     // reinforcement, both the height with wear and the height without it are
@@ -655,7 +655,7 @@ namespace Reporting2
                     else
                         layersTable.AddCell (row, 3, rowSpan, 1, RoadBed.Properties.Resources.sExistingLayer, RtfTextAlignment.Center);
 
-                    row++;
+                    row += rowSpan;
                 }
 
                 layersTable.ColumnWidth (0, 50);
