@@ -581,11 +581,9 @@ namespace RoadBed.Loadings.Editing
         void loadValue_TextChanged(object sender, EventArgs e)
         {
             isModified = true;
-            // Takes the value from loadPRlsTextBox for any load field change, whatever is
-            // selected, and without checking the road bed type. This can replace the Q value set
-            // by UpdateLoadIntensity until the selection next changes.
-            loadIntensity = ValueConverter.StrToFloatNullable(loadPRlsTextBox.Text);
-            reductionFactorEditor.RefreshWarnings();
+            // Recomputes the intensity from the current selection and road bed type, so that a
+            // listed loading keeps its Q value.
+            UpdateLoadIntensity();
         }
     }
 }
