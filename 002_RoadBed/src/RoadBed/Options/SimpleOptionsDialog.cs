@@ -74,9 +74,10 @@ namespace RoadBed.Options
 				if (!skip)
 				{
 					calculation = PavementUtilities.GetGeneralCalculation(currentDocument);
-					// Starting from zero drops every bit other than 1 and 1024, including the mode
+					// Starting from the stored value keeps every bit other than 1 and 1024, including the mode
 					// bits 16, 32 and 512 set by the main dialog on the same calculation.
-					options = (RoadBed.Calculations.General.CalculationOptions)0;
+					calculation.TryGetValue(ResourceLookup.lty(562512), out options);
+					options &= ~(RoadBed.Calculations.General.CalculationOptions)1025;
 					flag = checkBox1.Checked;
 				}
 			}
