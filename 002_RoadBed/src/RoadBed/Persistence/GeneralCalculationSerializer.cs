@@ -96,6 +96,15 @@ namespace RoadBed.Persistence
 			}
 			List<ComparsionVariant> list = new List<ComparsionVariant>();
 			ConfigNode variantsNode = node.FindChild(ResourceLookup.lty(794500));
+			// The writer puts one transport child per variant under the root, in variant order.
+			List<ConfigNode> transportNodes = new List<ConfigNode>();
+			foreach (ConfigNode child in node.Children)
+			{
+				if (child.Name == ResourceLookup.lty(795012))
+				{
+					transportNodes.Add(child);
+				}
+			}
 			using (IEnumerator<ConfigNode> enumerator = variantsNode.Children.GetEnumerator())
 			{
 				ConfigNode current;
@@ -125,7 +134,7 @@ namespace RoadBed.Persistence
 					comparsionVariant.UserRenewalPercent = current.GetDouble(ResourceLookup.lty(794884), 0.0);
 					comparsionVariant.UserMaintenancePercent = current.GetDouble(ResourceLookup.lty(794924), 0.0);
 					comparsionVariant.UserTransportPrice = current.GetDouble(ResourceLookup.lty(794972), 0.0);
-					transportNode = node.FindChild(ResourceLookup.lty(795012));
+					transportNode = transportNodes[list.Count];
 					using (IEnumerator<ConfigNode> enumerator2 = transportNode.Children.GetEnumerator())
 					{
 						while (enumerator2.MoveNext())
