@@ -24,7 +24,7 @@ namespace RoadBed.Persistence2
 {
    /// <summary>
    /// Maps a calculation document to and from a config node tree. Load and save name their nodes
-   /// through ResourceLookup keys, and each key pair in a load method is distinct from its
+   /// through ResourceLookup keys, and each key pair in a load method is normally distinct from its
    /// counterpart in the save method, so a renamed entry must change the key on both sides or the
    /// saved value will not be read back.
    /// </summary>
@@ -128,7 +128,7 @@ namespace RoadBed.Persistence2
          ReadEnum<Zone>(general, node, 805868, 805880);
          ReadEnum<TerraType>(general, node, 805892, 805914);
          // Reads a second TerraType from its own node key into its own value key; the save method
-         // writes only one TerraType entry.
+         // writes it back under these same keys.
          ReadEnum<TerraType>(general, node, 805938, 805960);
          ReadEnum<ReliefType>(general, node, 805984, 806008);
          ReadDouble(general, node, 806034, 806048);
@@ -312,6 +312,7 @@ namespace RoadBed.Persistence2
          WriteEnum<ConstructionOptions>(general, node, 809854, 809898);
          WriteEnum<Zone>(general, node, 809940, 809952);
          WriteEnum<TerraType>(general, node, 809964, 809988);
+         WriteEnum<TerraType>(general, node, 805960, 805938);
          WriteEnum<ReliefType>(general, node, 810010, 810036);
          WriteDouble(general, node, 810060, 810096);
          WriteDouble(general, node, 810110, 810158);
