@@ -465,6 +465,9 @@ namespace RoadBed.Persistence3
             append = !calculation.TryGetValue<TerraType>("roadWetZoneNumber", out terraType);
             if (!append)
                 node.AddInt("ClimaticZone10", (int)terraType);
+            append = !calculation.TryGetValue<TerraType>("subGradeSoilSortNumber", out terraType);
+            if (!append)
+                node.AddInt("SoilType", (int)terraType);
             append = !calculation.TryGetValue<ReliefType>("hydrologicalCharacteristic", out reliefType);
             if (!append)
                 node.AddInt("GroundType", (int)reliefType);
