@@ -637,6 +637,10 @@ namespace RoadBed.Persistence4
             {
                 node.AddInt(ResourceLookup.GetString(849592), (int)terraType);
             }
+            if (calc.TryGetValue<TerraType>(ResourceLookup.GetString(845198), out terraType))
+            {
+                node.AddInt(ResourceLookup.GetString(845176), (int)terraType);
+            }
             ReliefType reliefType;
             if (calc.TryGetValue<ReliefType>(ResourceLookup.GetString(849614), out reliefType))
             {
