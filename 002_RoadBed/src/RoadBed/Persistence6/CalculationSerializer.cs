@@ -560,6 +560,10 @@ namespace RoadBed.Persistence6
          {
             node.AddInt(ResourceLookup.GetString(867684), (int)terraType);
          }
+         if (calculation.TryGetValue<TerraType>(ResourceLookup.GetString(863290), out terraType))
+         {
+            node.AddInt(ResourceLookup.GetString(863268), (int)terraType);
+         }
          ReliefType reliefType;
          if (calculation.TryGetValue<ReliefType>(ResourceLookup.GetString(867706), out reliefType))
          {
