@@ -370,7 +370,7 @@ namespace RoadBed.Reports
                                             // get the table name. A 15-character match gives a
                                             // 5-character name. An iterator whose table is unknown
                                             // is left as it is.
-                                            string table_name = match.Value.Substring(8, match.Value.Length - 10);
+                                            string table_name = source.Substring(8, source.Length - 10);
                                             ValuesContainer container;
                                             if (currentContext.Tables.TryGetValue(table_name, out container))
                                             {
@@ -583,8 +583,8 @@ namespace RoadBed.Reports
         private void CopyWithProcessing(ZipOutputStream destination, Stream source)
         {
             ZipFile zip = new ZipFile(source);
-            // The stream belongs to the caller, either the outer using block or the enclosing
-            // entry stream during recursion, so closing the ZipFile must not close it.
+            // The stream belongs to the caller, either the outer using block or the buffered copy
+            // of the enclosing entry during recursion, so closing the ZipFile must not close it.
             zip.IsStreamOwner = false;
             Dictionary<string, List<string>> contextLinks = new Dictionary<string, List<string>>(5);
             // content.xml is scanned before any entry is copied, because the object-to-section
@@ -616,7 +616,12 @@ namespace RoadBed.Reports
                 {
                     if (filename.EndsWith(".cls", StringComparison.OrdinalIgnoreCase))
                     {
-                        CopyWithProcessing(destination, stream);
+                        using (MemoryStream nested = new MemoryStream())
+                        {
+                            StreamUtils.Copy(stream, nested, values_buffer);
+                            nested.Seek(0, SeekOrigin.Begin);
+                            CopyWithProcessing(destination, nested);
+                        }
                     }
                     else
                     {
