@@ -131,7 +131,7 @@ namespace RoadBed.StoneMaterialDialogs
       // This is true only for index 2. An unstabilized choice also clears the organic-binder
       // setting.
       m_Material.FortifyByOrganicBinder = stabilizationType.SelectedIndex > 1;
-      materialElasticCoeff.Text = ValueConverter.FloatToStr (m_Material.Edeform);
+      m_Material.Edeform = ValueConverter.StrToFloat (materialElasticCoeff.Text);
       bool useSimpleLambda = elasticCoeffTgTauFromMode.Checked;
       // Only the active mode's coefficients are written. The inactive ones keep the values the
       // clone was given.
