@@ -149,6 +149,7 @@ namespace RoadBed.Ui.Loadings
                 if (isOtherLoading)
                 {
                     moderateLoadingIndex = m_LoadingCombo.Items.Count;
+                    m_LoadingCombo.Items.Add(new LoadingItem());
                 }
 
                 m_LoadingCombo.SelectedIndex = moderateLoadingIndex;
@@ -743,6 +744,7 @@ namespace RoadBed.Ui.Loadings
             m_moderateFactoredLoadingCheckBoxRoundWheel.TabIndex = 38;
             m_moderateFactoredLoadingCheckBoxRoundWheel.Text = "";
             m_moderateFactoredLoadingCheckBoxRoundWheel.UseVisualStyleBackColor = true;
+            m_moderateFactoredLoadingCheckBoxRoundWheel.CheckedChanged += new System.EventHandler(OnLoadingFactorRound_CheckedChanged);
             // 
             // m_CalcSumFactorHelpLabel
             // 
