@@ -224,7 +224,7 @@ namespace RoadBed.Views2
 
                         ListItemStyler.SetViewShadow(item, subItem, msg, okCridet);
 
-                        if (item.Checked)
+                        if (item.Checked && !okCridet)
                             activeCalcWrong = true;
                     }
                 }
@@ -433,6 +433,7 @@ namespace RoadBed.Views2
                     }
                 }
 
+                BLOCKED = false;
                 listViewCalculations.BeginUpdate();
                 try
                 {
@@ -495,7 +496,7 @@ namespace RoadBed.Views2
             }
 
             CalculationResult calcResult = GetDocument().GetResult();
-            if (calcResult.HasErrors)
+            if (calcResult == null || calcResult.HasErrors)
                 return;
 
             bool openReport;
@@ -526,7 +527,7 @@ namespace RoadBed.Views2
         {
             CalculationResult calcResult = GetDocument().GetResult();
 
-            if (!calcResult.HasErrors)
+            if (calcResult != null && !calcResult.HasErrors)
                 calculationReport.WriteResultSection(calcResult, 65535);
         }
 
@@ -600,7 +601,7 @@ namespace RoadBed.Views2
         private void onToolBtnDrawingReportClick(object sender, EventArgs e)
         {
             CalculationResult calcResult = GetDocument().GetResult();
-            if (calcResult.HasErrors)
+            if (calcResult == null || calcResult.HasErrors)
                 return;
 
             CalculationSession calcItem = GetDocument() as CalculationSession;
