@@ -132,7 +132,7 @@ namespace RoadBedDrawing
 
 			location.Y -= columns[0] + columns[1];
 			double nextColumnsOffset = 0;
-			double level = columns[0] + columns[1] * 0.5;
+			double level = columns[1] + columns[0] * 0.5;
 			double levelHeader = (columns[0] + columns[1]) * 0.5;
 
 			for (int i = 0; i < tableHeadersMTexts.Length; ++i)
