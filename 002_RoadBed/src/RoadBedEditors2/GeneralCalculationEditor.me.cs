@@ -412,6 +412,8 @@ helpProvider.OpenHelpLink( (Component)a );
 private void OnPavementTypeChanged( object a, EventArgs b )
 {
 
+modified = true;
+
 int i = pavementTypeComboBox.SelectedIndex;
 
 // With no pavement type selected, the soil entries are left as they were.
@@ -574,6 +576,7 @@ this.stripsComboBox.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 this.stripsComboBox.Name = "strips";
 this.stripsComboBox.Size = new System.Drawing.Size(160, 24);
 this.stripsComboBox.TabIndex = 64;
+this.stripsComboBox.SelectedIndexChanged += new EventHandler( OnSelectionChanged );
 this.stripsLabel.AutoSize = true;
 this.stripsLabel.Dock = System.Windows.Forms.DockStyle.Fill;
 this.helpProvider.SetHelpDescription( stripsLabel, "" );
@@ -613,6 +616,7 @@ this.categoryComboBox.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 this.categoryComboBox.Name = "category";
 this.categoryComboBox.Size = new System.Drawing.Size(160, 24);
 this.categoryComboBox.TabIndex = 61;
+this.categoryComboBox.SelectedIndexChanged += new EventHandler( OnSelectionChanged );
 this.categoryLabel.AutoSize = true;
 this.categoryLabel.Dock = System.Windows.Forms.DockStyle.Fill;
 this.helpProvider.SetHelpDescription( categoryLabel, "" );
