@@ -308,7 +308,8 @@ namespace RoadBedImport
 						}
 					}
 				}
-				gc.AppendValue(ResourceLookup.lty(873658), ((HandledObject)rf).Handle);
+				if (rf != null)
+					gc.AppendValue(ResourceLookup.lty(873658), ((HandledObject)rf).Handle);
 				gc.AppendValue(ResourceLookup.lty(873710), itn);
 				if (version > 3)
 				{
