@@ -496,9 +496,10 @@ namespace RoadBedReports
 			// Displacement contexts are registered before the layer strength table is added to
 			// DefaultContext.
 			AppendStrenghtResults(Status, "COMRP_RESULT_NORM_DISPL_ASPHALT_CONCRETE", "COMRP_RESULT_NORM_DISPL_UNBOUND_MATERIAL", ReportProperties.sDisplCalculationDone);
-			// No wear value is passed, and the DSS flag is always true here. The last layer's
-			// height cell, unless it is a geosynthetic, therefore always reads "1,1".
-			AppendStrenghtResults(DefaultContext, Status, "MODL_STRENGTH_PLANE_SUBGRADE_CONSTRUCTION", "MODL_STRENGTH_CONSTRUCTION_MODUL", null, true);
+			// No wear value is passed, and the DSS flag follows the loading option. In a DSS
+			// calculation the last layer's height cell, unless it is a geosynthetic, reads "1,1".
+			AppendStrenghtResults(DefaultContext, Status, "MODL_STRENGTH_PLANE_SUBGRADE_CONSTRUCTION", "MODL_STRENGTH_CONSTRUCTION_MODUL", null,
+				(Status.GetValue<LoadingOptions>("MODL_LOADING_OPTION", default(LoadingOptions)) & LoadingOptions.StaticDynamicSupport) == LoadingOptions.StaticDynamicSupport);
 
 			AppendStringValueFromResult(Status, "MODL_SUBGRADE_APPLICATION_MODE");
 
