@@ -628,7 +628,7 @@ namespace RoadBedReports2
 					int height = item.Contains(LayersParams.IS_STABILIZED) || item.Contains(LayersParams.MODULE_PROTIV) ? 2 : 1;
 
 					//Номер слоя
-					table1.AddCell(row, 0, height, 1, string.Format(Properties.Resources.sConstructionTableNumberColumnData, row), RtfTextAlignment.Left);
+					table1.AddCell(row, 0, height, 1, string.Format(Properties.Resources.sConstructionTableNumberColumnData, i + 1), RtfTextAlignment.Left);
 
 					// Верхний слой
 					if (i == 0)
@@ -695,7 +695,7 @@ namespace RoadBedReports2
 					{
 						table1.AddCell(row, 3, height, 1, Properties.Resources.sExistingLayer, RtfTextAlignment.Left);						
 					}
-					row++;
+					row += height;
 				}
 				table1.ColumnWidth(0, 50);
 				table1.ColumnWidth(1, 100);
