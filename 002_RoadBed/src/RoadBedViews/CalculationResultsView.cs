@@ -119,7 +119,7 @@ namespace RoadBedViews
 					IList<MaterialParametersLayer> layers;
 					// Layer groups are keyed by the layer index as a string, so a criterion row
 					// can find its group through LayerIndex below.
-					if (b.TryGetValue(ResourceLookup.GetString(445024), out layers))
+					if (b != null && b.TryGetValue(ResourceLookup.GetString(445024), out layers))
 					{
 						for (int k = 0; k < layers.Count; k++)
 						{
@@ -166,7 +166,7 @@ namespace RoadBedViews
 				else 
 				{
 					var calculation=a.Calculations.GetCalculation(a.CurrentCalculation);
-					if(calculation.IsEnabled())
+					if(b!=null && calculation.IsEnabled())
 					{
 						var report=new RtfDocument();
 						reportSection.WriteDocumentSection(report,b,calculation.GetLimit());
@@ -317,7 +317,8 @@ namespace RoadBedViews
 				g.DrawRectangle(SystemPens.ActiveBorder,rc);
 			}
 			var solution=GetDocument();
-			var layers=solution==null?null:solution.GetResult().GetValue<IList<ConstructionLayer>>(ResourceLookup.GetString(445096),null);
+			var result=solution==null?null:solution.GetResult();
+			var layers=result==null?null:result.GetValue<IList<ConstructionLayer>>(ResourceLookup.GetString(445096),null);
 			if(layers!=null)
 			{
 				var totalThickness=0.0d;
