@@ -1352,7 +1352,7 @@ namespace cn
             this.reductionFactorEditor.Name = ResourceLookup.GetString(97050);
             this.reductionFactorEditor.Size = new System.Drawing.Size(717, 170);
             this.reductionFactorEditor.TabIndex = 0;
-            this.reductionFactorEditor.Changed += new System.EventHandler(this.HelpLabel_Click);
+            this.reductionFactorEditor.Changed += new System.EventHandler(this.ValueTextBox_TextChanged);
             // 
             // userValueLayoutPanel
             // 
