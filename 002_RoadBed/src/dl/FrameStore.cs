@@ -1310,8 +1310,13 @@ namespace dl
                     DrawingPreviewForm.ShowExportUnavailable(variantResult, solution.GetSettings().GetGroup(solution.GetRevision()).GetName());
                 }
             };
-            // The details are computed from the original layers, not from the candidate's heights.
-            Func<PavementUtilities.SolutionResult, IList<string[]>> getDetails = found => GetResultDetails(solution, calculations, layers);
+            // The details are computed from a copy of the original layers with the candidate's heights.
+            Func<PavementUtilities.SolutionResult, IList<string[]>> getDetails = found =>
+            {
+                List<ConstructionLayer> candidateLayers = new List<ConstructionLayer>(layers);
+                ApplyHeights(candidateLayers, found);
+                return GetResultDetails(solution, calculations, candidateLayers);
+            };
 
             PavementUtilities.SolutionResult? selected;
             // The VariantCompareOption flag selects the comparison picker. Otherwise the simple
