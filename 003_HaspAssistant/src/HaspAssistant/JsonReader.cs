@@ -494,7 +494,8 @@ namespace HaspAssistant
                 }
                 // Signs and 'x' are accepted anywhere in the number. Placing them correctly is
                 // left to the TryParse calls below.
-                if ((48 <= current && current <= 57) || '+' == current || '-' == current || 'x' == current)
+                if ((48 <= current && current <= 57) || '+' == current || '-' == current || 'x' == current
+                    || (this.builder.ToString().IndexOf('x') >= 0 && ((97 <= current && current <= 102) || (65 <= current && current <= 70))))
                 {
                     this.builder.Append((char)current);
                     this.Advance();
