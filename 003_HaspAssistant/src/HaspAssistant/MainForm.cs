@@ -550,6 +550,8 @@ namespace HaspAssistant
 						return false;
 					case JsonToken.ArrayEnd:
 						return true;
+					case JsonToken.Error:
+						return false;
 					default:
 						obj.Add(o);
 						continue;
