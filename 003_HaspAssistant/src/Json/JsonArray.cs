@@ -377,55 +377,55 @@ using System;
         
         /// <summary>
         /// Writes only the items. The caller is responsible for the enclosing brackets. Every item
-        /// is written with the branch chosen by the first item's kind, so an array of mixed types
-        /// throws InvalidCastException when it reaches an item of another type.
+        /// is written with the branch chosen by its own type, so an array of mixed types is
+        /// written item by item.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteContents(Json2.JsonWriter writer, JsonArray array)
         {
             for (int index = 0; index < array.GetCount(); index++)
             {
-                // GetKind scans no further than item zero, but it is called again for every item
-                // and every branch.
-                if (array.GetKind() == e.ValueKind.Boolean)
+                // The branch is chosen from the type of this item, not from item zero.
+                object item = array.GetValue(index);
+                if (item is bool)
                 {
                     writer.WriteBool(array.GetBool(index));
                 }
-                else if (array.GetKind() == e.ValueKind.Byte)
+                else if (item is byte)
                 {
                     writer.WriteInt(array.GetByte(index));
                 }
-                else if (array.GetKind() == e.ValueKind.Short)
+                else if (item is Int16)
                 {
                     writer.WriteInt(array.GetShort(index));
                 }
-                else if (array.GetKind() == e.ValueKind.Int)
+                else if (item is int)
                 {
                     writer.WriteInt(array.GetInt(index));
                 }
-                else if (array.GetKind() == e.ValueKind.Long)
+                else if (item is long)
                 {
                     writer.WriteInt((int)array.GetLong(index));
                 }
-                else if (array.GetKind() == e.ValueKind.Float)
+                else if (item is float)
                 {
                     writer.WriteDouble(array.GetFloat(index));
                 }
-                else if (array.GetKind() == e.ValueKind.Double)
+                else if (item is Double)
                 {
                     writer.WriteDouble(array.GetDouble(index));
                 }
-                else if (array.GetKind() == e.ValueKind.Char)
+                else if (item is char)
                 {
                     // A char item is written as a one-character JSON string. When that text is
                     // parsed again, it comes back as a String, not a Char.
                     writer.WriteString(new String(array.GetChar(index), 1));
                 }
-                else if (array.GetKind() == e.ValueKind.String)
+                else if (item is String)
                 {
                     writer.WriteString(array.GetString(index));
                 }
-                else if (array.GetKind() == e.ValueKind.Object)
+                else if (item is App.Json.JsonObject)
                 {
                     // WriteObject writes only the members. The braces come from here, in the same
                     // way WriteContents leaves the brackets to its caller.
@@ -433,7 +433,7 @@ using System;
                     App.Json.JsonObject.WriteObject(writer, array.GetObject(index));
                     writer.EndObject();
                 }
-                else if (array.GetKind() == e.ValueKind.Array)
+                else if (item is JsonArray)
                 {
                     writer.BeginArray();
                     WriteContents(writer, array.GetArray(index));
