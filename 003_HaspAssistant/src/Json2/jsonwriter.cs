@@ -390,10 +390,10 @@ namespace Json2
                     case '\n': { if (i != j) output.Write(value.Substring(i, j - i)); i = j + 1; output.Write("\\n");  break; }
                     case '\r': { if (i != j) output.Write(value.Substring(i, j - i)); i = j + 1; output.Write("\\r");  break; }
                     case '\t': { if (i != j) output.Write(value.Substring(i, j - i)); i = j + 1; output.Write("\\t");  break; }
-                    case '\v': { if (i != j) output.Write(value.Substring(i, j - i)); i = j + 1; output.Write("\\v");  break; }
+                    case '\v': { if (i != j) output.Write(value.Substring(i, j - i)); i = j + 1; output.Write("\\u000b");  break; }
                     case '\b': { if (i != j) output.Write(value.Substring(i, j - i)); i = j + 1; output.Write("\\b");  break; }
                     case '\f': { if (i != j) output.Write(value.Substring(i, j - i)); i = j + 1; output.Write("\\f");  break; }
-                    case '\a': { if (i != j) output.Write(value.Substring(i, j - i)); i = j + 1; output.Write("\\a");  break; }
+                    case '\a': { if (i != j) output.Write(value.Substring(i, j - i)); i = j + 1; output.Write("\\u0007");  break; }
                     case '\\': { if (i != j) output.Write(value.Substring(i, j - i)); i = j + 1; output.Write("\\\\"); break; }
                     case '\"': { if (i != j) output.Write(value.Substring(i, j - i)); i = j + 1; output.Write("\\\""); break; }
                 }
