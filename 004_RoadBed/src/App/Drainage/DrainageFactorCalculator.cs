@@ -449,7 +449,7 @@ namespace App.Drainage
             {
                 // The nomogram is entered with the relative slope change and the fall along the
                 // length over the depth.
-                var slopeRatio = Math.Abs(firstSlope - secondSlope) / secondSlope;
+                var slopeRatio = Math.Abs(firstSlope - secondSlope) / Math.Abs(secondSlope);
                 var lengthRatio = length * secondGradient / depth;
                 Double factor;
                 Boolean extrapolated;
