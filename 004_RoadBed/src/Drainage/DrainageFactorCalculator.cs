@@ -248,7 +248,7 @@ namespace Drainage
 			// When the value lies outside the node range, no extrapolation is done. The result is
 			// one of the two end columns of the row.
 			if(!interpolation.Get(value, out var result)) {
-				result = value < InterpolationNodes[0] ? PoreFillingTable[row, 0] : PoreFillingTable[row, InterpolationNodes.Length - 1];
+				result = value > InterpolationNodes[0] ? PoreFillingTable[row, 0] : PoreFillingTable[row, InterpolationNodes.Length - 1];
 			}
 
 			// Zone III values are scaled down, so 0.49 becomes 0.392.
@@ -620,7 +620,7 @@ namespace Drainage
 				// contourHead cannot be zero here, because a zero contour with a non-negative base
 				// was already handled by the opposite-sign branch. The raw heads are used since
 				// the 0.001 scale cancels in the ratio.
-				var ratio = Math.Abs(baseHead - contourHead) / contourHead;
+				var ratio = Math.Abs(baseHead - contourHead) / Math.Abs(contourHead);
 				var flow = (filtrationFactor * contourHeadMeters) / layerWidth;
 				Double result;
 				Boolean extrapolated;
