@@ -5293,8 +5293,8 @@ namespace Nomograms
                         20,
                         25
                     };
-                    // Gathers the tables into one jagged array. Its 26 entries hold dkj to dky at
-                    // indices 0 to 15, dkz to dlg at 16 to 23, dli at 24 and dlj at 25. Arrays are
+                    // Gathers the tables into one jagged array. Its 27 entries hold dkj to dky at
+                    // indices 0 to 15, dkz to dlh at 16 to 24, dli at 25 and dlj at 26. Arrays are
                     // reference types, so these entries are the same array objects as the fields:
                     // a write through dlm[i][r, c] changes the field's array too. This must stay
                     // the last assignment. An initializer reads each field at the moment it runs,
@@ -5327,6 +5327,7 @@ namespace Nomograms
                         dle,
                         dlf,
                         dlg,
+                        dlh,
                         dli,
                         dlj
                     };
