@@ -518,8 +518,8 @@ namespace RoadBed.Calculations.Drainage
 			{
 				// The grade values here are the raw per-mille ones, not the scaled parts. With a
 				// gradeBelow of 0, the division gives infinity, and the lookup then fails.
-				i = Math.Abs( gradeAbove - gradeBelow ) / gradeBelow;
-				q = filtrationFactor * gradeBelow / sponginessFactor;
+				i = Math.Abs( gradeAbove - gradeBelow ) / Math.Abs( gradeBelow );
+				q = filtrationFactor * Math.Abs( gradeBelow ) / sponginessFactor;
 
 				LinearInterpolation[] g = new[] {
 					new LinearInterpolation(),
