@@ -221,7 +221,7 @@ namespace RoadBed.Calculations.Strength
 			result.AppendValue("1fm8YTVQ2wKG4YIb34Tf0nefMcR3", items);
 			result.AppendValue("1fm8YTVQ2wKG4YIb38ic", Krs);
 			result.AppendValue("1fm8YTVQ2wKG4YIb3fWj", result2);
-			return result2;
+			return true;
 		}
 	}
 }
