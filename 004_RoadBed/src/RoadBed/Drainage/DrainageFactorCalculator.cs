@@ -214,7 +214,7 @@ namespace RoadBed.Drainage
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override double PoreFillingFactor(Zone zone, double levelingLayerWidth, double effectiveLevelingLayerHeight)
         {
-            if (zone == Zone.Zone_V || zone == Zone.Zone_V)
+            if (zone == Zone.Zone_IV || zone == Zone.Zone_V)
             {
                 return 0;
             }
@@ -251,7 +251,7 @@ namespace RoadBed.Drainage
 
             if (!interpolation.Get(levelingLayerWidth, out result))
             {
-                result = levelingLayerWidth < PoreFillingWidths[0] ? PoreFillingFactors[terraTypeIndex, 0] : PoreFillingFactors[terraTypeIndex, PoreFillingWidths.Length - 1];
+                result = levelingLayerWidth > PoreFillingWidths[0] ? PoreFillingFactors[terraTypeIndex, 0] : PoreFillingFactors[terraTypeIndex, PoreFillingWidths.Length - 1];
             }
 
             // Zone III gets 80 % of the table value.
@@ -653,7 +653,7 @@ namespace RoadBed.Drainage
             if ((superElevation1 >= 0 && superElevation2 >= 0 && superElevation2 < superElevation1) ||
                 (superElevation1 <= 0 && superElevation2 <= 0 && Math.Abs(superElevation2) > Math.Abs(superElevation1)))
             {
-                var ratio = Math.Abs(superElevation1 - superElevation2) / superElevation2;
+                var ratio = Math.Abs(superElevation1 - superElevation2) / Math.Abs(superElevation2);
                 var relativeWidth = w2 * superelevationM2 / w;
 
                 double result;
