@@ -234,7 +234,7 @@ namespace RoadBed.Drainage2
             double result;
             if (!interpolation.Get(ramp, out result))
             {
-                result = ramp < sandLoams[0] ? blockyPoreCorrections[row, 0] : blockyPoreCorrections[row, sandLoams.Length - 1];
+                result = ramp > sandLoams[0] ? blockyPoreCorrections[row, 0] : blockyPoreCorrections[row, sandLoams.Length - 1];
             }
 
             // Zone III takes 80% of the table value, so 0.59 becomes 0.472.
@@ -637,7 +637,7 @@ namespace RoadBed.Drainage2
             {
                 // dopmoss is never zero here, because the earlier branches catch every case where
                 // it is.
-                double k = Math.Abs(mossSuchest - dopmoss) / dopmoss;
+                double k = Math.Abs(mossSuchest - dopmoss) / Math.Abs(dopmoss);
                 double xpa = petrIice * vosn / alpha;
 
                 // title stays empty unless the nomogram reports extrapolation.
