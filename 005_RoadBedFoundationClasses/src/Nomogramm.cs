@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.CompilerServices;
 
 // Предупреждения CS1591: Пропущен комментарий XML для открытого видимого типа или члена
@@ -34,16 +35,23 @@ namespace RoadBed.FoundationClasses
             if (pointsE != null)
             {
                 LinearInterpolation li2 = new LinearInterpolation();
+                double min = double.MaxValue, max = double.MinValue;
                 for (int i = 0; i < COUNT; i++)
+                {
                     li2.Add(points[i, x], points[i, y]);
+                    min = Math.Min(min, points[i, x]);
+                    max = Math.Max(max, points[i, x]);
+                }
 
                 // A value found inside the curve returns without touching the extrapolation flag.
-                if (li2.Get(input, out output))
+                if (input >= min && input <= max && li2.Get(input, out output))
                     return true;
 
                 // The first pass failed, so the value lies outside the curve and extrapolation is
-                // recorded before falling through.
+                // recorded before falling through to the extrapolation data.
                 m_IsExtrapolated = true;
+                points = pointsE;
+                COUNT = pointsE.GetLength(0);
             }
 
             // The callback raises the flag whenever this object reports extrapolation; the flag is
