@@ -10,12 +10,12 @@ namespace RoadBed.Constants
 
         /// <summary>
         /// Parsed with the invariant culture so the value does not depend on the current culture;
-        /// the explicit offset makes Parse return the time converted to local time.
+        /// AdjustToUniversal keeps the value in UTC instead of converting it to local time.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         static ReferenceDates()
         {
-            BaseDate = DateTime.Parse("1899-12-30T00:00:00.000+00:00", CultureInfo.InvariantCulture);
+            BaseDate = DateTime.Parse("1899-12-30T00:00:00.000+00:00", CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal);
         }
     }
 }
