@@ -228,7 +228,14 @@ namespace RoadBed.Report.Templates
 				using (Stream input = zip_file.GetInputStream(entry))
 				{
 					if (entry_name.EndsWith("template", StringComparison.OrdinalIgnoreCase))
-						process_items(zos, input);
+					{
+						using (MemoryStream nested = new MemoryStream())
+						{
+							StreamUtils.Copy(input, nested, this.buffer);
+							nested.Seek(0, SeekOrigin.Begin);
+							process_items(zos, nested);
+						}
+					}
 					else
 					{
 						MemoryStream entry_stream = new MemoryStream();
@@ -269,7 +276,7 @@ namespace RoadBed.Report.Templates
 											ZipEntry destination_entry = new ZipEntry(String.Format("{0}.{1}.{2}/{3}", file_name, contextName, j, Path.GetFileName(entry_name)));
 											destination_entry.DateTime = DateTime.Now;
 											Stream data = entry_stream;
-											if (Path.GetFileNameWithoutExtension(entry_name).Equals("context"))
+											if (Path.GetFileNameWithoutExtension(entry_name).Equals("content"))
 											{
 												XmlDocument context = new XmlDocument();
 												context.Load(entry_stream);
@@ -612,7 +619,7 @@ namespace RoadBed.Report.Templates
 								// The marker row is removed before the lookup, so it is gone even
 								// when no table data exists under that name.
 								child.RemoveChild(row);
-								string tableName = match.Value.Substring(8, match.Value.Length - 10);
+								string tableName = text.Substring(8, text.Length - 10);
 								ValuesContainer container;
 								if(!context.Tables.TryGetValue(tableName, out container))
 									break;
