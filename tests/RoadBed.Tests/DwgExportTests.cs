@@ -154,5 +154,16 @@ public class DwgExportTests
             new DwgZipExportProvider().SaveToStream(stream, drawing, null);
         using (var file = new ZipFile(zip))
             Assert.Equal(new[] { "out.dwg", "photo.png", "road.ttf" }, file.Cast<ZipEntry>().Select(e => e.Name).OrderBy(n => n).ToArray());
+    }
+
+    [Fact]
+    public void DwgZip_WritesToMemoryStream()
+    {
+        var drawing = new Drawing();
+        drawing.Blocks.ModelSpace.Add(new DwgLine(Vector3D.Empty, new Vector3D(10, 5, 0)));
+        var stream = new MemoryStream();
+        new DwgZipExportProvider().SaveToStream(stream, drawing, null);
+        using (var file = new ZipFile(new MemoryStream(stream.ToArray())))
+            Assert.Equal(new[] { "drawing.dwg" }, file.Cast<ZipEntry>().Select(e => e.Name).ToArray());
     }}
 }
