@@ -165,5 +165,17 @@ public class DwgExportTests
         new DwgZipExportProvider().SaveToStream(stream, drawing, null);
         using (var file = new ZipFile(new MemoryStream(stream.ToArray())))
             Assert.Equal(new[] { "drawing.dwg" }, file.Cast<ZipEntry>().Select(e => e.Name).ToArray());
+    }
+
+    [Fact]
+    public void Dwt2004_WritesDimensionWithAlternateRounding()
+    {
+        var drawing = new Drawing();
+        var dim = new DwgDimensionAligned { BasePoint2 = new Vector2D(10, 0), UpperPoint1 = new Vector2D(0, 5), UpperPoint2 = new Vector2D(10, 5) };
+        dim["DIMALTRND"] = 0.5f;
+        drawing.Blocks.ModelSpace.Add(dim);
+        var stream = new MemoryStream();
+        new Dwt2004ExportProvider().SaveToStream(stream, drawing, null);
+        Assert.True(stream.Length > 0);
     }}
 }
