@@ -92,5 +92,28 @@ namespace RoadBed.Tests
                 Assert.Equal("text", new StreamReader(zip.GetInputStream(zip.GetEntry("mimetype"))).ReadToEnd());
             }
         }
+
+        [Fact]
+        public void TemplateReportBuilderOpensNestedTemplate()
+        {
+            var inner = new MemoryStream();
+            using (var zip = new ZipOutputStream(inner) { IsStreamOwner = false })
+            {
+                zip.PutNextEntry(new ZipEntry("Object1/content.xml"));
+                byte[] data = Encoding.UTF8.GetBytes("<doc><p>{{Name}}</p></doc>");
+                zip.Write(data, 0, data.Length);
+            }
+            string template = Path.GetTempFileName(), output = Path.GetTempFileName();
+            using (var zip = new ZipOutputStream(File.Create(template)))
+            {
+                zip.PutNextEntry(new ZipEntry("objects.template"));
+                zip.Write(inner.ToArray(), 0, (int)inner.Length);
+            }
+
+            new NameReport().Execute(template, output);
+
+            using (var zip = new ZipFile(output))
+                Assert.Contains("<p>Road &lt;1&gt;</p>", new StreamReader(zip.GetInputStream(zip.GetEntry("Object1/content.xml"))).ReadToEnd());
+        }
     }
 }
