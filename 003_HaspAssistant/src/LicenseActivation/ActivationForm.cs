@@ -770,6 +770,8 @@ namespace LicenseActivation
                         return false;
                     case JsonToken.ArrayEnd:
                         return true;
+                    case JsonToken.Error:
+                        return false;
                     default:
                         items.Add(value);
                         continue;
