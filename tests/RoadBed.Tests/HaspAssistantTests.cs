@@ -60,5 +60,32 @@ namespace RoadBed.Tests
                 Assert.Equal(new[] { "sEnterServerAddress" }, shown);
             }
         }
+
+        static readonly Type Reader = typeof(HaspAssistant.JsonReader);
+
+        // a response cut off inside an array: the list reader must stop, not spin on the reader's error tokens
+        static bool ReadsTruncatedArray(Type owner, string method)
+        {
+            var read = owner.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(List<object>), Reader }, null);
+            var reader = new HaspAssistant.JsonReader(new MemoryStream(System.Text.Encoding.UTF8.GetBytes("[1, 2")));
+            object value;
+            reader.ReadValue(out value);
+            var items = new List<object>();
+            var run = System.Threading.Tasks.Task.Run(() => (bool)read.Invoke(null, new object[] { items, reader }));
+            Assert.True(run.Wait(5000), method + " did not return");
+            return run.Result;
+        }
+
+        [Fact]
+        public void TruncatedArrayEndsTheActivationFormRead()
+        {
+            Assert.False(ReadsTruncatedArray(Activation, "ReadJsonArray"));
+        }
+
+        [Fact]
+        public void TruncatedArrayEndsTheMainFormRead()
+        {
+            Assert.False(ReadsTruncatedArray(typeof(HaspAssistant.MainForm), "WriteHASPAccessToken"));
+        }
     }
 }
