@@ -87,5 +87,12 @@ namespace RoadBed.Tests
         {
             Assert.False(ReadsTruncatedArray(typeof(HaspAssistant.MainForm), "WriteHASPAccessToken"));
         }
+
+        [Fact]
+        public void ArrayOfIntegersAndDecimalsIsWrittenBack()
+        {
+            var array = Activator.CreateInstance(Reader.Assembly.GetType("Json.JsonArray"), "[1, 2.5, \"a\"]");
+            Assert.Equal("[\n  1,\n  2.5,\n  \"a\"\n]", array.ToString().Replace("\r\n", "\n"));
+        }
     }
 }
