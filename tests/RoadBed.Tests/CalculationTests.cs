@@ -182,5 +182,13 @@ namespace RoadBed.Tests
             Assert.Contains("sCalculationWarningStoneHeightLessMinimal", warnings);
             Assert.DoesNotContain("sCalculationWarningCategorySafetyMismatch", warnings);
         }
+
+        [Fact]
+        public void WaterAccumulationFactorReadsFallingGradesByTheirSize()
+        {
+            var factor = typeof(DrainingCalculation).GetMethod("WaterAccumulationFactor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            // grades -10 above and -20 below: i = 10 / 20 = 0.5, q = 0.02 * 20 / 1 = 0.4, table 22 row 0.40 column 0.5
+            Assert.Equal(1.32, (double)factor.Invoke(null, new object[] { -10.0, -20.0, 0.02, 0.0, 1.0 }), 6);
+        }
     }
 }
