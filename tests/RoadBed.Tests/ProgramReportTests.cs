@@ -130,5 +130,28 @@ namespace RoadBed.Tests
             Assert.Contains("25.0", texts);
             Assert.True(entities.OfType<Elvora.Dwg.Entities.DwgLine>().Count() >= 4);
         }
+
+        [Fact]
+        public void ConstructionTableStartsTheLayerAfterAStabilizedOneBelowBothItsRows()
+        {
+            // CalculationReports4's construction section: a stabilized layer (value 19) takes two rows of the layer table,
+            // its caption and the stabilization note.
+            var stabilized = new MaterialParametersLayer(new RoadBedStone("s") { Name = "Stabilized" }, LayerType.Fixed, 20, 0, 1);
+            stabilized.AppendValue(19, 1.0);
+            var result = new CalculationResult();
+            result.AppendValue("s687198", new List<MaterialParametersLayer> {
+                new MaterialParametersLayer(new RoadBedAsphalt("a") { Name = "Asphalt" }, LayerType.Fixed, 5, 0, 1),
+                stabilized,
+                new MaterialParametersLayer(new RoadBedStone("b") { Name = "Sand" }, LayerType.Fixed, 30, 0, 1) });
+            var document = new ReportDocument();
+
+            Program.GetType("CalculationReports4.CalculationReportBuilder").GetMethod("AddConstructionCalculationAndResultGOST204", Any)
+                .Invoke(null, new object[] { document, result });
+
+            TableNode layerTable = document.Nodes.OfType<TableNode>().Last();
+            var names = layerTable.Nodes.Where(c => c.Column == 2 && c.Row > 0).OrderBy(c => c.Row).Select(c => c.Row + " " + c.Text);
+            Assert.Equal(new[] { "1 Asphalt", "2 Stabilized", "3 sStabilizedReasonDescription", "4 Sand" }, names);
+            Assert.Equal(5, layerTable.RowsCount);
+        }
     }
 }
