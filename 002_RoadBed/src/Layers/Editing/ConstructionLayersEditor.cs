@@ -2908,13 +2908,19 @@ namespace Layers.Editing
             }
 
             /// <summary>
-            /// Builds the report table rows from the layers read before the search. Returns null on
-            /// errors or missing results.
+            /// Builds the report table rows with the variant heights. Returns null on errors or
+            /// missing results.
             /// </summary>
             public IList<string[]> BuildReportRows(PavementUtilities.SolutionResult v)
             {
+                for (int i = 0; i < temp_layers.Count; i++)
+                {
+                    ConstructionLayer cl = temp_layers[i];
+                    temp_layers[i] = new ConstructionLayer(cl.Material, cl.LayerType, v.LayerHeights[i], cl.Price, cl.AgeFactor);
+                }
+
                 CalculationResult res;
-                PavementUtilities.ExecuteWithLayers(Context.solution, Inputs.calculations, layers, out res);
+                PavementUtilities.ExecuteWithLayers(Context.solution, Inputs.calculations, temp_layers, out res);
 
                 if (res.HasErrors)
                     return null;
