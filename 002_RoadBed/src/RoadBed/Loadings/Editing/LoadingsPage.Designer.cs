@@ -121,7 +121,7 @@ namespace RoadBed.Loadings.Editing
             this.reductionFactorEditor.Name = Localization.ResourceLookup.lty(493968);
             this.reductionFactorEditor.Size = new System.Drawing.Size(708, 230);
             this.reductionFactorEditor.TabIndex = 0;
-            this.reductionFactorEditor.Changed += new System.EventHandler(this.helpLabel_Click);
+            this.reductionFactorEditor.Changed += new System.EventHandler(this.control_Changed);
             // 
             // loadingComboBox
             // 
