@@ -922,7 +922,7 @@ namespace RoadBed.Ui.Loadings
             m_ngsrTableLayout.Name = "m_ngsrTableLayout";
             m_ngsrTableLayout.Size = new System.Drawing.Size(717, 234);
             m_ngsrTableLayout.TabIndex = 0;
-            m_ngsrTableLayout.Changed += new System.EventHandler(HelpLabel_Click);
+            m_ngsrTableLayout.Changed += new System.EventHandler(OnLoadingFactor_TextChanged);
             // 
             // m_NgTableLayout
             // 
