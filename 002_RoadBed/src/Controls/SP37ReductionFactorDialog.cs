@@ -62,7 +62,7 @@ namespace Ui.ReductionFactor
             this.factorEditor = new ReductionFactorEditor();
             this.SuspendLayout();
             this.factorEditor.Dock = DockStyle.Fill;
-            this.factorEditor.Editable = false;
+            this.factorEditor.Editable = true;
             this.factorEditor.Name = "factorEditor";
             this.factorEditor.TabIndex = 0;
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
