@@ -19,6 +19,7 @@ namespace FrameWindows
             components = null;
             tabHost = new TabPanelHost(this);
             InitializeComponent();
+            this.Disposed += new System.EventHandler(this.OnPaneDisposed);
             ReportSections.ReportSectionBase reportSection = new CalculationReports3.CalculationReport();
             Forms.ManagedForm construction = new ConstructionPage(document, reportSection);
             AddTab(RoadBed.Properties.Resources.sConstructionFrame, construction);
