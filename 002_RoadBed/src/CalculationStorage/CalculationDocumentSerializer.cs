@@ -479,6 +479,9 @@ namespace CalculationStorage
                 if (calculation.TryGetValue<RoadBed.Calculations.General.TerraType>(lx.aii.lty(818028), out subgradeSoilType))
                     node.AddInt(lx.aii.lty(818052), (int)subgradeSoilType);
 
+                if (calculation.TryGetValue<RoadBed.Calculations.General.TerraType>(lx.aii.lty(814606), out subgradeSoilType))
+                    node.AddInt(lx.aii.lty(814584), (int)subgradeSoilType);
+
                 if (calculation.TryGetValue<RoadBed.Calculations.General.ReliefType>(lx.aii.lty(818074), out terrainReliefType))
                     node.AddInt(lx.aii.lty(818100), (int)terrainReliefType);
 
