@@ -489,6 +489,9 @@ namespace RoadBed.Persistence5
             if (calculation.TryGetValue(ResourceLookup.GetString(858640), out terraType))
                 node.AddInt(ResourceLookup.GetString(858664), (Int32)terraType);
 
+            if (calculation.TryGetValue(ResourceLookup.GetString(854176), out terraType))
+                node.AddInt(ResourceLookup.GetString(854154), (Int32)terraType);
+
             if (calculation.TryGetValue(ResourceLookup.GetString(858686), out reliefType))
                 node.AddInt(ResourceLookup.GetString(858712), (Int32)reliefType);
 
