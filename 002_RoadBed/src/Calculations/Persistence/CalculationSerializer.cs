@@ -484,6 +484,11 @@ namespace Calculations.Persistence
                 {
                     node.AddInt(ResourceLookup.lty(801266), (int)terraType);
                 }
+                found = calculation.TryGetValue<TerraType>(ResourceLookup.lty(796714), out terraType);
+                if (found)
+                {
+                    node.AddInt(ResourceLookup.lty(796692), (int)terraType);
+                }
                 found = calculation.TryGetValue<ReliefType>(ResourceLookup.lty(801288), out reliefType);
                 if (found)
                 {
