@@ -153,5 +153,17 @@ namespace RoadBed.Tests
             Assert.Equal(new[] { "1 Asphalt", "2 Stabilized", "3 sStabilizedReasonDescription", "4 Sand" }, names);
             Assert.Equal(5, layerTable.RowsCount);
         }
+
+        [Fact]
+        public void ResultsViewShowsADocumentWithNoResultYet()
+        {
+            object document = Program.GetType("Documents2.OdnFileFormat").GetMethod("CreateDocument").Invoke(
+                Activator.CreateInstance(Program.GetType("Documents2.OdnFileFormat"), true), null);
+            object writer = Activator.CreateInstance(Program.GetType("App.Reports3.CalculationReport"), true);
+            var view = (System.Windows.Forms.Control)Activator.CreateInstance(Program.GetType("RoadBedViews.CalculationResultsView"), Any, null, new[] { document, writer }, null);
+            view.GetType().GetMethod("ShowResult", Any).Invoke(view, new[] { document, null });
+            var criteria = (System.Windows.Forms.ListView)view.GetType().GetField("criteriaListView", Any).GetValue(view);
+            Assert.Empty(criteria.Items);
+        }
     }
 }
