@@ -5,7 +5,7 @@ using RoadBed.Editing;
 namespace CalculationViews3
 {
 	// Constructor the tabs' other half lacks (ComparisonDocument.CreateEditor calls it): the
-	// comparison's edit frame on a tab (ReportViews.CalculationReportPanel is left out by r002).
+	// comparison's edit frame on a tab (ReportViews.CalculationReportPanel is left out of the build).
 	internal partial class CalculationTabs
 	{
 		public CalculationTabs(Comparison.ComparisonDocument document)

@@ -1,5 +1,5 @@
 namespace RoadBed.Properties {
-    // The report strings RoadBedReports2 and LayerSectionDrawer read that no Resources part held (r002).
+    // The report strings RoadBedReports2 and LayerSectionDrawer read that no Resources part held.
     internal partial class Resources {
         
         internal static string sConstructionTableHeightColumnFortifiedData {

@@ -1,5 +1,5 @@
 namespace RoadBed.Properties {
-    // The resource strings the property-grid converters read that no Resources part held (u002).
+    // The resource strings the property-grid converters read that no Resources part held.
     internal partial class Resources {
         
         internal static string sHatchFilename {

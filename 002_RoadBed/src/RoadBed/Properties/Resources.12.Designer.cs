@@ -1,6 +1,6 @@
 namespace RoadBed.Properties {
     // The resource strings the documents' calculation lists and the loading pages read that no
-    // Resources part held (e002).
+    // Resources part held.
     internal partial class Resources {
         
         internal static string D9_BOGostValueName {
