@@ -52,7 +52,7 @@ namespace DwgTableWriters
 
 			DwgBlocks tables = (DwgBlocks)obj;
 			DwgBlock modelSpace, paperSpace;
-			BlockSelector.um(tables.Drawing, out modelSpace, out paperSpace);
+			BlockSelector.GetSpaceBlocks(tables.Drawing, out modelSpace, out paperSpace);
 
 			for (int i = 0; i < tables.Count; i++)
 			{

@@ -88,7 +88,7 @@ namespace DwgWriter
                 BlockSelector.uq(drawing, handles, ref handleSeed, dimensionBlocks, fields);
                 DwgBlock modelSpace;
                 DwgBlock active;
-                BlockSelector.um(drawing, out modelSpace, out active);
+                BlockSelector.GetSpaceBlocks(drawing, out modelSpace, out active);
                 this.codePage = BlockSelector.up(out this.encoding);
                 // Placeholder for the file header. WriteFileHeader overwrites exactly these 256
                 // bytes.
