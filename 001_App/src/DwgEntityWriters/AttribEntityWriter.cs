@@ -279,7 +279,7 @@ namespace DwgEntityWriters
 
 			bw.WriteBitShort(0);
 
-			bw.WriteRawByte(BlockSelector.uo(entity.Lineweight));
+			bw.WriteRawByte(BlockSelector.ToLineweightIndex(entity.Lineweight));
 		}
 
 		/// <summary>

@@ -136,7 +136,7 @@ namespace EntityCodecs
             writer.WriteBit(0);
             writer.WriteBit(0);
             writer.WriteBitShort(0);
-            writer.WriteRawByte(BlockSelector.uo(owner.Lineweight));
+            writer.WriteRawByte(BlockSelector.ToLineweightIndex(owner.Lineweight));
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]

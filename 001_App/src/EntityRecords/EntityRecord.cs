@@ -114,7 +114,7 @@ namespace EntityRecords
             owner.WriteBit(0);
             owner.WriteBit(0);
             owner.WriteBitShort(0);
-            owner.WriteRawByte(BlockSelector.FromTfToC(_parent.Lineweight));
+            owner.WriteRawByte(BlockSelector.ToLineweightIndex(_parent.Lineweight));
         }
                 
         protected override void WriteTrailerData(object currentClass, Dictionary<object, int> handles, BitWriter owner)

@@ -70,7 +70,7 @@ namespace LayerWriting
                 flags |= 0x0010;
 
             // LineWeight
-            flags += (short)(BlockSelector.uo(layer.Lineweight) << 5);
+            flags += (short)(BlockSelector.ToLineweightIndex(layer.Lineweight) << 5);
             
             b.WriteBitShort(flags);
 
