@@ -85,7 +85,7 @@ namespace DwgWriter
                 // back as the next free value and is later written to the aux header and the
                 // objects section.
                 int handleSeed = 512;
-                BlockSelector.uq(drawing, handles, ref handleSeed, dimensionBlocks, fields);
+                BlockSelector.AssignHandles(drawing, handles, ref handleSeed, dimensionBlocks, fields);
                 DwgBlock modelSpace;
                 DwgBlock active;
                 BlockSelector.GetSpaceBlocks(drawing, out modelSpace, out active);
