@@ -89,7 +89,7 @@ namespace DwgWriter
                 DwgBlock modelSpace;
                 DwgBlock active;
                 BlockSelector.GetSpaceBlocks(drawing, out modelSpace, out active);
-                this.codePage = BlockSelector.up(out this.encoding);
+                this.codePage = BlockSelector.GetCodePage(out this.encoding);
                 // Placeholder for the file header. WriteFileHeader overwrites exactly these 256
                 // bytes.
                 for (int index = 0; index < 256; ++index)
