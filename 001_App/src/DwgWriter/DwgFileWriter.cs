@@ -590,8 +590,8 @@ namespace DwgWriter
                     while (index < map.Count)
                     {
                         long position = chunk.Position;
-                        BlockSelector.va(chunk, map[index].Key - lastHandle);
-                        BlockSelector.uz(chunk, map[index].Value - lastOffset);
+                        BlockSelector.WriteModularChar(chunk, map[index].Key - lastHandle);
+                        BlockSelector.WriteSignedModularChar(chunk, map[index].Value - lastOffset);
                         KeyValuePair<int, int> keyValuePair = map[index];
                         lastHandle = keyValuePair.Key;
                         lastOffset = map[index].Value;
