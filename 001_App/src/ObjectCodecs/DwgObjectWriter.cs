@@ -60,12 +60,12 @@ namespace ObjectCodecs
             // bytes.
             CompressedBlockWriter crc = new CompressedBlockWriter();
             crc.qn(0xC0C1);
-            BlockSelector.un(crc, size);
+            BlockSelector.AddModularShortToCrc(crc, size);
             crc.qt(bytes, 0, size);
             // The map keeps the offset of the size prefix, taken before anything of this object is
             // written to the output.
             map.Add(new KeyValuePair<int, int>(handle, (int)writer.BaseStream.Position));
-            BlockSelector.ul(writer, size);
+            BlockSelector.WriteModularShort(writer, size);
             writer.Write(bytes, 0, size);
             writer.Write(crc.qm());
         }
