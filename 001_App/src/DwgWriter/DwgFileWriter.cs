@@ -522,9 +522,9 @@ namespace DwgWriter
             buffer.SetLength(0L);
             BinaryWriter binaryWriter = new BinaryWriter((Stream)buffer);
             // Leading int of the header variables section. The bit-level content is then produced
-            // by BlockSelector.vb, which also fills the handle map.
+            // by BlockSelector.WriteObjects, which also fills the handle map.
             binaryWriter.Write(3530);
-            BlockSelector.vb(new BitWriter(AcadVersion.R2004, this.encoding, this.codePage), binaryWriter, map, drawing, handles, dimensionBlocks, fields);
+            BlockSelector.WriteObjects(new BitWriter(AcadVersion.R2004, this.encoding, this.codePage), binaryWriter, map, drawing, handles, dimensionBlocks, fields);
             this.WriteSection(section, buffer, true, output);
         }
 
@@ -811,7 +811,7 @@ namespace DwgWriter
         }
 
         /// <summary>
-        /// The objects themselves are written by BlockSelector.uy, starting from the handles given
+        /// The objects themselves are written by BlockSelector.WriteHeaderVariables, starting from the handles given
         /// out at the start and the next free handle.
         /// </summary>
         private void WriteObjects(
@@ -824,7 +824,7 @@ namespace DwgWriter
         {
             buffer.SetLength(0L);
             BinaryWriter binaryWriter = new BinaryWriter((Stream)buffer);
-            BlockSelector.uy(new BitWriter(AcadVersion.R2004, this.encoding, this.codePage), binaryWriter, drawing, handles, handleSeed);
+            BlockSelector.WriteHeaderVariables(new BitWriter(AcadVersion.R2004, this.encoding, this.codePage), binaryWriter, drawing, handles, handleSeed);
             this.WriteSection(section, buffer, true, output);
         }
 
