@@ -19,7 +19,7 @@ namespace EntityCodecs
         sealed protected override void WriteHeaderData(object entity, Dictionary<object, int> handles, BitWriter writer)
         {
             DimensionRecord record = (DimensionRecord)entity;
-            DwgEntity owner = record.ru();
+            DwgEntity owner = record.GetEntity();
             WriteCommonData(record, handles, writer);
             WriteEntityData(owner, writer);
         }
@@ -29,20 +29,20 @@ namespace EntityCodecs
         {
             DimensionRecord record = (DimensionRecord)entity;
             WriteCommonHandles(record, handles, writer);
-            WriteEntityExtra(record.ru(), handles, writer);
+            WriteEntityExtra(record.GetEntity(), handles, writer);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override int GetHandle(object entity, Dictionary<object, int> handles)
         {
             DimensionRecord record = (DimensionRecord)entity;
-            return handles[record.ru()];
+            return handles[record.GetEntity()];
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         void WriteCommonData(DimensionRecord record, Dictionary<object, int> handles, BitWriter writer)
         {
-            DwgEntity owner = record.ru();
+            DwgEntity owner = record.GetEntity();
             int handle = handles[owner];
             writer.WriteBit(0);
             // The two-bit mode is 2 when the entity's block matches ro() and 1 when it matches
@@ -142,7 +142,7 @@ namespace EntityCodecs
         [MethodImpl(MethodImplOptions.NoInlining)]
         void WriteCommonHandles(DimensionRecord record, Dictionary<object, int> handles, BitWriter writer)
         {
-            DwgEntity owner = record.ru();
+            DwgEntity owner = record.GetEntity();
             int handle = handles[owner];
             Elvora.Dwg.DwgBlock block = owner.FindBlock();
             // This condition must mirror the mode chosen in WriteCommonData.

@@ -25,13 +25,10 @@ namespace ao
         }
 
         /// <summary>The entity.</summary>
-        public DwgEntity ru()
+        public DwgEntity GetEntity()
         {
             return entity;
         }
-
-        /// <summary>ru under the name Polyline3DSerializer and PolyfaceMeshSerializer call it by.</summary>
-        public DwgEntity GetEntity() => ru();
 
         /// <summary>Model space.</summary>
         public DwgBlock ro()

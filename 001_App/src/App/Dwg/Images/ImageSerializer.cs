@@ -21,7 +21,7 @@ namespace App.Dwg.Images
         public override void WriteObject(Object obj, Dictionary<Object, Int32> handles, System.IO.BinaryWriter writer, BitWriter dxf, List<KeyValuePair<Int32, Int32>> map)
         {
             DimensionRecord record = (DimensionRecord)obj;
-            ImageReactorSerializer.Instance.WriteObject(record.ru(), handles, writer, dxf, map);
+            ImageReactorSerializer.Instance.WriteObject(record.GetEntity(), handles, writer, dxf, map);
             base.WriteObject(obj, handles, writer, dxf, map);
         }
 

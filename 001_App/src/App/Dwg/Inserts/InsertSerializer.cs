@@ -22,7 +22,7 @@ namespace App.Dwg.Inserts
         {
             base.WriteObject(obj, handles, writer, dxf, map);
             DimensionRecord record = (DimensionRecord)obj;
-            DwgInsert insert = (DwgInsert)record.ru();
+            DwgInsert insert = (DwgInsert)record.GetEntity();
             if (insert.HasAttribs)
             {
                 List<IAttrib> attribs = new List<IAttrib>(insert.Attribs);
@@ -97,7 +97,7 @@ namespace App.Dwg.Inserts
         {
             base.WriteTrailerData(obj, handles, dxf);
             DimensionRecord record = (DimensionRecord)obj;
-            DwgInsert insert = (DwgInsert)record.ru();
+            DwgInsert insert = (DwgInsert)record.GetEntity();
             if (insert.HasAttribs)
             {
                 List<IAttrib> attribs = new List<IAttrib>(insert.Attribs);

@@ -355,7 +355,7 @@ namespace Elvora.Dwg.DimensionWriters
             DimensionRecord dim = (DimensionRecord)entity;
             // Throws if any referenced block, style or linetype has no entry in the handle map, so
             // those must be registered before dimensions are written.
-            Dictionary<short, object> xRecord = XrecordStyle((DwgDimension)dim.ru(), handles);
+            Dictionary<short, object> xRecord = XrecordStyle((DwgDimension)dim.GetEntity(), handles);
             // With no overrides nothing is written at all, not even an empty brace pair.
             if (xRecord.Count > 0)
             {
