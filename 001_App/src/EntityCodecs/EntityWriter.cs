@@ -45,17 +45,17 @@ namespace EntityCodecs
             DwgEntity owner = record.GetEntity();
             int handle = handles[owner];
             writer.WriteBit(0);
-            // The two-bit mode is 2 when the entity's block matches ro() and 1 when it matches
-            // rp(); in every other case it is 0, and then the trailer writes an explicit owner
+            // The two-bit mode is 2 when the entity's block matches GetModelSpace() and 1 when it matches
+            // GetPaperSpace(); in every other case it is 0, and then the trailer writes an explicit owner
             // reference.
             Elvora.Dwg.DwgBlock block = owner.FindBlock();
-            if (block == record.ro())
+            if (block == record.GetModelSpace())
             {
                 writer.WriteTwoBits((byte)2);
             }
             else
             {
-                if (block == record.rp())
+                if (block == record.GetPaperSpace())
                 {
                     writer.WriteTwoBits((byte)1);
                 }
@@ -75,17 +75,17 @@ namespace EntityCodecs
                 // For the first and last entries of a block, the block handle plus 1 or plus 2
                 // stands in as the neighbour.
                 int prevHandle = 0, nextHandle = 0;
-                if (record.rs() > 0)
+                if (record.GetIndex() > 0)
                 {
-                    prevHandle = handles[block[record.rs() - 1]];
+                    prevHandle = handles[block[record.GetIndex() - 1]];
                 }
                 else
                 {
                     prevHandle = handles[block] + 1;
                 }
-                if (record.rs() < block.Count - 1)
+                if (record.GetIndex() < block.Count - 1)
                 {
-                    nextHandle = handles[block[record.rs() + 1]];
+                    nextHandle = handles[block[record.GetIndex() + 1]];
                 }
                 else
                 {
@@ -146,7 +146,7 @@ namespace EntityCodecs
             int handle = handles[owner];
             Elvora.Dwg.DwgBlock block = owner.FindBlock();
             // This condition must mirror the mode chosen in WriteCommonData.
-            if (block != record.ro() && block != record.rp())
+            if (block != record.GetModelSpace() && block != record.GetPaperSpace())
             {
                 writer.WriteHandleReference(3, handle, handles[block]);
             }
@@ -154,24 +154,24 @@ namespace EntityCodecs
             {
                 if (owner.HasField)
                 {
-                    writer.WriteHandle(3, record.rq());
+                    writer.WriteHandle(3, record.GetFieldHandle());
                 }
             }
             if ((int)writer.Version < 7)
             {
                 writer.WriteHandle(3, 0);
                 int prevHandle = 0, nextHandle = 0;
-                if (record.rs() > 0)
+                if (record.GetIndex() > 0)
                 {
-                    prevHandle = handles[block[record.rs() - 1]];
+                    prevHandle = handles[block[record.GetIndex() - 1]];
                 }
                 else
                 {
                     prevHandle = handles[block] + 1;
                 }
-                if (record.rs() < block.Count - 1)
+                if (record.GetIndex() < block.Count - 1)
                 {
-                    nextHandle = handles[block[record.rs() + 1]];
+                    nextHandle = handles[block[record.GetIndex() + 1]];
                 }
                 else
                 {

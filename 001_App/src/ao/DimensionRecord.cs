@@ -31,25 +31,25 @@ namespace ao
         }
 
         /// <summary>Model space.</summary>
-        public DwgBlock ro()
+        public DwgBlock GetModelSpace()
         {
             return modelSpace;
         }
 
         /// <summary>Paper space.</summary>
-        public DwgBlock rp()
+        public DwgBlock GetPaperSpace()
         {
             return paperSpace;
         }
 
         /// <summary>Handle of the entity's field, 0 for none.</summary>
-        public int rq()
+        public int GetFieldHandle()
         {
             return fieldHandle;
         }
 
         /// <summary>Position of the entity in its block.</summary>
-        public int rs()
+        public int GetIndex()
         {
             return index;
         }
