@@ -17,9 +17,9 @@ public class DwgExportTests
 {
     static readonly Assembly Dwg = typeof(Dwt2004ExportProvider).Assembly;
 
-    // The writer's own page checksum (DwgFileWriter.ix) and CRC-16 (w.CompressedBlockWriter).
-    static uint Ix(uint seed, byte[] b, int off, int len) => (uint)Dwg.GetType("DwgWriter.DwgFileWriter")
-        .GetMethod("ix", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { seed, b, off, len });
+    // The writer's own page checksum (DwgFileWriter.PageChecksum) and CRC-16 (w.CompressedBlockWriter).
+    static uint PageChecksum(uint seed, byte[] b, int off, int len) => (uint)Dwg.GetType("DwgWriter.DwgFileWriter")
+        .GetMethod("PageChecksum", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { seed, b, off, len });
     static ushort Crc16(byte[] b, int off, int len)
     {
         Type t = Dwg.GetType("w.CompressedBlockWriter"); object c = Activator.CreateInstance(t, true);
@@ -55,7 +55,7 @@ public class DwgExportTests
     {
         byte[] h = f.Skip(at).Take(20).ToArray(); Array.Clear(h, 16, 4);
         int packed = BitConverter.ToInt32(f, at + 8);
-        Assert.Equal(BitConverter.ToUInt32(f, at + 16), Ix(Ix(0, h, 0, 20), f, at + 20, packed));
+        Assert.Equal(BitConverter.ToUInt32(f, at + 16), PageChecksum(PageChecksum(0, h, 0, 20), f, at + 20, packed));
         return Unpack(f, at + 20, packed);
     }
 
@@ -96,10 +96,10 @@ public class DwgExportTests
                 byte[] h = Enumerable.Range(0, 8).SelectMany(w => BitConverter.GetBytes(BitConverter.ToInt32(f, o + 4 * w) ^ 0x4164536B ^ o)).ToArray();
                 Assert.Equal(0x4163043B, BitConverter.ToInt32(h, 0));
                 Assert.Equal((ulong)off, BitConverter.ToUInt64(h, 16));
-                uint dataSum = Ix(0, f, o + 32, size);
+                uint dataSum = PageChecksum(0, f, o + 32, size);
                 Assert.Equal(dataSum, BitConverter.ToUInt32(h, 28));
                 uint headerSum = BitConverter.ToUInt32(h, 24); Array.Clear(h, 24, 4);
-                Assert.Equal(headerSum, Ix(dataSum, h, 0, 32));
+                Assert.Equal(headerSum, PageChecksum(dataSum, h, 0, 32));
                 byte[] plain = packed ? Unpack(f, o + 32, size) : f.Skip(o + 32).Take(size).ToArray();
                 Array.Copy(plain, 0, data, off, Math.Min(plain.Length, data.Length - off));
             }

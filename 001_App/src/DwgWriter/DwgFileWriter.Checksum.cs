@@ -6,7 +6,7 @@ namespace DwgWriter
         /// The R2004 page checksum: two 16-bit sums in the manner of Adler-32, taken modulo 0xFFF1 every 0x15B0 bytes
         /// so they cannot overflow. seed carries an earlier result on, so a checksum can run over several buffers.
         /// </summary>
-        internal static uint ix(uint seed, byte[] buf, int off, int len)
+        internal static uint PageChecksum(uint seed, byte[] buf, int off, int len)
         {
             uint sum1 = seed & 0xFFFF;
             uint sum2 = seed >> 16;

@@ -1002,7 +1002,7 @@ namespace DwgWriter
             page.SetIndex(this.records.Count + 1);
             page.SetSectionOffset(dataOffset);
             page.SetOffset(position);
-            page.SetDataChecksum(DwgFileWriter.ix(0U, pageBuffer.GetBuffer(), 0, (int)pageBuffer.Length));
+            page.SetDataChecksum(DwgFileWriter.PageChecksum(0U, pageBuffer.GetBuffer(), 0, (int)pageBuffer.Length));
             uint dataChecksum = page.GetDataChecksum();
             // Padding after the page data up to the next 32-byte boundary.
             int count = DwgFileWriter.GetPadding((int)pageBuffer.Length);
@@ -1016,7 +1016,7 @@ namespace DwgWriter
             page.SetHeaderChecksum(0U);
             MemoryStream headerStream = new MemoryStream(32);
             DwgFileWriter.WritePageHeader(headerStream, section, page, pageType);
-            page.SetHeaderChecksum(DwgFileWriter.ix(dataChecksum, headerStream.GetBuffer(), 0, (int)headerStream.Length));
+            page.SetHeaderChecksum(DwgFileWriter.PageChecksum(dataChecksum, headerStream.GetBuffer(), 0, (int)headerStream.Length));
             headerStream.SetLength(0L);
             headerStream.Position = 0L;
             DwgFileWriter.WritePageHeader(headerStream, section, page, pageType);
@@ -1100,8 +1100,8 @@ namespace DwgWriter
             // The checksum starts with the header, written while the checksum field is still zero,
             // and carries on over the compressed bytes. The header is then written again with the
             // final value.
-            pageMap.SetChecksum(DwgFileWriter.ix(0U, headerStream.GetBuffer(), 0, (int)headerStream.Length));
-            pageMap.SetChecksum(DwgFileWriter.ix(pageMap.GetChecksum(), compressedStream.GetBuffer(), 0, (int)compressedStream.Length));
+            pageMap.SetChecksum(DwgFileWriter.PageChecksum(0U, headerStream.GetBuffer(), 0, (int)headerStream.Length));
+            pageMap.SetChecksum(DwgFileWriter.PageChecksum(pageMap.GetChecksum(), compressedStream.GetBuffer(), 0, (int)compressedStream.Length));
             DwgFileWriter.WritePageMapHeader(pageMap, output);
             output.Write(compressedStream.GetBuffer(), 0, (int)compressedStream.Length);
             DwgFileWriter.WritePageMapHeader(new DwgFileWriter.PageMap(pageMap.GetId()), output);
