@@ -23,8 +23,8 @@ public class DwgExportTests
     static ushort Crc16(byte[] b, int off, int len)
     {
         Type t = Dwg.GetType("w.CompressedBlockWriter"); object c = Activator.CreateInstance(t, true);
-        t.GetMethod("qn").Invoke(c, new object[] { 0xC0C1 }); t.GetMethod("qt").Invoke(c, new object[] { b, off, len });
-        return (ushort)t.GetMethod("qm").Invoke(c, null);
+        t.GetMethod("Reset").Invoke(c, new object[] { 0xC0C1 }); t.GetMethod("AddRange").Invoke(c, new object[] { b, off, len });
+        return (ushort)t.GetMethod("GetCrc").Invoke(c, null);
     }
 
     // R2004 LZ77, as LzCompressor writes it.

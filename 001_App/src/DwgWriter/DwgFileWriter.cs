@@ -617,15 +617,15 @@ namespace DwgWriter
                     CompressedBlockWriter crcWriter = new CompressedBlockWriter();
                     // The CRC starts from 49345 and covers the two size bytes and then the data,
                     // in the same order they are written.
-                    crcWriter.qn(49345);
-                    crcWriter.qr((byte)(chunkSize >> 8));
-                    crcWriter.qr((byte)chunkSize);
-                    crcWriter.qs(array);
+                    crcWriter.Reset(49345);
+                    crcWriter.AddByte((byte)(chunkSize >> 8));
+                    crcWriter.AddByte((byte)chunkSize);
+                    crcWriter.AddBytes(array);
                     binaryWriter.Write((byte)(chunkSize >> 8));
                     binaryWriter.Write((byte)chunkSize);
                     binaryWriter.Write(array);
-                    binaryWriter.Write((byte)(crcWriter.qm() >> 8));
-                    binaryWriter.Write((byte)crcWriter.qm());
+                    binaryWriter.Write((byte)(crcWriter.GetCrc() >> 8));
+                    binaryWriter.Write((byte)crcWriter.GetCrc());
                 }
                 // Ends the map with a chunk of size 2 that holds no entries, followed by its two
                 // fixed CRC bytes. An empty map writes only this.
@@ -691,9 +691,9 @@ namespace DwgWriter
             // The CRC covers the 4-byte length and then the data, with the same seed as the handle
             // map.
             CompressedBlockWriter crcWriter = new CompressedBlockWriter();
-            crcWriter.qn(49345);
-            crcWriter.qp(length);
-            crcWriter.qs(data);
+            crcWriter.Reset(49345);
+            crcWriter.AddInt32(length);
+            crcWriter.AddBytes(data);
             binaryWriter.Write(new byte[16]
             {
         (byte) 141,
@@ -715,7 +715,7 @@ namespace DwgWriter
             });
             binaryWriter.Write(length);
             binaryWriter.Write(data);
-            binaryWriter.Write(crcWriter.qm());
+            binaryWriter.Write(crcWriter.GetCrc());
             binaryWriter.Write(new byte[16]
             {
         (byte) 114,

@@ -59,15 +59,15 @@ namespace ObjectCodecs
             // The CRC starts from a fixed seed and covers the size prefix as well as the object
             // bytes.
             CompressedBlockWriter crc = new CompressedBlockWriter();
-            crc.qn(0xC0C1);
+            crc.Reset(0xC0C1);
             BlockSelector.AddModularShortToCrc(crc, size);
-            crc.qt(bytes, 0, size);
+            crc.AddRange(bytes, 0, size);
             // The map keeps the offset of the size prefix, taken before anything of this object is
             // written to the output.
             map.Add(new KeyValuePair<int, int>(handle, (int)writer.BaseStream.Position));
             BlockSelector.WriteModularShort(writer, size);
             writer.Write(bytes, 0, size);
-            writer.Write(crc.qm());
+            writer.Write(crc.GetCrc());
         }
         
         protected abstract void WriteHeaderData(object entity, Dictionary<object, int> handles, BitWriter writer);

@@ -23,40 +23,40 @@ namespace w
         }
 
         /// <summary>Starts over from the seed.</summary>
-        public void qn(int seed)
+        public void Reset(int seed)
         {
             crc = (ushort)seed;
         }
 
         /// <summary>Adds one byte.</summary>
-        public void qr(byte value)
+        public void AddByte(byte value)
         {
             crc = (ushort)((crc >> 8) ^ table[(crc ^ value) & 0xFF]);
         }
 
         /// <summary>Adds all bytes of the array.</summary>
-        public void qs(byte[] data)
+        public void AddBytes(byte[] data)
         {
-            qt(data, 0, data.Length);
+            AddRange(data, 0, data.Length);
         }
 
         /// <summary>Adds the four bytes of an int, low byte first, as it is written.</summary>
-        public void qp(int value)
+        public void AddInt32(int value)
         {
-            qr((byte)value);
-            qr((byte)(value >> 8));
-            qr((byte)(value >> 16));
-            qr((byte)(value >> 24));
+            AddByte((byte)value);
+            AddByte((byte)(value >> 8));
+            AddByte((byte)(value >> 16));
+            AddByte((byte)(value >> 24));
         }
 
-        public void qt(byte[] data, int offset, int length)
+        public void AddRange(byte[] data, int offset, int length)
         {
             for (int i = offset; i < offset + length; i++)
-                qr(data[i]);
+                AddByte(data[i]);
         }
 
         /// <summary>The CRC so far.</summary>
-        public ushort qm()
+        public ushort GetCrc()
         {
             return crc;
         }
