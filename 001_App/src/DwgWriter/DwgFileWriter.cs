@@ -253,8 +253,8 @@ namespace DwgWriter
             uint crc = uint.MaxValue;
             byte[] data = buffer.GetBuffer();
             for (int index = 0; (long)index < buffer.Length; ++index)
-                crc = Crc32Calculator.qv(crc, data[index]);
-            crc = Crc32Calculator.qv(Crc32Calculator.qv(Crc32Calculator.qv(Crc32Calculator.qv(crc, (byte)0), (byte)0), (byte)0), (byte)0);
+                crc = Crc32Calculator.AddByte(crc, data[index]);
+            crc = Crc32Calculator.AddByte(Crc32Calculator.AddByte(Crc32Calculator.AddByte(Crc32Calculator.AddByte(crc, (byte)0), (byte)0), (byte)0), (byte)0);
             binaryWriter.Write(~crc);
             // The XOR runs after the CRC is written, so the CRC is taken over the plain bytes. The
             // padding table is 256 bytes long, so this block must stay at or under 256 bytes.

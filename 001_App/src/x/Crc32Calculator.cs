@@ -19,7 +19,7 @@ namespace x
         }
 
         /// <summary>Adds one byte to the running (not complemented) CRC.</summary>
-        public static uint qv(uint crc, byte value)
+        public static uint AddByte(uint crc, byte value)
         {
             return table[(crc ^ value) & 0xFF] ^ (crc >> 8);
         }
