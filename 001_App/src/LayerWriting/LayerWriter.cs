@@ -21,9 +21,9 @@ namespace LayerWriting
         }
 
         protected override void WriteExtraData(
-            object a, BitWriter b, Dictionary<object, int> handles)
+            object item, BitWriter writer, Dictionary<object, int> handles)
         {
-            var layer = (DwgLayer)a;
+            var layer = (DwgLayer)item;
 
             if (!string.IsNullOrEmpty(layer.Description))
             {
@@ -32,32 +32,32 @@ namespace LayerWriting
                 map2.Add(new KeyValuePair<short, object>(1000, string.Empty));
                 map2.Add(new KeyValuePair<short, object>(1000, layer.Description));
 
-                WriteExtendedData(120, map2, b);
+                WriteExtendedData(120, map2, writer);
             }
         }
 
-        public override int GetHandle(object a, Dictionary<object, int> handles)
+        public override int GetHandle(object item, Dictionary<object, int> handles)
         {
-            return handles[a];
+            return handles[item];
         }
 
         /// <summary>
         /// Writes nothing unless the feature flag is set.
         /// </summary>
-        protected override void WriteHeaderData(object a, Dictionary<object, int> handles, BitWriter b)
+        protected override void WriteHeaderData(object item, Dictionary<object, int> handles, BitWriter writer)
         {
             if (!FeatureFlags.xn(264)) return;
-            var layer = (DwgLayer)a;
-            b.WriteBitLong(0);
+            var layer = (DwgLayer)item;
+            writer.WriteBitLong(0);
 
             // The extra bit is written only for format versions above 6.
-            if ((int)b.Version > 6)
-                b.WriteBit(1);
+            if ((int)writer.Version > 6)
+                writer.WriteBit(1);
 
-            b.WriteTextString(layer.Name);
-            b.WriteBit(1);
-            b.WriteBitShort(0);
-            b.WriteBit(0);
+            writer.WriteTextString(layer.Name);
+            writer.WriteBit(1);
+            writer.WriteBitShort(0);
+            writer.WriteBit(0);
             
             short flags = 0;
             // Hidden sets 0x02, disabled sets 0x08 and plottable sets 0x10; the lineweight code
@@ -72,26 +72,26 @@ namespace LayerWriting
             // LineWeight
             flags += (short)(BlockSelector.ToLineweightIndex(layer.Lineweight) << 5);
             
-            b.WriteBitShort(flags);
+            writer.WriteBitShort(flags);
 
-            b.WriteEntityColor(layer.Color);
+            writer.WriteEntityColor(layer.Color);
         }
 
         protected override void WriteTrailerData(
-            object                      a,
+            object                      item,
             Dictionary<object, int>     handles,
-            BitWriter                   b)
+            BitWriter                   writer)
         {
-            var layer = (DwgLayer)a;
+            var layer = (DwgLayer)item;
             
             // Owner is the layer table at fixed handle 2. The reference before the linetype is
             // fixed at 15.
-            b.WriteHandle(4, 2);
-            if ((int)b.Version < 7)
-                b.WriteHandle(3, 0);
-            b.WriteHandle(5, 0);
-            b.WriteHandle(5, 15);
-            b.WriteHandle(5, handles[layer.Linetype]);
+            writer.WriteHandle(4, 2);
+            if ((int)writer.Version < 7)
+                writer.WriteHandle(3, 0);
+            writer.WriteHandle(5, 0);
+            writer.WriteHandle(5, 15);
+            writer.WriteHandle(5, handles[layer.Linetype]);
         }
 
         #endregion // Overrides

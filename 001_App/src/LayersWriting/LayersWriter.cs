@@ -23,17 +23,17 @@ namespace LayersWriting
 
         /// <inheritdoc />
         public override void WriteObject(
-            object                      a,
+            object                      item,
             Dictionary<object, int>     handles,
-            BinaryWriter                b,
-            BitWriter                   o,
+            BinaryWriter                writer,
+            BitWriter                   bitWriter,
             List<KeyValuePair<int, int>> map)
         {
             // When this feature flag is set nothing is written for the layer table, neither the
             // object nor its dictionaries.
             if (FeatureFlags.xn(248)) return;
-            base.WriteObject(a, handles, b, o, map);
-            var lyrs = (DwgLayers)a;
+            base.WriteObject(item, handles, writer, bitWriter, map);
+            var lyrs = (DwgLayers)item;
             var lyrId = handles[lyrs];
             // layers need the filters and layerstates handle
             new DictionaryWriter(lyrId, 2, 1, 1, new object[]
@@ -42,12 +42,12 @@ namespace LayersWriting
                 handles[lyrs.Drawing.Filters] + 1,
                 "{ACAD_LAYERSTATES",
                 handles[lyrs.Drawing.LayerStates]
-            }).WriteObject(null, handles, b, o, map);
+            }).WriteObject(null, handles, writer, bitWriter, map);
             // Filters go before layer states, so the dictionaries come out in the same order as
             // their entries in the parent dictionary.
-            GenerateFilters(lyrs.Drawing.Filters, lyrId, handles, b, o, map);
+            GenerateFilters(lyrs.Drawing.Filters, lyrId, handles, writer, bitWriter, map);
             // layer states
-            GenerateLayerStates(lyrs.Drawing.LayerStates, lyrId, handles, b, o, map);
+            GenerateLayerStates(lyrs.Drawing.LayerStates, lyrId, handles, writer, bitWriter, map);
         }
 
         /// <summary>
@@ -58,8 +58,8 @@ namespace LayersWriting
             DwgLayersStates             lst,
             int                         lyrs,
             Dictionary<object, int>     handles,
-            BinaryWriter                b,
-            BitWriter                   o,
+            BinaryWriter                writer,
+            BitWriter                   bitWriter,
             List<KeyValuePair<int, int>> map)
         {
             if (FeatureFlags.xn(252)) return;
@@ -75,7 +75,7 @@ namespace LayersWriting
             var dlst   = handles[lst];
             new DictionaryWriter(dlst, lyrs, 1, 1, 
                 _lyrCamera.ToArray()
-            ).WriteObject(null, handles, b, o, map);
+            ).WriteObject(null, handles, writer, bitWriter, map);
             for (var n = 0; n < lst.Count; n++)
             {
                 var ns = lst[n];
@@ -130,7 +130,7 @@ namespace LayersWriting
 
                 new DxfObjectRecord(handles[ns], dlst, 0, 1,
                     map2
-                ).WriteObject(null, handles, b, o, map);
+                ).WriteObject(null, handles, writer, bitWriter, map);
             }
         }
 
@@ -143,8 +143,8 @@ namespace LayersWriting
             DwgLayersFilters             f,
             int                         lyrs,
             Dictionary<object, int>     handles,
-            BinaryWriter                b,
-            BitWriter                   o,
+            BinaryWriter                writer,
+            BitWriter                   bitWriter,
             List<KeyValuePair<int, int>> map)
         {
             if (FeatureFlags.xn(256))
@@ -162,7 +162,7 @@ namespace LayersWriting
                 // The dictionary sits at the collection handle plus one, which is the handle the
                 // parent stored for it.
                 new DictionaryWriter(handles[f] + 1, lyrs, 1, 1, fitems.ToArray() 
-                ).WriteObject(null, handles, b, o, map); 
+                ).WriteObject(null, handles, writer, bitWriter, map); 
 
                 foreach (var flt in f)
                 {
@@ -186,17 +186,17 @@ namespace LayersWriting
                     new DxfObjectRecord(handles[flt.Filters], 
                         handles[f] + 1, 
                         child, 1, map2)
-                        .WriteObject(null, handles, b, o, map);
+                        .WriteObject(null, handles, writer, bitWriter, map);
 
                     if (filst.Count > 0)
                     {
                         new DictionaryWriter(child, handles[flt.Filters], 1, 1, new object[]
                             {
                                 "{ACAD_FILTER", handles[flt.Filters] + 1
-                            }).WriteObject(null, handles, b, o, map);
+                            }).WriteObject(null, handles, writer, bitWriter, map);
 
-                        GenerateFilters(flt.Filters, child, handles, b,
-                            o, map);
+                        GenerateFilters(flt.Filters, child, handles, writer,
+                            bitWriter, map);
                     }
                 }
             }
@@ -326,32 +326,32 @@ namespace LayersWriting
             get { return 50; }
         }
 
-        public override int GetHandle(object a, Dictionary<object, int> handles)
+        public override int GetHandle(object item, Dictionary<object, int> handles)
         {
             // The layer table always sits at fixed handle 2; the layer records' trailers point
             // back to it.
             return 2;
         }
 
-        public override int GetOwnerHandle(object a, Dictionary<object, int> handles)
+        public override int GetOwnerHandle(object item, Dictionary<object, int> handles)
         {
-            return handles[a];
+            return handles[item];
         }
 
-        protected override int GetHandleCount(object a)
+        protected override int GetHandleCount(object item)
         {
-            var lyrs=(DwgLayers)a;
+            var lyrs=(DwgLayers)item;
             // One handle for each layer, written in list order by WriteTrailerData.
             return lyrs.Count;
         }
 
-        protected override void WriteTrailerData(object a, Dictionary<object, int> handles, BitWriter b)
+        protected override void WriteTrailerData(object item, Dictionary<object, int> handles, BitWriter writer)
         {
-            base.WriteTrailerData(a, handles, b);
-            var lyrs = (DwgLayers)a;
+            base.WriteTrailerData(item, handles, writer);
+            var lyrs = (DwgLayers)item;
             for (var i = 0; i < lyrs.Count; i++)
             {
-                b.WriteHandle(2, handles[lyrs[i]]);
+                writer.WriteHandle(2, handles[lyrs[i]]);
             }
         }
 

@@ -24,17 +24,17 @@ namespace LayoutWriting
         /// Most page-setup fields take fixed defaults; only margins, paper size, printer, name, tab
         /// index and paper image origin come from the layout.
         /// </summary>
-        protected override void WriteHeaderData(object a, Dictionary<object, int> handles, BitWriter b)
+        protected override void WriteHeaderData(object item, Dictionary<object, int> handles, BitWriter writer)
         {
             if (FeatureFlags.xn(268)) return;
-            var layout = (DwgLayout)a;
-            b.WriteBitLong(1);
+            var layout = (DwgLayout)item;
+            writer.WriteBitLong(1);
 
-            if ((int)b.Version > 6)
-                b.WriteBit(1);
+            if ((int)writer.Version > 6)
+                writer.WriteBit(1);
 
-            b.WriteTextString(string.Empty);  // Page setup.
-            b.WriteTextString(layout.PrinterName);
+            writer.WriteTextString(string.Empty);  // Page setup.
+            writer.WriteTextString(layout.PrinterName);
 
             // Fixed base plot-settings flags; model layouts add 1024.
             var flags = 4784;
@@ -42,58 +42,58 @@ namespace LayoutWriting
             if (layout.IsModel == true)
                 flags += 1024;
 
-            b.WriteBitShort((short)flags);
+            writer.WriteBitShort((short)flags);
 
-            b.WriteBitDouble(layout.LeftMargin);
-            b.WriteBitDouble(layout.BottomMargin);
-            b.WriteBitDouble(layout.RightMargin);
-            b.WriteBitDouble(layout.TopMargin);
-            b.WriteBitDouble(layout.PaperWidth);
-            b.WriteBitDouble(layout.PaperHeight);
-            b.WriteTextString(string.Empty); // PaperSize
-            b.WritePoint2D(Vector2D.Empty);
-            b.WriteBitShort(2);
-            b.WriteBitShort(0);
-            b.WriteBitShort(5);
-            b.WritePoint2D(Vector2D.Empty);
-            b.WritePoint2D(Vector2D.Empty);
+            writer.WriteBitDouble(layout.LeftMargin);
+            writer.WriteBitDouble(layout.BottomMargin);
+            writer.WriteBitDouble(layout.RightMargin);
+            writer.WriteBitDouble(layout.TopMargin);
+            writer.WriteBitDouble(layout.PaperWidth);
+            writer.WriteBitDouble(layout.PaperHeight);
+            writer.WriteTextString(string.Empty); // PaperSize
+            writer.WritePoint2D(Vector2D.Empty);
+            writer.WriteBitShort(2);
+            writer.WriteBitShort(0);
+            writer.WriteBitShort(5);
+            writer.WritePoint2D(Vector2D.Empty);
+            writer.WritePoint2D(Vector2D.Empty);
 
-            if ((int)b.Version < 7)
+            if ((int)writer.Version < 7)
             {
-                b.WriteAsciiString(string.Empty);
+                writer.WriteAsciiString(string.Empty);
             }
 
-            b.WriteBitDouble(1.0);
-            b.WriteBitDouble(1.0);
-            b.WriteTextString(string.Empty);
-            b.WriteBitShort(0);
-            b.WriteBitDouble(1.0);
+            writer.WriteBitDouble(1.0);
+            writer.WriteBitDouble(1.0);
+            writer.WriteTextString(string.Empty);
+            writer.WriteBitShort(0);
+            writer.WriteBitDouble(1.0);
             // The origin is written negated.
-            b.WritePoint2D(-layout.PaperImageOrigin); // Paper image origin 
+            writer.WritePoint2D(-layout.PaperImageOrigin); // Paper image origin 
 
-            if ((int)b.Version > 6)
+            if ((int)writer.Version > 6)
             {
-                b.WriteBitShort(0);
-                b.WriteBitShort(0);
-                b.WriteBitShort(0);
+                writer.WriteBitShort(0);
+                writer.WriteBitShort(0);
+                writer.WriteBitShort(0);
             }
 
-            b.WriteTextString(layout.Name);
-            b.WriteBitShort((short)layout.Index);
-            b.WriteBitShort(1);
+            writer.WriteTextString(layout.Name);
+            writer.WriteBitShort((short)layout.Index);
+            writer.WriteBitShort(1);
 
-            b.WritePoint3D(Vector3D.Empty);
-            b.WriteRawPoint2D(Vector2D.Empty);
-            b.WriteRawPoint2D(Vector2D.One);
-            b.WritePoint3D(Vector3D.Empty);
-            b.WritePoint3D(Vector3D.UnitX);
-            b.WritePoint3D(Vector3D.UnitY);
-            b.WriteBitDouble(0.0);
-            b.WriteBitShort(0);
-            b.WritePoint3D(Vector3D.Empty);
-            b.WritePoint3D(Vector3D.One);
+            writer.WritePoint3D(Vector3D.Empty);
+            writer.WriteRawPoint2D(Vector2D.Empty);
+            writer.WriteRawPoint2D(Vector2D.One);
+            writer.WritePoint3D(Vector3D.Empty);
+            writer.WritePoint3D(Vector3D.UnitX);
+            writer.WritePoint3D(Vector3D.UnitY);
+            writer.WriteBitDouble(0.0);
+            writer.WriteBitShort(0);
+            writer.WritePoint3D(Vector3D.Empty);
+            writer.WritePoint3D(Vector3D.One);
 
-            if ((int)b.Version > 6)
+            if ((int)writer.Version > 6)
             {
                 // Only viewports in paper space are counted. The trailer writes one handle per
                 // viewport in the same order, so both must use the same filter.
@@ -104,32 +104,32 @@ namespace LayoutWriting
                         viewportList.Add((DwgViewport) layout.PaperSpace[n]);
                 }
 
-                b.WriteBitLong(viewportList.Count); // Viewport count.
+                writer.WriteBitLong(viewportList.Count); // Viewport count.
             }
         }
 
         protected override void WriteTrailerData(
-            object                      a,
+            object                      item,
             Dictionary<object, int>     handles,
-            BitWriter                   b)
+            BitWriter                   writer)
         {
             if (!FeatureFlags.xn(272)) return;
-            var layout = (DwgLayout)a;
+            var layout = (DwgLayout)item;
             // 0x1a is a fixed handle used both as the reference offset and as the owner handle.
-            b.WriteHandleReference(4, handles[layout], 0x1a);
-            b.WriteHandle(4, 0x1a);
-            if ((int)b.Version < 7)
-                b.WriteHandle(3, 0);
+            writer.WriteHandleReference(4, handles[layout], 0x1a);
+            writer.WriteHandle(4, 0x1a);
+            if ((int)writer.Version < 7)
+                writer.WriteHandle(3, 0);
 
-            if ((int)b.Version > 6)
-                b.WriteHandle(5, 0);
+            if ((int)writer.Version > 6)
+                writer.WriteHandle(5, 0);
                 
-            b.WriteHandle(4, handles[layout.PaperSpace]);
+            writer.WriteHandle(4, handles[layout.PaperSpace]);
 
             // The model layout points to fixed handle 116. A paper layout points to its first
             // entity only when that entity is a viewport, otherwise to 0.
             if (layout.IsModel == true)
-                b.WriteHandle(4, 116);
+                writer.WriteHandle(4, 116);
             else
             {
                 // Get the first child viewport handle.
@@ -137,25 +137,25 @@ namespace LayoutWriting
                 if (layout.PaperSpace.Count > 0 && layout.PaperSpace[0] is DwgViewport)
                     childViewportHandle = handles[layout.PaperSpace[0]];
 
-                b.WriteHandle(4, childViewportHandle);
+                writer.WriteHandle(4, childViewportHandle);
             }
 
-            b.WriteHandle(5, 0);
-            b.WriteHandle(5, 0);
+            writer.WriteHandle(5, 0);
+            writer.WriteHandle(5, 0);
 
-            if ((int)b.Version > 6)
+            if ((int)writer.Version > 6)
             {
                 for (var n = 0; n < layout.PaperSpace.Count; n++)
                 {
                     if (layout.PaperSpace[n] is DwgViewport)
-                        b.WriteHandle(4, handles[layout.PaperSpace[n]]);
+                        writer.WriteHandle(4, handles[layout.PaperSpace[n]]);
                 }
             }
         }
 
-        public override int GetHandle(object a, Dictionary<object, int> handles)
+        public override int GetHandle(object item, Dictionary<object, int> handles)
         {
-            return handles[a];
+            return handles[item];
         }
 
         #endregion // Overrides

@@ -15,10 +15,10 @@ namespace LineEntityWriting
         #region Overrides
 
         /// <inheritdoc />
-        protected override void WriteEntityData(DwgEntity a, BitWriter b)
+        protected override void WriteEntityData(DwgEntity entity, BitWriter writer)
         {
             if (FeatureFlags.xn(288)) return;
-            var line = (DwgLine)a;
+            var line = (DwgLine)entity;
 
             // A line counts as 2D only when both Z values are exactly zero; only then are the Z
             // coordinates left out.
@@ -26,25 +26,25 @@ namespace LineEntityWriting
             if (line.StartPoint.Z == 0 && line.EndPoint.Z == 0)
                 is2D = true;
 
-            b.WriteBool(is2D);
+            writer.WriteBool(is2D);
             
-            b.WriteRawDouble(line.StartPoint.X);
+            writer.WriteRawDouble(line.StartPoint.X);
             // End coordinates are written relative to the start value as a default, so a repeated
             // value takes fewer bits.
-            b.WriteBitDoubleWithDefault(line.EndPoint.X, line.StartPoint.X);
-            b.WriteRawDouble(line.StartPoint.Y);
-            b.WriteBitDoubleWithDefault(line.EndPoint.Y, line.StartPoint.Y);
+            writer.WriteBitDoubleWithDefault(line.EndPoint.X, line.StartPoint.X);
+            writer.WriteRawDouble(line.StartPoint.Y);
+            writer.WriteBitDoubleWithDefault(line.EndPoint.Y, line.StartPoint.Y);
             
             if (!is2D)
             {
-                b.WriteRawDouble(line.StartPoint.Z);
-                b.WriteBitDoubleWithDefault(line.EndPoint.Z, line.StartPoint.Z);
+                writer.WriteRawDouble(line.StartPoint.Z);
+                writer.WriteBitDoubleWithDefault(line.EndPoint.Z, line.StartPoint.Z);
             }
 
             // Thickness is always zero and extrusion always the default; the line's own values are
             // not used.
-            b.WriteThickness(0.0);
-            b.WriteDefaultExtrusion();
+            writer.WriteThickness(0.0);
+            writer.WriteDefaultExtrusion();
         }
 
         public override short Type

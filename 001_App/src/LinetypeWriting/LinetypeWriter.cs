@@ -14,33 +14,33 @@ namespace LinetypeWriting
         #region Overrides
 
         /// <inheritdoc />
-        protected override void WriteHeaderData(object a, System.Collections.Generic.Dictionary<object, int> handles, BitWriter b)
+        protected override void WriteHeaderData(object item, System.Collections.Generic.Dictionary<object, int> handles, BitWriter writer)
         {
             if (FeatureFlags.xn(280)) return;
-            var linetype = (DwgLinetype)a;
-            b.WriteBitLong(0);
+            var linetype = (DwgLinetype)item;
+            writer.WriteBitLong(0);
 
-            if ((int)b.Version > 6)
-                b.WriteBit(1);
+            if ((int)writer.Version > 6)
+                writer.WriteBit(1);
 
-            b.WriteTextString(linetype.Name);
-            b.WriteBit(1);
-            b.WriteBitShort(0);
-            b.WriteBit(0);
-            b.WriteTextString(linetype.Description);
+            writer.WriteTextString(linetype.Name);
+            writer.WriteBit(1);
+            writer.WriteBitShort(0);
+            writer.WriteBit(0);
+            writer.WriteTextString(linetype.Description);
             // A linetype with no pattern writes a length of 0 and a dash count of 0.
-            b.WriteBitDouble(linetype.LinetypePattern != null ? linetype.LinetypePattern.TotalPatternLength : 0.0);
-            b.WriteRawByte(65); // Alignment = 'A', always 65
+            writer.WriteBitDouble(linetype.LinetypePattern != null ? linetype.LinetypePattern.TotalPatternLength : 0.0);
+            writer.WriteRawByte(65); // Alignment = 'A', always 65
 
             var textString = new System.Text.StringBuilder();
             if (linetype.LinetypePattern != null)
             {
                 // The count is cast to a byte, so it has to stay at 255 or fewer.
-                b.WriteRawByte((byte)linetype.LinetypePattern.Count);
+                writer.WriteRawByte((byte)linetype.LinetypePattern.Count);
                 for (var n = 0; n < linetype.LinetypePattern.Count; n++)
                 {
                     var patternItem = linetype.LinetypePattern[n];
-                    b.WriteBitDouble(patternItem.DashDotLength);
+                    writer.WriteBitDouble(patternItem.DashDotLength);
 
                     var bits = 0;
                     if (patternItem.IsAbsoluteRotation)
@@ -49,7 +49,7 @@ namespace LinetypeWriting
                     if (patternItem.IsShape) // ss
                     {
                         bits |= 4;
-                        b.WriteBitShort((short)patternItem.ShapeNumber);
+                        writer.WriteBitShort((short)patternItem.ShapeNumber);
                     }
                     else if (patternItem.IsTextString) // txt
                     {
@@ -60,7 +60,7 @@ namespace LinetypeWriting
                         var lastLength = textString.Length;
                         if (lastLength >= 256)
                             lastLength = 255;
-                        b.WriteBitShort((short)lastLength);
+                        writer.WriteBitShort((short)lastLength);
 
                         textString.Append(patternItem.TextString);
                         textString.Append('\0');
@@ -69,39 +69,39 @@ namespace LinetypeWriting
                     }
                     else
                     {
-                        b.WriteBitShort(0);
+                        writer.WriteBitShort(0);
                     }
 
-                    b.WriteRawDouble(patternItem.XOffset);
-                    b.WriteRawDouble(patternItem.YOffset);
-                    b.WriteBitDouble(patternItem.Scale);
-                    b.WriteBitDouble(patternItem.Rotation);
-                    b.WriteBitShort((short)bits);
+                    writer.WriteRawDouble(patternItem.XOffset);
+                    writer.WriteRawDouble(patternItem.YOffset);
+                    writer.WriteBitDouble(patternItem.Scale);
+                    writer.WriteBitDouble(patternItem.Rotation);
+                    writer.WriteBitShort((short)bits);
                 }
             }
             else
-                b.WriteRawByte(0);
+                writer.WriteRawByte(0);
 
             // The area is always exactly 256 bytes, zero padded or cut. Bytes are counted after
             // encoding, so multibyte text can be truncated.
-            var tsbytes = b.Encoding.GetBytes(textString.ToString());
+            var tsbytes = writer.Encoding.GetBytes(textString.ToString());
             for (var n = 0; n < 256; n++)
             {
                 if (n < tsbytes.Length)
-                    b.WriteRawByte(tsbytes[n]);
+                    writer.WriteRawByte(tsbytes[n]);
                 else
-                    b.WriteRawByte(0);
+                    writer.WriteRawByte(0);
             }
         }
 
-        protected override void WriteTrailerData(object a, System.Collections.Generic.Dictionary<object, int> handles, BitWriter b)
+        protected override void WriteTrailerData(object item, System.Collections.Generic.Dictionary<object, int> handles, BitWriter writer)
         {
             if (!FeatureFlags.xn(284)) return;
-            var linetype = (DwgLinetype)a;
-            b.WriteHandle(4, 5);
-            if ((int)b.Version < 7)
-                b.WriteHandle(3, 0);
-            b.WriteHandle(5, 0);
+            var linetype = (DwgLinetype)item;
+            writer.WriteHandle(4, 5);
+            if ((int)writer.Version < 7)
+                writer.WriteHandle(3, 0);
+            writer.WriteHandle(5, 0);
             if (linetype.LinetypePattern != null)
             {
                 for (var n = 0; n < linetype.LinetypePattern.Count; n++)
@@ -112,10 +112,10 @@ namespace LinetypeWriting
                     if (p.IsShape || p.IsTextString)
                     {
                         var style = linetype.Drawing.Styles[p.Style];
-                        b.WriteHandle(5, handles[style]);
+                        writer.WriteHandle(5, handles[style]);
                     }
                     else
-                        b.WriteHandle(5, 0);
+                        writer.WriteHandle(5, 0);
                 }
             }
         }
@@ -125,9 +125,9 @@ namespace LinetypeWriting
             get { return 57; }
         }
 
-        public override int GetHandle(object a, System.Collections.Generic.Dictionary<object, int> handles)
+        public override int GetHandle(object item, System.Collections.Generic.Dictionary<object, int> handles)
         {
-            return handles[a];
+            return handles[item];
         }
 
         #endregion // Overrides

@@ -16,20 +16,20 @@ namespace LinetypesWriting
         #region Overrides
 
         /// <inheritdoc />
-        protected override int GetHandleCount(object a)
+        protected override int GetHandleCount(object item)
         {
-            var lts = (DwgLinetypes)a;
+            var lts = (DwgLinetypes)item;
 
             // ByLayer and ByBlock are left out of the owned list, hence two fewer than the count.
             // The trailer writes them separately, ByBlock first.
             return lts.Count - 2;
         }
 
-        protected override void WriteTrailerData(object a, Dictionary<object, int> handles, BitWriter b)
+        protected override void WriteTrailerData(object item, Dictionary<object, int> handles, BitWriter writer)
         {
             if (!FeatureFlags.xn(276)) return;
-            base.WriteTrailerData(a, handles, b);
-            var lts = (DwgLinetypes)a;
+            base.WriteTrailerData(item, handles, writer);
+            var lts = (DwgLinetypes)item;
 
             var byLayer = lts.ByLayer;
             var byBlock = lts.ByBlock;
@@ -37,11 +37,11 @@ namespace LinetypesWriting
             {
                 var lt = lts[n];
                 if (lt != byLayer && lt != byBlock)
-                    b.WriteHandle(2, handles[lt]);
+                    writer.WriteHandle(2, handles[lt]);
             }
             
-            b.WriteHandle(3, handles[byBlock]);
-            b.WriteHandle(3, handles[byLayer]);
+            writer.WriteHandle(3, handles[byBlock]);
+            writer.WriteHandle(3, handles[byLayer]);
         }
 
         public override short Type
@@ -49,7 +49,7 @@ namespace LinetypesWriting
             get { return 56; }
         }
 
-        public override int GetHandle(object a, Dictionary<object, int> handles)
+        public override int GetHandle(object item, Dictionary<object, int> handles)
         {
             // The linetype table always sits at fixed handle 5, which the linetype trailers use as
             // owner.
