@@ -56,25 +56,25 @@ namespace LayersWriting
         /// </summary>
         private void GenerateLayerStates(
             DwgLayersStates             lst,
-            int                         lyrs,
+            int                         ownerHandle,
             Dictionary<object, int>     handles,
             BinaryWriter                writer,
             BitWriter                   bitWriter,
             List<KeyValuePair<int, int>> map)
         {
             if (FeatureFlags.xn(252)) return;
-            var _lyrCamera = new List<object>();
+            var stateEntries = new List<object>();
             // Names and handles go in pairs, so the array holds two entries per layer state; with
             // no states the dictionary is empty.
             for (var n = 0; n < lst.Count; n++)
             {
                 var ns = lst[n];
-                _lyrCamera.Add(ns.Name);
-                _lyrCamera.Add(handles[ns]);
+                stateEntries.Add(ns.Name);
+                stateEntries.Add(handles[ns]);
             }
             var dlst   = handles[lst];
-            new DictionaryWriter(dlst, lyrs, 1, 1, 
-                _lyrCamera.ToArray()
+            new DictionaryWriter(dlst, ownerHandle, 1, 1, 
+                stateEntries.ToArray()
             ).WriteObject(null, handles, writer, bitWriter, map);
             for (var n = 0; n < lst.Count; n++)
             {
@@ -141,7 +141,7 @@ namespace LayersWriting
         /// </summary>
         private void GenerateFilters(
             DwgLayersFilters             f,
-            int                         lyrs,
+            int                         ownerHandle,
             Dictionary<object, int>     handles,
             BinaryWriter                writer,
             BitWriter                   bitWriter,
@@ -161,7 +161,7 @@ namespace LayersWriting
                 }
                 // The dictionary sits at the collection handle plus one, which is the handle the
                 // parent stored for it.
-                new DictionaryWriter(handles[f] + 1, lyrs, 1, 1, fitems.ToArray() 
+                new DictionaryWriter(handles[f] + 1, ownerHandle, 1, 1, fitems.ToArray() 
                 ).WriteObject(null, handles, writer, bitWriter, map); 
 
                 foreach (var flt in f)
