@@ -15,29 +15,29 @@ namespace App.Dwg.Hatching
     {
         public static readonly HatchSerializer Instance = new HatchSerializer();
 
-        protected override void WriteEntityData(DwgEntity entity, BitWriter dxf)
+        protected override void WriteEntityData(DwgEntity entity, BitWriter bitWriter)
         {
             DwgHatch solid = (DwgHatch)entity;
             // Versions above 6 carry an extra block of fields before the elevation; all of them
             // are written as zero or empty here.
-            if ((int)dxf.Version > 6)
+            if ((int)bitWriter.Version > 6)
             {
-                dxf.WriteBitLong(0);
-                dxf.WriteBitLong(0);
-                dxf.WriteBitDouble(0.0);
-                dxf.WriteBitDouble(0.0);
-                dxf.WriteBitLong(0);
-                dxf.WriteBitDouble(0.0);
-                dxf.WriteBitLong(0);
-                dxf.WriteBitShort(0);
+                bitWriter.WriteBitLong(0);
+                bitWriter.WriteBitLong(0);
+                bitWriter.WriteBitDouble(0.0);
+                bitWriter.WriteBitDouble(0.0);
+                bitWriter.WriteBitLong(0);
+                bitWriter.WriteBitDouble(0.0);
+                bitWriter.WriteBitLong(0);
+                bitWriter.WriteBitShort(0);
             }
             BoundaryPathList paths = solid.BoundaryPath;
-            dxf.WriteBitDouble(solid.Elevation); // elevation
-            dxf.WritePoint3D(Vector3D.UnitZ);     // normal
-            dxf.WriteTextString(solid.PatternName);
-            dxf.WriteBool(solid.IsSolid);
-            dxf.WriteBit(0);
-            dxf.WriteBitLong(paths.Count);
+            bitWriter.WriteBitDouble(solid.Elevation); // elevation
+            bitWriter.WritePoint3D(Vector3D.UnitZ);     // normal
+            bitWriter.WriteTextString(solid.PatternName);
+            bitWriter.WriteBool(solid.IsSolid);
+            bitWriter.WriteBit(0);
+            bitWriter.WriteBitLong(paths.Count);
             // Set if any loop is derived; that decides whether the extra double after the pattern
             // data is written.
             Boolean derived = false;
@@ -45,42 +45,42 @@ namespace App.Dwg.Hatching
             {
                 BoundaryPath bp = paths[i];
                 derived = derived || bp.IsDerived;
-                dxf.WriteBitLong((int)bp.LoopType);
+                bitWriter.WriteBitLong((int)bp.LoopType);
                 // Each loop is either a list of typed edges or a polyline; any loop that is not an
                 // edge path is cast to a polyline path.
                 if (bp is EdgeBoundaryPath)
                 {
                     EdgeBoundaryPath edgePath = (EdgeBoundaryPath)bp;
-                    dxf.WriteBitLong(edgePath.Count);
+                    bitWriter.WriteBitLong(edgePath.Count);
                     for (int j = 0; j < edgePath.Count; j++)
                     {
-                        dxf.WriteRawByte((Byte)edgePath[j].EdgeType);
+                        bitWriter.WriteRawByte((Byte)edgePath[j].EdgeType);
                         if (edgePath[j] is EdgeLine)
                         {
                             EdgeLine e = (EdgeLine)edgePath[j];
-                            dxf.WriteRawPoint2D(e.StartPoint);
-                            dxf.WriteRawPoint2D(e.EndPoint);
+                            bitWriter.WriteRawPoint2D(e.StartPoint);
+                            bitWriter.WriteRawPoint2D(e.EndPoint);
                         }
                         else if (edgePath[j] is EdgeCircularArc)
                         {
                             EdgeCircularArc e = (EdgeCircularArc)edgePath[j];
-                            dxf.WriteRawPoint2D(e.Center);
-                            dxf.WriteBitDouble(e.Radius);
-                            dxf.WriteBitDouble(e.StartAngle);
-                            dxf.WriteBitDouble(e.EndAngle);
-                            dxf.WriteBool(e.IsCounterclockWise);
+                            bitWriter.WriteRawPoint2D(e.Center);
+                            bitWriter.WriteBitDouble(e.Radius);
+                            bitWriter.WriteBitDouble(e.StartAngle);
+                            bitWriter.WriteBitDouble(e.EndAngle);
+                            bitWriter.WriteBool(e.IsCounterclockWise);
                         }
                         else if (edgePath[j] is EdgeEllipticArc)
                         {
                             EdgeEllipticArc e = (EdgeEllipticArc)edgePath[j];
-                            dxf.WriteRawPoint2D(e.Center);
-                            dxf.WriteRawPoint2D(e.EndPoint);
-                            dxf.WriteBitDouble(e.RadiusRatio);
+                            bitWriter.WriteRawPoint2D(e.Center);
+                            bitWriter.WriteRawPoint2D(e.EndPoint);
+                            bitWriter.WriteBitDouble(e.RadiusRatio);
                             // Stored start and end values are parameters, so they are turned into
                             // angles using the radius ratio before writing.
-                            dxf.WriteBitDouble(DrawingConsts.ParamToAngle(e.StartAngle, e.RadiusRatio));
-                            dxf.WriteBitDouble(DrawingConsts.ParamToAngle(e.EndAngle, e.RadiusRatio));
-                            dxf.WriteBool(e.IsCounterclockWise);
+                            bitWriter.WriteBitDouble(DrawingConsts.ParamToAngle(e.StartAngle, e.RadiusRatio));
+                            bitWriter.WriteBitDouble(DrawingConsts.ParamToAngle(e.EndAngle, e.RadiusRatio));
+                            bitWriter.WriteBool(e.IsCounterclockWise);
                         }
                         else
                         {
@@ -89,18 +89,18 @@ namespace App.Dwg.Hatching
                             EdgeSpline e = (EdgeSpline)edgePath[j];
                             // The spline degree is always written as 3 and both flag bits as 0,
                             // whatever the edge holds.
-                            dxf.WriteBitLong(3);
-                            dxf.WriteBit(0);
-                            dxf.WriteBit(0);
-                            dxf.WriteBitLong(e.KnotCount);
-                            dxf.WriteBitLong(e.PointCount);
+                            bitWriter.WriteBitLong(3);
+                            bitWriter.WriteBit(0);
+                            bitWriter.WriteBit(0);
+                            bitWriter.WriteBitLong(e.KnotCount);
+                            bitWriter.WriteBitLong(e.PointCount);
                             for (int k = 0; k < e.KnotCount; k++)
                             {
-                                dxf.WriteBitDouble(e.GetKnot(k));
+                                bitWriter.WriteBitDouble(e.GetKnot(k));
                             }
                             for (int k = 0; k < e.PointCount; k++)
                             {
-                                dxf.WriteRawPoint2D(e.GetPoint(k));
+                                bitWriter.WriteRawPoint2D(e.GetPoint(k));
                             }
                         }
                     }
@@ -111,31 +111,31 @@ namespace App.Dwg.Hatching
                     // The bulge flag is written once per loop, and it decides whether every vertex
                     // in that loop has a bulge value after it.
                     Boolean bugle = poly.HasBugle;
-                    dxf.WriteBool(bugle);
-                    dxf.WriteBool(poly.IsClosed);
-                    dxf.WriteBitLong(poly.Count);
+                    bitWriter.WriteBool(bugle);
+                    bitWriter.WriteBool(poly.IsClosed);
+                    bitWriter.WriteBitLong(poly.Count);
                     for (int j = 0; j < poly.Count; j++)
                     {
-                        dxf.WriteRawPoint2D(poly[j].Vertex);
+                        bitWriter.WriteRawPoint2D(poly[j].Vertex);
                         if (bugle)
-                            dxf.WriteBitDouble(poly[j].Bugle);
+                            bitWriter.WriteBitDouble(poly[j].Bugle);
                     }
                 }
 
                 // no boundary object
-                dxf.WriteBitLong(0);
+                bitWriter.WriteBitLong(0);
             }
-            dxf.WriteBitShort((Int16)solid.HatchStyle);
-            dxf.WriteBitShort((Int16)solid.PatternType);
+            bitWriter.WriteBitShort((Int16)solid.HatchStyle);
+            bitWriter.WriteBitShort((Int16)solid.PatternType);
             // Pattern definition lines follow only for non-solid fills; solid fills skip straight
             // to the derived value.
             if (!solid.IsSolid)
             {
-                dxf.WriteBitDouble(solid.PatternAngle);
-                dxf.WriteBitDouble(solid.PatternScale);
-                dxf.WriteBool(solid.PatternDouble);
+                bitWriter.WriteBitDouble(solid.PatternAngle);
+                bitWriter.WriteBitDouble(solid.PatternScale);
+                bitWriter.WriteBool(solid.PatternDouble);
                 HatchPattern pattern = solid.Pattern;
-                dxf.WriteBitShort((Int16)pattern.Count);
+                bitWriter.WriteBitShort((Int16)pattern.Count);
                 for (int i = 0; i < pattern.Count; i++)
                 {
                     HatchPatternItem item = pattern[i];
@@ -154,25 +154,25 @@ namespace App.Dwg.Hatching
 
                     // The angle written is the line's angle plus the pattern angle, matching the
                     // rotation applied to the offset.
-                    dxf.WriteBitDouble(item.Angle + solid.PatternAngle);
-                    dxf.WriteBitDouble(start.X);
-                    dxf.WriteBitDouble(start.Y);
-                    dxf.WriteBitDouble(delta.X);
-                    dxf.WriteBitDouble(delta.Y);
+                    bitWriter.WriteBitDouble(item.Angle + solid.PatternAngle);
+                    bitWriter.WriteBitDouble(start.X);
+                    bitWriter.WriteBitDouble(start.Y);
+                    bitWriter.WriteBitDouble(delta.X);
+                    bitWriter.WriteBitDouble(delta.Y);
                     LinetypePattern linetypePattern = item.LinetypePattern;
-                    dxf.WriteBitShort((Int16)linetypePattern.Count);
+                    bitWriter.WriteBitShort((Int16)linetypePattern.Count);
                     for (int j = 0; j < linetypePattern.Count; j++)
                     {
                         // Dash lengths are scaled here too, because the written pattern already
                         // has the scale applied.
-                        dxf.WriteBitDouble(linetypePattern[j].DashDotLength * solid.PatternScale);
+                        bitWriter.WriteBitDouble(linetypePattern[j].DashDotLength * solid.PatternScale);
                     }
                 }
             }
             if (derived)
-                dxf.WriteBitDouble(1E-7);
+                bitWriter.WriteBitDouble(1E-7);
 
-            dxf.WriteBitLong(0);
+            bitWriter.WriteBitLong(0);
         }
 
         public override short Type

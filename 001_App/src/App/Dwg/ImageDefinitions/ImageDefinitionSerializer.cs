@@ -22,40 +22,40 @@ namespace App.Dwg.ImageDefinitions
             this.m_inserts = inserts;
         }
 
-        protected override void WriteHeaderData(object obj, Dictionary<object, int> handles, BitWriter dxf)
+        protected override void WriteHeaderData(object obj, Dictionary<object, int> handles, BitWriter bitWriter)
         {
             DwgImageDefinition image = (DwgImageDefinition)obj;
             // Reactor count: one reactor per image plus one more, which matches the handle written
             // first in the trailer.
-            dxf.WriteBitLong(m_inserts.Count + 1);
-            if ((int)dxf.Version > 6)
+            bitWriter.WriteBitLong(m_inserts.Count + 1);
+            if ((int)bitWriter.Version > 6)
             {
-                dxf.WriteBit(1);
+                bitWriter.WriteBit(1);
             }
-            dxf.WriteBitLong(0);
+            bitWriter.WriteBitLong(0);
             // Pixel size is written as a 2D point, width first and then height.
-            dxf.WriteRawPoint2D(new Vector2D(image.Width, image.Height));
-            dxf.WriteTextString(image.Filename);
-            dxf.WriteBit(1);
-            dxf.WriteRawByte((Byte)5);
-            dxf.WriteRawPoint2D(new Vector2D(0.0846666666666667, 0.0846666666666667));
+            bitWriter.WriteRawPoint2D(new Vector2D(image.Width, image.Height));
+            bitWriter.WriteTextString(image.Filename);
+            bitWriter.WriteBit(1);
+            bitWriter.WriteRawByte((Byte)5);
+            bitWriter.WriteRawPoint2D(new Vector2D(0.0846666666666667, 0.0846666666666667));
         }
 
-        protected override void WriteTrailerData(object obj, Dictionary<object, int> handles, BitWriter dxf)
+        protected override void WriteTrailerData(object obj, Dictionary<object, int> handles, BitWriter bitWriter)
         {
             DwgImageDefinition image = (DwgImageDefinition)obj;
             // The owner handle is 100, and the first reactor entry points to that same handle.
-            dxf.WriteHandleReference(3, handles[image], 100);
-            dxf.WriteHandle(4, 100);
+            bitWriter.WriteHandleReference(3, handles[image], 100);
+            bitWriter.WriteHandle(4, 100);
             for (int i = 0; i < m_inserts.Count; i++)
             {
                 // Each image's reactor is stored at the image handle + 1, the same value
                 // ImageReactorSerializer.GetHandle returns.
-                dxf.WriteHandle(4, handles[m_inserts[i]] + 1);
+                bitWriter.WriteHandle(4, handles[m_inserts[i]] + 1);
             }
-            if ((int)dxf.Version < 7)
+            if ((int)bitWriter.Version < 7)
             {
-                dxf.WriteHandle(3, 0);
+                bitWriter.WriteHandle(3, 0);
             }
         }
 

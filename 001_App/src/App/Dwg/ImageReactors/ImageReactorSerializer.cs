@@ -14,25 +14,25 @@ namespace App.Dwg.ImageReactors
     {
         public static readonly ImageReactorSerializer Instance = new ImageReactorSerializer();
 
-        protected override void WriteHeaderData(object obj, Dictionary<object, int> handles, BitWriter dxf)
+        protected override void WriteHeaderData(object obj, Dictionary<object, int> handles, BitWriter bitWriter)
         {
-            dxf.WriteBitLong(0);
-            if ((int)dxf.Version > 6)
+            bitWriter.WriteBitLong(0);
+            if ((int)bitWriter.Version > 6)
             {
-                dxf.WriteBit(1);
+                bitWriter.WriteBit(1);
             }
             // The reactor class version is written as 2.
-            dxf.WriteBitLong(2);
+            bitWriter.WriteBitLong(2);
         }
 
-        protected override void WriteTrailerData(object obj, Dictionary<object, int> handles, BitWriter dxf)
+        protected override void WriteTrailerData(object obj, Dictionary<object, int> handles, BitWriter bitWriter)
         {
             DwgImage image = (DwgImage)obj;
             // Points back to the image that owns it.
-            dxf.WriteHandle(4, handles[image]);
-            if ((int)dxf.Version < 7)
+            bitWriter.WriteHandle(4, handles[image]);
+            if ((int)bitWriter.Version < 7)
             {
-                dxf.WriteHandle(3, 0);
+                bitWriter.WriteHandle(3, 0);
             }
         }
 

@@ -18,18 +18,18 @@ namespace App.Dwg.Images
     {
         public static readonly ImageSerializer Instance = new ImageSerializer();
 
-        public override void WriteObject(Object obj, Dictionary<Object, Int32> handles, System.IO.BinaryWriter writer, BitWriter dxf, List<KeyValuePair<Int32, Int32>> map)
+        public override void WriteObject(Object obj, Dictionary<Object, Int32> handles, System.IO.BinaryWriter writer, BitWriter bitWriter, List<KeyValuePair<Int32, Int32>> map)
         {
             DimensionRecord record = (DimensionRecord)obj;
-            ImageReactorSerializer.Instance.WriteObject(record.GetEntity(), handles, writer, dxf, map);
-            base.WriteObject(obj, handles, writer, dxf, map);
+            ImageReactorSerializer.Instance.WriteObject(record.GetEntity(), handles, writer, bitWriter, map);
+            base.WriteObject(obj, handles, writer, bitWriter, map);
         }
 
-        protected override void WriteEntityData(DwgEntity entity, BitWriter dxf)
+        protected override void WriteEntityData(DwgEntity entity, BitWriter bitWriter)
         {
             DwgImage image = (DwgImage)entity;
-            dxf.WriteBitLong(0);
-            dxf.WritePoint3D(image.Position);
+            bitWriter.WriteBitLong(0);
+            bitWriter.WritePoint3D(image.Position);
             DwgImageDefinition imageRef = image.ImageDefinitions;
             int imageWidth = imageRef.Width;
             int imageHeight = imageRef.Height;
@@ -39,15 +39,15 @@ namespace App.Dwg.Images
             // whenever both are integers, and a zero pixel count makes it fail or give infinity.
             uVec.X = image.Width / imageWidth;
             uVec.Rotate(image.Rotation);
-            dxf.WritePoint3D((Vector3D)uVec);
+            bitWriter.WritePoint3D((Vector3D)uVec);
             vVec = new Vector2D();
             vVec.Y = image.Height / imageHeight;
             vVec.Rotate(image.Rotation);
-            dxf.WritePoint3D((Vector3D)vVec);
+            bitWriter.WritePoint3D((Vector3D)vVec);
             // uVec is reused here to hold the pixel size written as the image size.
             uVec.X = imageWidth;
             uVec.Y = imageHeight;
-            dxf.WriteRawPoint2D(uVec); // 影像的尺寸
+            bitWriter.WriteRawPoint2D(uVec); // 影像的尺寸
             // Starts from 0x0A; bit 0x01 marks the image shown and bit 0x04 marks clipping in use.
             Int32 displayprops = 0x0A;
             if (image.Visible)
@@ -59,21 +59,21 @@ namespace App.Dwg.Images
                 displayprops |= 0x04;
             }
             Vector2F[] clips = image.Clip;
-            dxf.WriteBitShort((Int16)displayprops); // identify the display properties
-            dxf.WriteBit((Byte)((clips != null && clips.Length >= 3) ? 0x01 : 0x00));
-            dxf.WriteRawByte((Byte)50);		// brightness
-            dxf.WriteRawByte((Byte)50);		// contrast
-            dxf.WriteRawByte((Byte)image.Transparency.Value);
+            bitWriter.WriteBitShort((Int16)displayprops); // identify the display properties
+            bitWriter.WriteBit((Byte)((clips != null && clips.Length >= 3) ? 0x01 : 0x00));
+            bitWriter.WriteRawByte((Byte)50);		// brightness
+            bitWriter.WriteRawByte((Byte)50);		// contrast
+            bitWriter.WriteRawByte((Byte)image.Transparency.Value);
 
             // A clip needs at least 3 points, otherwise the rectangle of the whole image is
             // written instead.
             if (clips != null && clips.Length >= 3)
             {
-                dxf.WriteBitShort((Int16)0x02);
+                bitWriter.WriteBitShort((Int16)0x02);
                 // If the first and last points already meet, the outline is written as given;
                 // otherwise the first point is added again at the end to close it.
                 Boolean needregeneration = (clips[0] - clips[clips.Length - 1]).LengthSquared < 1e-06;
-                dxf.WriteBitLong(needregeneration ? clips.Length : clips.Length + 1);
+                bitWriter.WriteBitLong(needregeneration ? clips.Length : clips.Length + 1);
                 for (int i = 0; i < clips.Length; i++)
                 {
                     Vector2F clip = clips[i];
@@ -82,32 +82,32 @@ namespace App.Dwg.Images
                     // X 0.25 gives 24.5.
                     Double u = clip.X * imageWidth - 0.5;
                     Double v = (1.0 - clip.Y) * imageHeight - 0.5;
-                    dxf.WriteRawPoint2D(new Vector2D(u, v));
+                    bitWriter.WriteRawPoint2D(new Vector2D(u, v));
                 }
                 if (!needregeneration)
                 {
                     Vector2F clip = clips[0];
                     Double u = clip.X * imageWidth - 0.5;
                     Double v = (1.0 - clip.Y) * imageHeight - 0.5;
-                    dxf.WriteRawPoint2D(new Vector2D(u, v));
+                    bitWriter.WriteRawPoint2D(new Vector2D(u, v));
                 }
             }
             else
             {
-                dxf.WriteBitShort((Int16)0x01);
-                dxf.WriteRawPoint2D(new Vector2D(-0.5, -0.5));
-                dxf.WriteRawPoint2D(new Vector2D(imageWidth - 0.5, imageHeight - 0.5));
+                bitWriter.WriteBitShort((Int16)0x01);
+                bitWriter.WriteRawPoint2D(new Vector2D(-0.5, -0.5));
+                bitWriter.WriteRawPoint2D(new Vector2D(imageWidth - 0.5, imageHeight - 0.5));
             }
         }
 
-        protected override void WriteEntityExtra(DwgEntity entity, Dictionary<object, int> handles, BitWriter dxf)
+        protected override void WriteEntityExtra(DwgEntity entity, Dictionary<object, int> handles, BitWriter bitWriter)
         {
             DwgImage image = (DwgImage)entity;
             Int32 definehandle;
             definehandle = handles[image.ImageDefinitions];
-            dxf.WriteHandle(5, definehandle);
+            bitWriter.WriteHandle(5, definehandle);
             // Points to this image's reactor, which is written at image handle + 1.
-            dxf.WriteHandle(3, handles[image] + 1);
+            bitWriter.WriteHandle(3, handles[image] + 1);
         }
 
         public override short Type
