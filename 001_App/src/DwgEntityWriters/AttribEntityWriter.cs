@@ -49,16 +49,16 @@ namespace DwgEntityWriters
 			WriteCommonData(handles, bw);
 
 			// Cast to DwgAttrib; any other IAttrib at this index throws InvalidCastException.
-			DwgAttrib obj1 = (DwgAttrib)attribs[this.attribIndex];
+			DwgAttrib attrib = (DwgAttrib)attribs[this.attribIndex];
 
 			int bits = 0; // DataFlags
-			Vector3D p1 = obj1.Position;
-			Vector3D p2 = obj1.TextAlignmentPoint;
+			Vector3D p1 = attrib.Position;
+			Vector3D p2 = attrib.TextAlignmentPoint;
 			// The alignment point takes the insertion Z, so only X and Y can differ and one
 			// elevation covers both points.
 			p2.Z = p1.Z;
 
-			TextAlignment textAlignment = obj1.Justify;
+			TextAlignment textAlignment = attrib.Justify;
 			// Bottom justifications fold into their baseline equivalents; after this,
 			// BottomLeft/BottomCenter/BottomRight never reach the swap switch below.
 			if (textAlignment == TextAlignment.BottomLeft)
@@ -87,22 +87,22 @@ namespace DwgEntityWriters
 			// above.
 			if (!p1.EqualsEps(p2) || textAlignment == TextAlignment.BottomLeft)
 				bits |= 0x02;
-			if (obj1.Oblique != 0)
+			if (attrib.Oblique != 0)
 				bits |= 0x04;
-			if (obj1.Rotation != 0)
+			if (attrib.Rotation != 0)
 				bits |= 0x08;
-			if (obj1.Ratio != 1)
+			if (attrib.Ratio != 1)
 				bits |= 0x10;
 
 			byte bits2 = 0; // DataFlags 2
-			if (obj1.Backward)
+			if (attrib.Backward)
 				bits2 |= 0x02;
-			if (obj1.UpsideDown)
+			if (attrib.UpsideDown)
 				bits2 |= 0x04;
 
 			short hzFlag = 0;
 			short vtFlag = 0;
-			switch (obj1.Justify)
+			switch (attrib.Justify)
 			{
 			case TextAlignment.TopCenter:
 				hzFlag = 1;
@@ -190,14 +190,14 @@ namespace DwgEntityWriters
 			bw.WriteDefaultExtrusion();
 			bw.WriteThickness(0);
 			if ((bits & 0x04) == 0x04)
-				bw.WriteRawDouble(obj1.Oblique);
+				bw.WriteRawDouble(attrib.Oblique);
 			if ((bits & 0x08) == 0x08)
-				bw.WriteRawDouble(obj1.Rotation);
-			bw.WriteRawDouble(obj1.Height);
+				bw.WriteRawDouble(attrib.Rotation);
+			bw.WriteRawDouble(attrib.Height);
 			if ((bits & 0x10) == 0x10)
-				bw.WriteRawDouble(obj1.Ratio);
+				bw.WriteRawDouble(attrib.Ratio);
 
-			bw.WriteTextString(obj1.Content);
+			bw.WriteTextString(attrib.Content);
 			if ((bits & 0x20) == 0x20)
 				bw.WriteBitShort(bits2);
 			if ((bits & 0x40) == 0x40)
@@ -205,11 +205,11 @@ namespace DwgEntityWriters
 			if ((bits & 0x80) == 0x80)
 				bw.WriteBitShort(vtFlag);
 
-			bw.WriteTextString(obj1.TagString);
+			bw.WriteTextString(attrib.TagString);
 			bw.WriteBitShort(0);
 
 			// Bit 0x10 of the flags is cleared before writing.
-			bw.WriteRawByte((byte)((int)obj1.Flags & ~0x10));
+			bw.WriteRawByte((byte)((int)attrib.Flags & ~0x10));
 		}
 
 		/// <summary>
