@@ -93,7 +93,7 @@ namespace DwgWriter
                 // Placeholder for the file header. WriteFileHeader overwrites exactly these 256
                 // bytes.
                 for (int index = 0; index < 256; ++index)
-                    stream.WriteByte((byte)0);
+                    stream.WriteByte(0);
                 MemoryStream memoryStream = new MemoryStream(32768);
                 // Collects (handle, offset) pairs while the header variables are written.
                 // WriteHandles later sorts them into the handle map.
@@ -179,23 +179,23 @@ namespace DwgWriter
             // 4-byte offset, 2 bytes, the code page (2), 3 bytes, two ints, two uints, an int and
             // a uint, which comes to 48 bytes.
             output.Write(Encoding.ASCII.GetBytes(FeatureFlags.xo(4914)), 0, 6);
-            output.WriteByte((byte)0);
-            output.WriteByte((byte)0);
-            output.WriteByte((byte)0);
-            output.WriteByte((byte)0);
-            output.WriteByte((byte)0);
-            output.WriteByte((byte)0);
-            output.WriteByte((byte)3);
+            output.WriteByte(0);
+            output.WriteByte(0);
+            output.WriteByte(0);
+            output.WriteByte(0);
+            output.WriteByte(0);
+            output.WriteByte(0);
+            output.WriteByte(3);
             // The +32 skips the 32-byte page header, so this offset points at the data of the
             // first page of sections[3]. The same holds for sections[4] and sections[2] below.
             // Each of these sections must have written at least one page, or GetPages()[0] throws.
             binaryWriter.Write((uint)(sections[3].GetPages()[0].GetOffset() + 32L));
-            output.WriteByte((byte)27);
-            output.WriteByte((byte)25);
+            output.WriteByte(27);
+            output.WriteByte(25);
             binaryWriter.Write(this.codePage);
-            output.WriteByte((byte)0);
-            output.WriteByte((byte)0);
-            output.WriteByte((byte)0);
+            output.WriteByte(0);
+            output.WriteByte(0);
+            output.WriteByte(0);
             binaryWriter.Write(0);
             binaryWriter.Write(0);
             binaryWriter.Write((uint)(sections[4].GetPages()[0].GetOffset() + 32L));
@@ -204,7 +204,7 @@ namespace DwgWriter
             binaryWriter.Write((uint)(sections[2].GetPages()[0].GetOffset() + 32L));
             // 48 + 80 = 128 bytes, so the encrypted block starts at offset 128.
             for (int index = 0; index < 80; ++index)
-                output.WriteByte((byte)0);
+                output.WriteByte(0);
             output.Write(buffer.GetBuffer(), 0, (int)buffer.Length);
             // The encrypted block is 108 bytes, so 128 + 108 = 236. Taking 20 bytes from padding
             // index 236 ends the header at exactly 256, using the same padding bytes that position
@@ -222,7 +222,7 @@ namespace DwgWriter
             BinaryWriter binaryWriter = new BinaryWriter((Stream)buffer);
             byte[] bytes = this.encoding.GetBytes(FeatureFlags.xo(4930));
             buffer.Write(bytes, 0, 11);
-            buffer.WriteByte((byte)0);
+            buffer.WriteByte(0);
             binaryWriter.Write(0);
             // 108 is the length of the block itself. A field added to or removed from this method
             // has to change this value and the 128 + 108 + 20 = 256 layout in WriteFileHeader.
@@ -254,7 +254,7 @@ namespace DwgWriter
             byte[] data = buffer.GetBuffer();
             for (int index = 0; (long)index < buffer.Length; ++index)
                 crc = Crc32Calculator.AddByte(crc, data[index]);
-            crc = Crc32Calculator.AddByte(Crc32Calculator.AddByte(Crc32Calculator.AddByte(Crc32Calculator.AddByte(crc, (byte)0), (byte)0), (byte)0), (byte)0);
+            crc = Crc32Calculator.AddByte(Crc32Calculator.AddByte(Crc32Calculator.AddByte(Crc32Calculator.AddByte(crc, 0), 0), 0), 0);
             binaryWriter.Write(~crc);
             // The XOR runs after the CRC is written, so the CRC is taken over the plain bytes. The
             // padding table is 256 bytes long, so this block must stay at or under 256 bytes.
@@ -444,7 +444,7 @@ namespace DwgWriter
         (byte) 43
             }, 0, 16);
             buffer.Write(BitConverter.GetBytes(1), 0, 4);
-            buffer.WriteByte((byte)0);
+            buffer.WriteByte(0);
             buffer.Write(new byte[16]
             {
         (byte) 224,
@@ -981,7 +981,7 @@ namespace DwgWriter
                     MemoryStream memoryStream = new MemoryStream(pageSize);
                     memoryStream.Write(data, (int)dataOffset, dataLength);
                     for (int index = 0; index < fillCount; ++index)
-                        memoryStream.WriteByte((byte)0);
+                        memoryStream.WriteByte(0);
                     compressor.CompressRange(memoryStream.GetBuffer(), 0, pageSize, pageBuffer);
                 }
                 else
@@ -992,7 +992,7 @@ namespace DwgWriter
                 pageBuffer.Write(data, (int)dataOffset, dataLength);
                 int zeroCount = pageSize - dataLength;
                 for (int index = 0; index < zeroCount; ++index)
-                    pageBuffer.WriteByte((byte)0);
+                    pageBuffer.WriteByte(0);
             }
             // The header starts on a 32-byte boundary, and that position is also the key used to
             // encrypt it.

@@ -166,7 +166,7 @@ internal class LzCompressor
 			// End-of-stream marker.
 			target.WriteByte(17);
 			target.WriteByte(0);
-			target.WriteByte((byte)0);
+			target.WriteByte(0);
 		}
 	}
 
