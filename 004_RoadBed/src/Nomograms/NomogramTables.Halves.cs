@@ -94,7 +94,7 @@ namespace Nomograms
             private static GravelNomogram instance;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public static GravelNomogram dln()
+            public static GravelNomogram GetInstance()
             {
                 if (instance == null)
                 {
@@ -137,7 +137,7 @@ namespace Nomograms
         {
             private static readonly ClayNomogram instance = new ClayNomogram();
 
-            public static ClayNomogram djb() { return instance; }
+            public static ClayNomogram GetInstance() { return instance; }
 
             public bool djc(double x, double y, double depth, out double value, out bool isExtrapolated)
             {
@@ -151,7 +151,7 @@ namespace Nomograms
         {
             private static readonly CurveTables instance = new CurveTables();
 
-            public static CurveTables dhi() { return instance; }
+            public static CurveTables GetInstance() { return instance; }
 
             public bool dhj(double x, double y, double depth, out double value, out bool isExtrapolated)
             {
@@ -165,7 +165,7 @@ namespace Nomograms
         {
             private static readonly SiltNomogram instance = new SiltNomogram();
 
-            public static SiltNomogram dkg() { return instance; }
+            public static SiltNomogram GetInstance() { return instance; }
 
             public bool dkh(double x, double y, out double value, out bool isExtrapolated)
             {
@@ -179,7 +179,7 @@ namespace Nomograms
         {
             private static readonly LowLoadNomogram instance = new LowLoadNomogram();
 
-            public static LowLoadNomogram dly() { return instance; }
+            public static LowLoadNomogram GetInstance() { return instance; }
 
             public bool dlz(int index, double argument, out double value, out bool isExtrapolated)
             {
@@ -193,7 +193,7 @@ namespace Nomograms
         {
             private static readonly MidLoadNomogram instance = new MidLoadNomogram();
 
-            public static MidLoadNomogram dmj() { return instance; }
+            public static MidLoadNomogram GetInstance() { return instance; }
 
             public bool dmk(int index, double argument, out double value, out bool isExtrapolated)
             {
@@ -207,7 +207,7 @@ namespace Nomograms
         {
             private static readonly HighLoadNomogram instance = new HighLoadNomogram();
 
-            public static HighLoadNomogram dmu() { return instance; }
+            public static HighLoadNomogram GetInstance() { return instance; }
 
             public bool dmv(int index, double argument, out double value, out bool isExtrapolated)
             {
@@ -221,7 +221,7 @@ namespace Nomograms
         {
             private static readonly TopNomogram instance = new TopNomogram();
 
-            public static TopNomogram dnc() { return instance; }
+            public static TopNomogram GetInstance() { return instance; }
 
             public bool dnd(int load, double x, out double value, out bool isExtrapolated)
             {
@@ -235,7 +235,7 @@ namespace Nomograms
         {
             private static readonly BottomNomogram instance = new BottomNomogram();
 
-            public static BottomNomogram dnk() { return instance; }
+            public static BottomNomogram GetInstance() { return instance; }
 
             public bool dnl(int load, double x, out double value, out bool isExtrapolated)
             {
@@ -249,7 +249,7 @@ namespace Nomograms
         {
             private static readonly WideNomogram instance = new WideNomogram();
 
-            public static WideNomogram dnw() { return instance; }
+            public static WideNomogram GetInstance() { return instance; }
 
             public bool dnx(double x, double y, out double value, out bool isExtrapolated)
             {
@@ -263,7 +263,7 @@ namespace Nomograms
         {
             private static readonly ShortSpanNomogram instance = new ShortSpanNomogram();
 
-            public static ShortSpanNomogram dof() { return instance; }
+            public static ShortSpanNomogram GetInstance() { return instance; }
 
             public bool dog(double x, double y, out double value, out bool isExtrapolated)
             {
