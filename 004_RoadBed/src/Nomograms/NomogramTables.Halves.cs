@@ -117,7 +117,7 @@ namespace Nomograms
             /// last two entries of dlm. Nothing in the repo calls this chart.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public bool dlo(double x, double y, double depth, out double value, out bool isExtrapolated)
+            public bool TryInterpolate(double x, double y, double depth, out double value, out bool isExtrapolated)
             {
                 IsExtrapolated = false;
                 if (TryGetValue(dll, x, dlk, y, depth, dlm.Length - 2, dlm.Length - 1, dll.Length, out value))
@@ -139,7 +139,7 @@ namespace Nomograms
 
             public static ClayNomogram GetInstance() { return instance; }
 
-            public bool djc(double x, double y, double depth, out double value, out bool isExtrapolated)
+            public bool TryInterpolate(double x, double y, double depth, out double value, out bool isExtrapolated)
             {
                 value = 0;
                 isExtrapolated = false;
@@ -153,7 +153,7 @@ namespace Nomograms
 
             public static CurveTables GetInstance() { return instance; }
 
-            public bool dhj(double x, double y, double depth, out double value, out bool isExtrapolated)
+            public bool TryInterpolate(double x, double y, double depth, out double value, out bool isExtrapolated)
             {
                 value = 0;
                 isExtrapolated = false;
@@ -167,7 +167,7 @@ namespace Nomograms
 
             public static SiltNomogram GetInstance() { return instance; }
 
-            public bool dkh(double x, double y, out double value, out bool isExtrapolated)
+            public bool TryInterpolate(double x, double y, out double value, out bool isExtrapolated)
             {
                 value = 0;
                 isExtrapolated = false;
@@ -181,7 +181,7 @@ namespace Nomograms
 
             public static LowLoadNomogram GetInstance() { return instance; }
 
-            public bool dlz(int index, double argument, out double value, out bool isExtrapolated)
+            public bool TryInterpolate(int index, double argument, out double value, out bool isExtrapolated)
             {
                 value = 0;
                 isExtrapolated = false;
@@ -195,7 +195,7 @@ namespace Nomograms
 
             public static MidLoadNomogram GetInstance() { return instance; }
 
-            public bool dmk(int index, double argument, out double value, out bool isExtrapolated)
+            public bool TryInterpolate(int index, double argument, out double value, out bool isExtrapolated)
             {
                 value = 0;
                 isExtrapolated = false;
@@ -209,7 +209,7 @@ namespace Nomograms
 
             public static HighLoadNomogram GetInstance() { return instance; }
 
-            public bool dmv(int index, double argument, out double value, out bool isExtrapolated)
+            public bool TryInterpolate(int index, double argument, out double value, out bool isExtrapolated)
             {
                 value = 0;
                 isExtrapolated = false;
@@ -223,7 +223,7 @@ namespace Nomograms
 
             public static TopNomogram GetInstance() { return instance; }
 
-            public bool dnd(int load, double x, out double value, out bool isExtrapolated)
+            public bool TryInterpolate(int load, double x, out double value, out bool isExtrapolated)
             {
                 value = 0;
                 isExtrapolated = false;
@@ -237,7 +237,7 @@ namespace Nomograms
 
             public static BottomNomogram GetInstance() { return instance; }
 
-            public bool dnl(int load, double x, out double value, out bool isExtrapolated)
+            public bool TryInterpolate(int load, double x, out double value, out bool isExtrapolated)
             {
                 value = 0;
                 isExtrapolated = false;
@@ -251,7 +251,7 @@ namespace Nomograms
 
             public static WideNomogram GetInstance() { return instance; }
 
-            public bool dnx(double x, double y, out double value, out bool isExtrapolated)
+            public bool TryInterpolate(double x, double y, out double value, out bool isExtrapolated)
             {
                 value = 0;
                 isExtrapolated = false;
@@ -265,7 +265,7 @@ namespace Nomograms
 
             public static ShortSpanNomogram GetInstance() { return instance; }
 
-            public bool dog(double x, double y, out double value, out bool isExtrapolated)
+            public bool TryInterpolate(double x, double y, out double value, out bool isExtrapolated)
             {
                 value = 0;
                 isExtrapolated = false;

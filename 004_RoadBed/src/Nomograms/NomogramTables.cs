@@ -27,25 +27,25 @@ namespace Nomograms
         {
             // depth is passed through unchanged as the third argument, as it is in the other depth
             // lookups.
-            return ClayNomogram.GetInstance().djc(x, y, depth, out value, out isExtrapolated);
+            return ClayNomogram.GetInstance().TryInterpolate(x, y, depth, out value, out isExtrapolated);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool TryLookupWithDepthAlt(double x, double y, double depth, out double value, out bool isExtrapolated)
         {
-            return CurveTables.GetInstance().dhj(x, y, depth, out value, out isExtrapolated);
+            return CurveTables.GetInstance().TryInterpolate(x, y, depth, out value, out isExtrapolated);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool TryLookupSecondary(double x, double y, out double value, out bool isExtrapolated)
         {
-            return SiltNomogram.GetInstance().dkh(x, y, out value, out isExtrapolated);
+            return SiltNomogram.GetInstance().TryInterpolate(x, y, out value, out isExtrapolated);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool TryLookupSecondaryDepth(double x, double y, double depth, out double value, out bool isExtrapolated)
         {
-            return GravelNomogram.GetInstance().dlo(x, y, depth, out value, out isExtrapolated);
+            return GravelNomogram.GetInstance().TryInterpolate(x, y, depth, out value, out isExtrapolated);
         }
 
         /// <summary>
@@ -64,13 +64,13 @@ namespace Nomograms
             var sourceExtrapolated = default(bool);
             // value serves as scratch for each table's reading. The value the caller receives is
             // only the one written by interpolation.Get.
-            if (LowLoadNomogram.GetInstance().dlz(index, argument, out value, out sourceExtrapolated))
+            if (LowLoadNomogram.GetInstance().TryInterpolate(index, argument, out value, out sourceExtrapolated))
             {
                 if (sourceExtrapolated) isExtrapolated = true;
                 interpolation.Add(1.0, value);
             }
 
-            if (MidLoadNomogram.GetInstance().dmk(index, argument, out value, out sourceExtrapolated))
+            if (MidLoadNomogram.GetInstance().TryInterpolate(index, argument, out value, out sourceExtrapolated))
             {
                 if (sourceExtrapolated) isExtrapolated = true;
                 // With the low-load reading at 1.0 and this one at 1.5, a factor of 1.25 lies
@@ -78,7 +78,7 @@ namespace Nomograms
                 interpolation.Add(1.5, value);
             }
 
-            if (HighLoadNomogram.GetInstance().dmv(index, argument, out value, out sourceExtrapolated))
+            if (HighLoadNomogram.GetInstance().TryInterpolate(index, argument, out value, out sourceExtrapolated))
             {
                 if (sourceExtrapolated) isExtrapolated = true;
                 // Points are added in rising key order: 1.0, 1.5, 2.0.
@@ -99,19 +99,19 @@ namespace Nomograms
         public static bool TryLookupByLoad(int load, double x, out double value, out bool isExtrapolated)
         {
             // load is an integer key and is passed unchanged to TopNomogram.
-            return TopNomogram.GetInstance().dnd(load, x, out value, out isExtrapolated);
+            return TopNomogram.GetInstance().TryInterpolate(load, x, out value, out isExtrapolated);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool TryLookupByLoadAlt(int load, double x, out double value, out bool isExtrapolated)
         {
-            return BottomNomogram.GetInstance().dnl(load, x, out value, out isExtrapolated);
+            return BottomNomogram.GetInstance().TryInterpolate(load, x, out value, out isExtrapolated);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool TryLookupByRatio(double x, double y, out double value, out bool isExtrapolated)
         {
-            return WideNomogram.GetInstance().dnx(x, y, out value, out isExtrapolated);
+            return WideNomogram.GetInstance().TryInterpolate(x, y, out value, out isExtrapolated);
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace Nomograms
             // the short-span table, while divisor 12 gives ratio 0.5 on the base-course table.
             if (divisor <= 10.0)
             {
-                return ShortSpanNomogram.GetInstance().dog(scaled, ratio, out value, out isExtrapolated);
+                return ShortSpanNomogram.GetInstance().TryInterpolate(scaled, ratio, out value, out isExtrapolated);
             }
 
             return BaseCourseNomogram.GetInstance().TryGetValueAndExtrapolation(scaled, ratio, out value, out isExtrapolated);
