@@ -35,7 +35,7 @@ namespace Nomograms
                     // constructor again.
                     Bootstrap.Bootstrap.ivh();
                     // dki is set to null on the loading path and is not among the arrays gathered
-                    // into dlm at the end. On the gated path it is not touched here.
+                    // into curveSet at the end. On the gated path it is not touched here.
                     dki = null;
                     // First of sixteen rising curves, dkj to dky. Every curve array is a double[,]
                     // with one row per digitised point and exactly two columns. Column 0 is in the
@@ -5261,7 +5261,7 @@ namespace Nomograms
                     // 25). Nine is also the number of falling curve fields dkz to dlh. Any reader
                     // that pairs these values with those curves by position depends on both
                     // keeping the same count and order.
-                    dlk = new double[] {
+                    fallingCurveSteps = new double[] {
                         1,
                         2,
                         3,
@@ -5275,7 +5275,7 @@ namespace Nomograms
                     // Sixteen values in rising order, 2 to 15 in steps of 1, then 20 and 25.
                     // Sixteen is also the number of rising curve fields dkj to dky. Any reader
                     // that pairs them by position needs the counts and the order to stay in step.
-                    dll = new double[] {
+                    risingCurveSteps = new double[] {
                         2,
                         3,
                         4,
@@ -5296,13 +5296,13 @@ namespace Nomograms
                     // Gathers the tables into one jagged array. Its 27 entries hold dkj to dky at
                     // indices 0 to 15, dkz to dlh at 16 to 24, dli at 25 and dlj at 26. Arrays are
                     // reference types, so these entries are the same array objects as the fields:
-                    // a write through dlm[i][r, c] changes the field's array too. This must stay
+                    // a write through curveSet[i][r, c] changes the field's array too. This must stay
                     // the last assignment. An initializer reads each field at the moment it runs,
                     // so a field assigned after this line would be stored here as null. Any reader
                     // that picks an entry by index relies on this order. The row count differs
                     // from entry to entry (3 for dkj, 132 for dld, 21 for each scale), but the
                     // column count is always 2.
-                    dlm = new double[][,] {
+                    curveSet = new double[][,] {
                         dkj,
                         dkk,
                         dkl,

@@ -87,9 +87,9 @@ namespace Nomograms
             private static double[,] dlh;
             private static double[,] dli;
             private static double[,] dlj;
-            private static double[] dlk;
-            private static double[] dll;
-            private static double[][,] dlm;
+            private static double[] fallingCurveSteps;
+            private static double[] risingCurveSteps;
+            private static double[][,] curveSet;
 
             private static GravelNomogram instance;
 
@@ -107,20 +107,20 @@ namespace Nomograms
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected override double[,] GetLine(int index)
             {
-                return dlm[index];
+                return curveSet[index];
             }
 
             /// <summary>
             /// Two-stage reading (Nomogramm.TryGetValue): the falling curves, which follow the
-            /// sixteen rising ones in dlm and pair with dlk, give the intermediate value for y; the
-            /// rising curves, paired with dll, then give the result for x. The two scales are the
-            /// last two entries of dlm. Nothing in the repo calls this chart.
+            /// sixteen rising ones in curveSet and pair with fallingCurveSteps, give the intermediate value for y; the
+            /// rising curves, paired with risingCurveSteps, then give the result for x. The two scales are the
+            /// last two entries of curveSet. Nothing in the repo calls this chart.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             public bool TryInterpolate(double x, double y, double depth, out double value, out bool isExtrapolated)
             {
                 IsExtrapolated = false;
-                if (TryGetValue(dll, x, dlk, y, depth, dlm.Length - 2, dlm.Length - 1, dll.Length, out value))
+                if (TryGetValue(risingCurveSteps, x, fallingCurveSteps, y, depth, curveSet.Length - 2, curveSet.Length - 1, risingCurveSteps.Length, out value))
                 {
                     isExtrapolated = IsExtrapolated;
                     return true;
