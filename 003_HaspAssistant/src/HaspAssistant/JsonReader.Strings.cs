@@ -32,7 +32,7 @@ namespace HaspAssistant
         /// escape. The escapes are those JsonWriter writes, plus \/ and \u followed by four hex digits.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string fb()
+        private string ReadString()
         {
             this.builder.Length = 0;
             while (true)

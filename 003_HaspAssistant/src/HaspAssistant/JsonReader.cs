@@ -43,7 +43,7 @@ namespace HaspAssistant
                     {
                         this.Advance();
                         token = HaspAssistant.JsonToken.String;
-                        value = this.fb();
+                        value = this.ReadString();
                         if (value == null)
                         {
                             return HaspAssistant.JsonToken.Error;
@@ -215,7 +215,7 @@ namespace HaspAssistant
                 return false;
              }
              this.Advance();
-             name = this.fb();
+             name = this.ReadString();
              if (name == null)
              {
                 return false;
