@@ -37,20 +37,20 @@ namespace Nomograms
                     // dki is set to null on the loading path and is not among the arrays gathered
                     // into curveSet at the end. On the gated path it is not touched here.
                     dki = null;
-                    // First of sixteen rising curves, dkj to dky. Every curve array is a double[,]
+                    // First of sixteen rising curves, risingCurve1 to risingCurve16. Every curve array is a double[,]
                     // with one row per digitised point and exactly two columns. Column 0 is in the
-                    // same coordinate as the tick positions in dli and dlj, which run from 27.03
+                    // same coordinate as the tick positions in inputScale and outputScale, which run from 27.03
                     // to 862.99. Column 1 is the other chart coordinate. All sixteen curves start
                     // at the same point (27.0309988518944, 105.087646076795), where column 0
-                    // equals the position of the 0 tick in dli and dlj. They all end at column 1 =
+                    // equals the position of the 0 tick in inputScale and outputScale. They all end at column 1 =
                     // 1180.98497495826, so each rises by 1075.90 in column 1. In each curve both
-                    // columns increase strictly from row to row. dkj has only three points. Its
+                    // columns increase strictly from row to row. risingCurve1 has only three points. Its
                     // slopes, (266.22 − 105.09) / (54.06 − 27.03) ≈ 5.96 and (1180.98 − 266.22) /
                     // (207.24 − 54.06) ≈ 5.97, make it almost a straight line. Its end at column 0
                     // = 207.24 is the smallest of the family. The (double) casts found throughout
                     // these initializers change nothing, because the literals already carry the d
                     // suffix.
-                    dkj = new double[,] {
+                    risingCurve1 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -66,10 +66,10 @@ namespace Nomograms
                     };
                     // Second rising curve: three points, ending at (314.36, 1180.98). Its middle
                     // point lies at column 0 = 68.0780711825488, the same position as the 0.1 tick
-                    // in dli and the 0.05 tick in dlj. The two segments have slopes of about
+                    // in inputScale and the 0.05 tick in outputScale. The two segments have slopes of about
                     // 160.13 / 41.05 ≈ 3.90 and 915.76 / 246.28 ≈ 3.72. Its end point has the same
-                    // coordinates as the first point of dkz, so the two families meet there.
-                    dkk = new double[,] {
+                    // coordinates as the first point of fallingCurve1, so the two families meet there.
+                    risingCurve2 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -85,10 +85,10 @@ namespace Nomograms
                     };
                     // Third rising curve: three points, ending at column 0 = 384.44. The slopes
                     // are about 158.13 / 51.06 ≈ 3.10 before the middle point at (78.09, 263.22)
-                    // and 917.77 / 306.35 ≈ 3.00 after it. As from dkj to dkk, the end moves right
+                    // and 917.77 / 306.35 ≈ 3.00 after it. As from risingCurve1 to risingCurve2, the end moves right
                     // and the curve gets flatter, which keeps the family from crossing at column 1
                     // = 1180.98.
-                    dkl = new double[,] {
+                    risingCurve3 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -107,7 +107,7 @@ namespace Nomograms
                     // 2.60 and 2.57. For example, (836.70 − 260.22) / (307.35 − 84.10) ≈ 2.58. The
                     // extra points follow small wiggles of the printed line rather than a change
                     // of direction.
-                    dkm = new double[,] {
+                    risingCurve4 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -135,9 +135,9 @@ namespace Nomograms
                     };
                     // Fifth rising curve: ten points, ending at column 0 = 482.55. Its second
                     // point has the same column 1 value, 260.217028380634, as the second point of
-                    // dkm, but lies further right (91.10 against 84.10). From this curve on, the
+                    // risingCurve4, but lies further right (91.10 against 84.10). From this curve on, the
                     // second-point column 1 values no longer fall evenly from curve to curve.
-                    dkn = new double[,] {
+                    risingCurve5 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -182,7 +182,7 @@ namespace Nomograms
                     // Sixth rising curve: ten points, from the shared start through (98.11,
                     // 259.22) to (516.59, 1180.98). The points between column 0 = 360 and 470 are
                     // closely spaced, roughly 5 to 30 apart. Elsewhere the spacing is wider.
-                    dko = new double[,] {
+                    risingCurve6 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -225,10 +225,10 @@ namespace Nomograms
                         }
                     };
                     // Seventh rising curve: nine points, ending at column 0 = 548.63. Its point at
-                    // column 0 = 457.524684270953 has the same column 0 as a point of dkn, but a
+                    // column 0 = 457.524684270953 has the same column 0 as a point of risingCurve5, but a
                     // lower column 1 (989.83 against 1120.93). At equal column 0, a curve later in
                     // the list always lies lower in column 1 than an earlier one.
-                    dkp = new double[,] {
+                    risingCurve7 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -270,7 +270,7 @@ namespace Nomograms
                     // (427.49, 881.74) and (579.66, 1180.98). The three slopes are 148.12 / 78.09
                     // ≈ 1.90, 628.52 / 322.37 ≈ 1.95 and 299.25 / 152.17 ≈ 1.97. The line is close
                     // to straight, so few points were needed.
-                    dkq = new double[,] {
+                    risingCurve8 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -291,7 +291,7 @@ namespace Nomograms
                     // Ninth rising curve: five points, ending at column 0 = 610.70. Its second
                     // point (107.12, 250.21) continues the pattern in which each later curve bends
                     // at a slightly larger column 0 and a slightly smaller column 1.
-                    dkr = new double[,] {
+                    risingCurve9 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -315,8 +315,8 @@ namespace Nomograms
                     };
                     // Tenth rising curve: nine points, ending at column 0 = 638.73. Its second
                     // point sits at column 0 = 110.126291618829, the position of the 0.2 tick in
-                    // dli.
-                    dks = new double[,] {
+                    // inputScale.
+                    risingCurve10 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -356,8 +356,8 @@ namespace Nomograms
                     };
                     // Eleventh rising curve: seven points, from (113.13, 244.20) after the shared
                     // start to (664.76, 1180.98). Its end column 0, 664.762342135476, also appears
-                    // as a point of dkz, but there with column 1 = 451.38.
-                    dkt = new double[,] {
+                    // as a point of fallingCurve1, but there with column 1 = 451.38.
+                    risingCurve11 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -389,7 +389,7 @@ namespace Nomograms
                     };
                     // Twelfth rising curve: seven points, ending at column 0 = 681.78. Its overall
                     // slope from the shared start to the end is 1075.90 / (681.78 − 27.03) ≈ 1.64.
-                    dku = new double[,] {
+                    risingCurve12 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -420,9 +420,9 @@ namespace Nomograms
                         }
                     };
                     // Thirteenth rising curve: eight points, ending at column 0 = 697.80. Its
-                    // second point has column 0 = 117.134328358209, and dkw's second point has the
+                    // second point has column 0 = 117.134328358209, and risingCurve14's second point has the
                     // same value.
-                    dkv = new double[,] {
+                    risingCurve13 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -457,10 +457,10 @@ namespace Nomograms
                         }
                     };
                     // Fourteenth rising curve: nine points, ending at column 0 = 708.81. Its
-                    // second point shares column 0 = 117.13 with dkv's but lies lower, at 236.20
+                    // second point shares column 0 = 117.13 with risingCurve13's but lies lower, at 236.20
                     // against 240.20. So the two curves already differ at that position even
                     // though their ends are only 11 apart.
-                    dkw = new double[,] {
+                    risingCurve14 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -500,8 +500,8 @@ namespace Nomograms
                     };
                     // Fifteenth rising curve: eight points, ending at column 0 = 772.89. The gap
                     // from the previous end, 772.89 − 708.81 ≈ 64, is much wider than the roughly
-                    // 11 to 17 between the ends of dkt to dkw.
-                    dkx = new double[,] {
+                    // 11 to 17 between the ends of risingCurve11 to risingCurve14.
+                    risingCurve15 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -537,11 +537,11 @@ namespace Nomograms
                     };
                     // Last rising curve: seven points, ending at (845.97, 1180.98), the rightmost
                     // end of the family and still below the scale end at 862.99. Its overall slope
-                    // is 1075.90 / (845.97 − 27.03) ≈ 1.31, against about 5.97 for dkj. The
+                    // is 1075.90 / (845.97 − 27.03) ≈ 1.31, against about 5.97 for risingCurve1. The
                     // sixteen end positions in list order are 207.24, 314.36, 384.44, 441.51,
                     // 482.55, 516.59, 548.63, 579.66, 610.70, 638.73, 664.76, 681.78, 697.80,
                     // 708.81, 772.89 and 845.97, each larger than the one before.
-                    dky = new double[,] {
+                    risingCurve16 = new double[,] {
                         {
                             27.0309988518944d,
                             (double)105.087646076795d
@@ -571,17 +571,17 @@ namespace Nomograms
                             (double)1180.98497495826d
                         }
                     };
-                    // First of nine falling curves, dkz to dlh, in the same two-column layout as
+                    // First of nine falling curves, fallingCurve1 to fallingCurve9, in the same two-column layout as
                     // the rising curves. In these curves column 0 never decreases from row to row,
                     // and column 1 falls overall as column 0 grows. All nine end at column 0 =
-                    // 862.989667049369, the position of the last tick in dli and dlj. dkz has 125
-                    // points. It starts at (314.36, 1180.98), the end point of dkk, and ends at
+                    // 862.989667049369, the position of the last tick in inputScale and outputScale. fallingCurve1 has 125
+                    // points. It starts at (314.36, 1180.98), the end point of risingCurve2, and ends at
                     // (862.99, 312.26). Its slope is about −5.0 over the first step, (1175.98 −
                     // 1180.98) / (315.36 − 314.36), and about −0.40 over the last, (312.26 −
                     // 314.26) / (862.99 − 857.98). The overall slope is −868.72 / 548.63 ≈ −1.58.
                     // The close spacing, often 2 to 5 in column 0, follows the bend that such a
                     // curve has.
-                    dkz = new double[,] {
+                    fallingCurve1 = new double[,] {
                         {
                             314.360505166475d,
                             1180.98497495826d
@@ -1084,9 +1084,9 @@ namespace Nomograms
                         }
                     };
                     // Second falling curve: 124 points, from (301.35, 1180.98) to (862.99,
-                    // 291.24). It starts further left than dkz (301.35 against 314.36) and ends
-                    // lower (291.24 against 312.26), so at both ends it lies below dkz.
-                    dla = new double[,] {
+                    // 291.24). It starts further left than fallingCurve1 (301.35 against 314.36) and ends
+                    // lower (291.24 against 312.26), so at both ends it lies below fallingCurve1.
+                    fallingCurve2 = new double[,] {
                         {
                             301.345579793341d,
                             1180.98497495826d
@@ -1585,9 +1585,9 @@ namespace Nomograms
                         }
                     };
                     // Third falling curve: 116 points, from (290.33, 1180.98) to (862.99, 273.23).
-                    // The start moves left again, by about 11 from dla. The drop in column 1
+                    // The start moves left again, by about 11 from fallingCurve2. The drop in column 1
                     // across the curve is 1180.98 − 273.23 ≈ 907.76.
-                    dlb = new double[,] {
+                    fallingCurve3 = new double[,] {
                         {
                             290.332950631458d,
                             (double)1180.98497495826d
@@ -2057,7 +2057,7 @@ namespace Nomograms
                     // 262.22). It is the only curve in this family whose first column 1 value is
                     // just below 1180.98 rather than equal to it. Every first-point value in the
                     // block is cast, which has no effect on the stored value.
-                    dlc = new double[,] {
+                    fallingCurve4 = new double[,] {
                         {
                             280.543946932007d,
                             (double)1180.7625672417d
@@ -2572,10 +2572,10 @@ namespace Nomograms
                         }
                     };
                     // Fifth falling curve: 132 points, from (271.31, 1167.97) to (862.99, 246.21).
-                    // From here to dlh every curve starts at the same column 0, 271.311136624569.
+                    // From here to fallingCurve9 every curve starts at the same column 0, 271.311136624569.
                     // The starts then differ only in column 1: 1167.97, 1133.95, 1085.91, 1000.83
                     // and 921.77.
-                    dld = new double[,] {
+                    fallingCurve5 = new double[,] {
                         {
                             271.311136624569d,
                             1167.97412353923d
@@ -3106,9 +3106,9 @@ namespace Nomograms
                         }
                     };
                     // Sixth falling curve: 132 points, from (271.31, 1133.95) to (862.99, 237.20).
-                    // At the shared right edge it is 246.21 − 237.20 ≈ 9.0 below dld, a smaller
+                    // At the shared right edge it is 246.21 − 237.20 ≈ 9.0 below fallingCurve5, a smaller
                     // gap than the 34.0 between their starts.
-                    dle = new double[,] {
+                    fallingCurve6 = new double[,] {
                         {
                             271.311136624569d,
                             1133.94574290484d
@@ -3640,8 +3640,8 @@ namespace Nomograms
                     };
                     // Seventh falling curve: 113 points, from (271.31, 1085.91) to (862.99,
                     // 222.19). Its first step is short, about 1.0 in column 0 and 5.0 in column 1,
-                    // like the first step of dkz.
-                    dlf = new double[,] {
+                    // like the first step of fallingCurve1.
+                    fallingCurve7 = new double[,] {
                         {
                             271.311136624569d,
                             1085.90567612688d
@@ -4099,7 +4099,7 @@ namespace Nomograms
                     // 209.17). Over the part before column 0 = 300 its slope is roughly (871.73 −
                     // 1000.83) / (299.34 − 271.31) ≈ −4.6. Over the last 10 units it is about
                     // −0.20.
-                    dlg = new double[,] {
+                    fallingCurve8 = new double[,] {
                         {
                             271.311136624569d,
                             1000.8347245409d
@@ -4585,7 +4585,7 @@ namespace Nomograms
                     // the lowest curve at both ends. The ending column 1 values of the nine
                     // falling curves in list order are 312.26, 291.24, 273.23, 262.22, 246.21,
                     // 237.20, 222.19, 209.17 and 187.16, each lower than the one before.
-                    dlh = new double[,] {
+                    fallingCurve9 = new double[,] {
                         {
                             271.311136624569d,
                             921.76878130217d
@@ -5078,7 +5078,7 @@ namespace Nomograms
                     // ≈ 0.653. The trailing comma after each value is allowed in C# array
                     // initializers and adds no element. The integer literals 0, 1 and 2 are
                     // converted to double.
-                    dli = new double[,] {
+                    inputScale = new double[,] {
                         {
                             27.0309988518944d,
                             0,
@@ -5166,12 +5166,12 @@ namespace Nomograms
                     };
                     // Second scale with the same 21-row layout. It runs from 0 at 27.03 to 1 at
                     // 862.99 in steps of 0.05, so at each index its value is exactly half the
-                    // value in dli. The positions match dli at 15 of the 21 ticks. At indices 2,
+                    // value in inputScale. The positions match inputScale at 15 of the 21 ticks. At indices 2,
                     // 8, 9, 10, 12 and 18 they differ by about 1.0; for example, the 0.5 tick is
-                    // at 448.51, where dli has its 1.0 tick at 447.51. Reading with the
-                    // straight-line formula used for dli, (x − 27.03) / 835.96, would give 0.504
+                    // at 448.51, where inputScale has its 1.0 tick at 447.51. Reading with the
+                    // straight-line formula used for inputScale, (x − 27.03) / 835.96, would give 0.504
                     // at 448.51 rather than 0.5.
-                    dlj = new double[,] {
+                    outputScale = new double[,] {
                         {
                             27.0309988518944d,
                             0,
@@ -5258,7 +5258,7 @@ namespace Nomograms
                         }
                     };
                     // Nine values in rising order, with uneven steps (1, 2, 3, 4, 5, 7, 10, 15,
-                    // 25). Nine is also the number of falling curve fields dkz to dlh. Any reader
+                    // 25). Nine is also the number of falling curve fields fallingCurve1 to fallingCurve9. Any reader
                     // that pairs these values with those curves by position depends on both
                     // keeping the same count and order.
                     fallingCurveSteps = new double[] {
@@ -5273,7 +5273,7 @@ namespace Nomograms
                         25
                     };
                     // Sixteen values in rising order, 2 to 15 in steps of 1, then 20 and 25.
-                    // Sixteen is also the number of rising curve fields dkj to dky. Any reader
+                    // Sixteen is also the number of rising curve fields risingCurve1 to risingCurve16. Any reader
                     // that pairs them by position needs the counts and the order to stay in step.
                     risingCurveSteps = new double[] {
                         2,
@@ -5293,43 +5293,43 @@ namespace Nomograms
                         20,
                         25
                     };
-                    // Gathers the tables into one jagged array. Its 27 entries hold dkj to dky at
-                    // indices 0 to 15, dkz to dlh at 16 to 24, dli at 25 and dlj at 26. Arrays are
+                    // Gathers the tables into one jagged array. Its 27 entries hold risingCurve1 to risingCurve16 at
+                    // indices 0 to 15, fallingCurve1 to fallingCurve9 at 16 to 24, inputScale at 25 and outputScale at 26. Arrays are
                     // reference types, so these entries are the same array objects as the fields:
                     // a write through curveSet[i][r, c] changes the field's array too. This must stay
                     // the last assignment. An initializer reads each field at the moment it runs,
                     // so a field assigned after this line would be stored here as null. Any reader
                     // that picks an entry by index relies on this order. The row count differs
-                    // from entry to entry (3 for dkj, 132 for dld, 21 for each scale), but the
+                    // from entry to entry (3 for risingCurve1, 132 for fallingCurve5, 21 for each scale), but the
                     // column count is always 2.
                     curveSet = new double[][,] {
-                        dkj,
-                        dkk,
-                        dkl,
-                        dkm,
-                        dkn,
-                        dko,
-                        dkp,
-                        dkq,
-                        dkr,
-                        dks,
-                        dkt,
-                        dku,
-                        dkv,
-                        dkw,
-                        dkx,
-                        dky,
-                        dkz,
-                        dla,
-                        dlb,
-                        dlc,
-                        dld,
-                        dle,
-                        dlf,
-                        dlg,
-                        dlh,
-                        dli,
-                        dlj
+                        risingCurve1,
+                        risingCurve2,
+                        risingCurve3,
+                        risingCurve4,
+                        risingCurve5,
+                        risingCurve6,
+                        risingCurve7,
+                        risingCurve8,
+                        risingCurve9,
+                        risingCurve10,
+                        risingCurve11,
+                        risingCurve12,
+                        risingCurve13,
+                        risingCurve14,
+                        risingCurve15,
+                        risingCurve16,
+                        fallingCurve1,
+                        fallingCurve2,
+                        fallingCurve3,
+                        fallingCurve4,
+                        fallingCurve5,
+                        fallingCurve6,
+                        fallingCurve7,
+                        fallingCurve8,
+                        fallingCurve9,
+                        inputScale,
+                        outputScale
                     };
                 }
             }
