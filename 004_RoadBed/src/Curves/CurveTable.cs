@@ -24,11 +24,11 @@ namespace Curves
         private static readonly double[][,] lines;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override double[,] GetLine(int a)
+        protected override double[,] GetLine(int index)
         {
             // An index outside the bounds of lines throws IndexOutOfRangeException. The stored
             // table is returned itself, not a copy.
-            return lines[a];
+            return lines[index];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -39,7 +39,7 @@ namespace Curves3
         /// IndexOutOfRangeException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override double[,] GetLine(int a) => Lines[a];
+        protected override double[,] GetLine(int index) => Lines[index];
 
         /// <summary>
         /// Returns the shared static array, not a copy. readonly fixes only the field, so writes to

@@ -7,11 +7,11 @@ namespace Curves5
     internal partial class CurveTable : LineTableBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override double[,] GetLine(int a)
+        protected override double[,] GetLine(int index)
         {
             // The shared static array is returned as is, so writes by a caller change the table
             // for every instance. An index outside 0 to 13 throws IndexOutOfRangeException.
-            return AllLines[a];
+            return AllLines[index];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -19,10 +19,10 @@ namespace LineTables3
         private static readonly double[,] Line12;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override double[,] GetLine(int a)
+        protected override double[,] GetLine(int index)
         {
-            // An index outside Lines throws IndexOutOfRangeException; a is not checked here.
-            return Lines[a];
+            // An index outside Lines throws IndexOutOfRangeException; index is not checked here.
+            return Lines[index];
         }
 
         private static readonly double[,] Line13;

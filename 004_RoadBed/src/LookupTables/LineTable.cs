@@ -22,11 +22,11 @@ namespace LookupTables
 		private static readonly double[][,] Lines;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected override double[,] GetLine(int num)
+		protected override double[,] GetLine(int index)
 		{
-			// Returns the shared table itself, so a caller's writes change it for everyone; num
+			// Returns the shared table itself, so a caller's writes change it for everyone; index
 			// outside Lines throws IndexOutOfRangeException.
-			return Lines[num];
+			return Lines[index];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -38,9 +38,9 @@ namespace Nomograms
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            protected override double[,] GetLine(int x)
+            protected override double[,] GetLine(int index)
             {
-                return curveSet[x];
+                return curveSet[index];
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

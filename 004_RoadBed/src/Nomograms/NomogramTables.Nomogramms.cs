@@ -577,12 +577,12 @@ namespace Nomograms
             /// </summary>
             /// <param name="x">Индекс линии</param>
             /// <returns>Линия из таблицы</returns>
-            protected override double[,] GetLine(int x)
+            protected override double[,] GetLine(int index)
             {
-                // x is a position in curveSet, not a chart coordinate. Positions 0 to 3 are the
+                // index is a position in curveSet, not a chart coordinate. Positions 0 to 3 are the
                 // curves from lowest to highest, 4 is the correction table and 5 is the index
                 // scale. Any other value throws IndexOutOfRangeException.
-                return curveSet[x];
+                return curveSet[index];
             }
 
             /// <summary>
@@ -881,11 +881,11 @@ namespace Nomograms
             /// </summary>
             /// <param name="x">Индекс линии</param>
             /// <returns>Линия из таблицы</returns>
-            protected override double[,] GetLine(int x)
+            protected override double[,] GetLine(int index)
             {
                 // Positions 0 to 3 are the curves from lowest to highest, 4 the correction table
                 // and 5 the index scale. Anything else throws IndexOutOfRangeException.
-                return curveSet[x];
+                return curveSet[index];
             }
 
             /// <summary>
@@ -968,11 +968,11 @@ namespace Nomograms
             /// </summary>
             /// <param name="x">Индекс линии</param>
             /// <returns>Линия из таблицы</returns>
-            protected override double[,] GetLine(int x)
+            protected override double[,] GetLine(int index)
             {
-                // x is a position in allCurves, with the same layout as the other charts.
+                // index is a position in allCurves, with the same layout as the other charts.
                 // Out-of-range values throw.
-                return allCurves[x];
+                return allCurves[index];
             }
 
             /// <summary>

@@ -6,8 +6,8 @@ namespace Plotting {
 		/// Valid indexes run 0 to 13; others throw IndexOutOfRangeException. The shared static
 		/// array itself is returned, so a caller's writes reach every instance.
 		/// </summary>
-		protected override double[,] GetLine(int a) {
-			return Lines[a];
+		protected override double[,] GetLine(int index) {
+			return Lines[index];
 		}
 
 		protected override double[][,] GetLines() {

@@ -19,10 +19,10 @@ namespace Tables3 {
         private static readonly double[][,] lines;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override double[,] GetLine(int a) {
+        protected override double[,] GetLine(int index) {
             // An index outside the array throws IndexOutOfRangeException, because no range check
             // is made here.
-            return lines[a];
+            return lines[index];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -26,11 +26,11 @@ namespace Tables4
 		};
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override double[,] GetLine(int a)
+        protected override double[,] GetLine(int index)
         {
             // Zero-based, so index 0 gives Line1 and 13 gives Line14; any other index throws
             // IndexOutOfRangeException.
-            return AllLines[a];
+            return AllLines[index];
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

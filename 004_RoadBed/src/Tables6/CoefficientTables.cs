@@ -23,9 +23,9 @@ namespace Tables6
         /// The index is zero-based into Tables, so a must fall within its bounds; an out-of-range
         /// value throws IndexOutOfRangeException.
         /// </summary>
-        protected override double[,] GetLine(int a)
+        protected override double[,] GetLine(int index)
         {
-            return Tables[a];
+            return Tables[index];
         }
         /// <summary>
         /// Returns the shared static array itself, so writes into it change the tables seen by

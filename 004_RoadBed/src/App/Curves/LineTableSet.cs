@@ -32,7 +32,7 @@ namespace App.Curves
         /// so writing into a returned array changes it for every caller.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override double[,] GetLine(int n) { return Terms[n]; }
+        protected override double[,] GetLine(int index) { return Terms[index]; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override double[][,] GetLines() { return Terms; }

@@ -51,11 +51,11 @@ namespace App.Drawing
 
         #region Methods
         [MethodImpl( MethodImplOptions.NoInlining )]
-        protected override double[,] GetLine( int a )
+        protected override double[,] GetLine( int index )
         {
             // Returns the shared static array, not a copy, so a caller that writes into it changes
             // the curve for every later call.
-            return psrt[a];
+            return psrt[index];
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]

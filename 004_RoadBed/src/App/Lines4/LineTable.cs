@@ -36,11 +36,11 @@ namespace App.Lines4
         private static readonly double[][,] Lines;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override double[,] GetLine(int a)
+        protected override double[,] GetLine(int index)
         {
             // An index outside Lines throws IndexOutOfRangeException, since nothing checks it
             // first. The shared table is returned, so writes through it reach every caller.
-            return Lines[a];
+            return Lines[index];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -37,11 +37,11 @@ namespace App.Lines5
         private static readonly double[][,] lines;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override double[,] GetLine(int a)
+        protected override double[,] GetLine(int index)
         {
             // Returns the shared static table itself, so a caller writing into it changes it for
             // every instance; an index outside the array throws IndexOutOfRangeException.
-            return lines[a];
+            return lines[index];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -15,12 +15,12 @@ namespace App.Lines6
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override double[,] GetLine(int a)
+        protected override double[,] GetLine(int index)
         {
             // Valid indexes are 0 to 13, so index 0 is Line1. Any other value throws
             // IndexOutOfRangeException. The returned curve is shared, and writing into it changes
             // the table for all users.
-            return LineTable.Lines[a];
+            return LineTable.Lines[index];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

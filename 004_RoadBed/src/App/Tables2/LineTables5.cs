@@ -516,7 +516,7 @@ namespace App.Tables2
     /// callers must not write into it, or every later lookup would see the change.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    protected override double[,] GetLine(int a) { return LineTables5.Lines[a]; }
+    protected override double[,] GetLine(int index) { return LineTables5.Lines[index]; }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override double[][,] GetLines()
