@@ -45,7 +45,7 @@ namespace App.Drawing
         /// The order fixes GetLine's index: 0 gives the 3-point xpc temperatures, 1 the 4-point
         /// wpc, and 2 the 6-point tpc. Any other index throws IndexOutOfRangeException.
         /// </summary>
-        private static readonly double[][,] psrt = { centerTemperatureOfToxpc, centerTemperatureOfTowpc, centerTemperatureOfTotpc };
+        private static readonly double[][,] centerTemperatureLines = { centerTemperatureOfToxpc, centerTemperatureOfTowpc, centerTemperatureOfTotpc };
 
         #endregion
 
@@ -55,13 +55,13 @@ namespace App.Drawing
         {
             // Returns the shared static array, not a copy, so a caller that writes into it changes
             // the curve for every later call.
-            return psrt[index];
+            return centerTemperatureLines[index];
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
         protected override double[][,] GetLines()
         {
-            return psrt;
+            return centerTemperatureLines;
         }
         #endregion
 
