@@ -84,7 +84,7 @@ namespace RoadBed.Calculations.Drainage
 		// by 1.0
 		// Использование коэффициентов fи Q
 		// распечатка - С-23
-		private static double[,] ur =
+		private static double[,] qTable =
 		{
 			{ 2.5, 2.0, 3.0, 3.5 },
 			{ 3.0, 3.0, 4.0, 4.5 },
@@ -97,7 +97,7 @@ namespace RoadBed.Calculations.Drainage
 
 		/// <summary>
 		/// Returns 1.5 outright in the zone II cases checked first; otherwise it looks the value up
-		/// in ur. For light loam the embankment-height threshold is 1.1 on Type3 terrain and 0.9 on
+		/// in qTable. For light loam the embankment-height threshold is 1.1 on Type3 terrain and 0.9 on
 		/// the other types. For the clay-loam group it is 2.2 on Type3 and 1.6 on the others.
 		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
@@ -172,7 +172,7 @@ namespace RoadBed.Calculations.Drainage
 			}
 
 			if( row >= 0 && column >= 0 )
-				return ur[ row, column ];
+				return qTable[ row, column ];
 
 			throw new ArgumentException();
 		}
@@ -180,7 +180,7 @@ namespace RoadBed.Calculations.Drainage
 		// by 1.1
 		// Использование коэффициентов fи Q
 		// распечатка - С-23
-		private static double[,] us =
+		private static double[,] pikeAndSupplyFactors =
 		{
 			{ 1.5, 1.5, 1.0, 1.0 },
 			{ 1.5, 1.6, 1.2, 1.2 },
@@ -192,7 +192,7 @@ namespace RoadBed.Calculations.Drainage
 		};
 
 		/// <summary>
-		/// Reads columns 0-1 of us. Columns 2-3 of the same table belong to
+		/// Reads columns 0-1 of pikeAndSupplyFactors. Columns 2-3 of the same table belong to
 		/// HydrologicalSuppliesFactor.
 		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
@@ -220,7 +220,7 @@ namespace RoadBed.Calculations.Drainage
 			}
 
 			if( row >= 0 && column >= 0 )
-				return us[ row, column ];
+				return pikeAndSupplyFactors[ row, column ];
 
 			throw new ArgumentException();
 		}
@@ -249,7 +249,7 @@ namespace RoadBed.Calculations.Drainage
 			}
 
 			if( row >= 0 && column >= 0 )
-				return us[ row, column ];
+				return pikeAndSupplyFactors[ row, column ];
 
 			throw new ArgumentException();
 		}
@@ -469,7 +469,7 @@ namespace RoadBed.Calculations.Drainage
 		// Определение параметров фильтрационного потока в сооружении с дренажным слоем.
 		// распечатка - С-23. Таблица 22а.
 		// распечатка 2 - С-23. Таблица 22б.
-		private static double[,] ut =
+		private static double[,] waterAccumulationTable =
 		{
 			{ 0.10, 	 1.2, 	            1.24, 	           1.32, 	          1.58, 	         2.10    },
 			{ 0.20, 	 1.18, 	            1.20, 	           1.24, 	          1.44, 	         1.86    },
@@ -483,7 +483,7 @@ namespace RoadBed.Calculations.Drainage
 		/// <summary>
 		/// Grades are in per-mille and are scaled by 0.001 below. Profiles where water does not
 		/// collect give 1. A crest, with the grade above at or above 0 and the grade below at or
-		/// below 0, uses the closed formula. Other grade-change cases interpolate in ut, first over
+		/// below 0, uses the closed formula. Other grade-change cases interpolate in waterAccumulationTable, first over
 		/// q along each column, then over i along the row-6 keys. Throws if any lookup falls
 		/// outside the table.
 		/// </summary>
@@ -530,11 +530,11 @@ namespace RoadBed.Calculations.Drainage
 					new LinearInterpolation()
 				};
 
-				// Column 0 of ut holds the q keys for rows 0-5. Row 6 holds the i keys for columns
+				// Column 0 of waterAccumulationTable holds the q keys for rows 0-5. Row 6 holds the i keys for columns
 				// 1-5, so row 6 is kept out of this loop.
 				for( int j = 1; j < 6; j++ )
 					for( int p = 0; p < 6; p++ )
-						g[ j ].Add( ut[ p, 0 ], ut[ p, j ] );
+						g[ j ].Add( waterAccumulationTable[ p, 0 ], waterAccumulationTable[ p, j ] );
 
 				double tmp;
 
@@ -543,7 +543,7 @@ namespace RoadBed.Calculations.Drainage
 					// Columns whose q is out of range are skipped. The row-6 interpolation then
 					// uses only the points that succeeded.
 					if( g[ j ].Get( q, out tmp ) )
-						g[ 0 ].Add( ut[ 6, j ], tmp );
+						g[ 0 ].Add( waterAccumulationTable[ 6, j ], tmp );
 				}
 
 				double result;
@@ -558,7 +558,7 @@ namespace RoadBed.Calculations.Drainage
 		// by 1.0
 		// Таблица 23б слой - песок крупный
 		// распечатка - С-23 Таблица 23а
-		private static double[ , ] uu =
+		private static double[ , ] coarseSandBlanketHeights =
 		{
 			{ 0.004, 0.04, 0.0 },
 			{ 0.006, 0.08, 0.04 },
@@ -577,7 +577,7 @@ namespace RoadBed.Calculations.Drainage
 		// by 1.1
 		// Таблица 23б слой - песок средний
 		// распечатка - С-23 Таблица 23б
-		private static double[,] uv =
+		private static double[,] mediumSandBlanketHeights =
 		{
 			  { 0.0009,     0,              0,              0,              0.04        },
 			  { 0.0013,     0,              0,              0.04, 	      0.07        },
@@ -593,7 +593,7 @@ namespace RoadBed.Calculations.Drainage
 		// by 1.1
 		// Таблица 23в коэффициенты m, n, p, r, C, и α
 		// распечатка - С-23 Таблица 23в
-		private static double[,] uw =
+		private static double[,] poreFillingFactors =
 		{
 		//                      I        ||     II     ||      III  ||    IV
 			{ 0.4, 0.5, 0.6, 0.7 },
@@ -603,7 +603,7 @@ namespace RoadBed.Calculations.Drainage
 
 		/// <summary>
 		/// Sets the drainage-layer height. A filtration factor of 10 or less uses the coarse-sand
-		/// table uu; a larger one uses the medium-sand table uv. The two-step interpolation is
+		/// table coarseSandBlanketHeights; a larger one uses the medium-sand table mediumSandBlanketHeights. The two-step interpolation is
 		/// keyed first on q / filtrationFactor, then on the blanket grade read from the last table
 		/// row.
 		/// </summary>
@@ -623,11 +623,11 @@ namespace RoadBed.Calculations.Drainage
 
 				double tmp;
 
-				// Only uu rows 0-9 are used as keys. Row 10 (0.024) is never loaded, and row 11
+				// Only coarseSandBlanketHeights rows 0-9 are used as keys. Row 10 (0.024) is never loaded, and row 11
 				// holds the grade keys.
 				for( int j = 1; j < 3; j++ )
 					for( int k = 0; k < 10; k++ )
-						mapping1[ j ].Add( uu[ k, 0 ], uu[ k, j ] );
+						mapping1[ j ].Add( coarseSandBlanketHeights[ k, 0 ], coarseSandBlanketHeights[ k, j ] );
 
 				// A filtration factor of 0 gives infinity here, so the interpolation fails.
 				double r = q / filtrationFactor;
@@ -635,7 +635,7 @@ namespace RoadBed.Calculations.Drainage
 				for( int j = 1; j < 3; j++ )
 				{
 					if( mapping1[ j ].Get( r, out tmp ) )
-						mapping1[ 0 ].Add( uu[ 11, j ], tmp );
+						mapping1[ 0 ].Add( coarseSandBlanketHeights[ 11, j ], tmp );
 				}
 
 				double result;
@@ -656,17 +656,17 @@ namespace RoadBed.Calculations.Drainage
 
 			double temp;
 
-			// Reads uv rows 0-7; row 8 holds the grade keys.
+			// Reads mediumSandBlanketHeights rows 0-7; row 8 holds the grade keys.
 			for( int j = 1; j < 5; j++ )
 				for( int k = 0; k < 8; k++ )
-					mapping[ j ].Add( uv[ k, 0 ], uv[ k, j ] );
+					mapping[ j ].Add( mediumSandBlanketHeights[ k, 0 ], mediumSandBlanketHeights[ k, j ] );
 
 			double w = q / filtrationFactor;
 
 			for( int j = 1; j < 5; j++ )
 			{
 				if( mapping[ j ].Get( w, out temp ) )
-					mapping[ 0 ].Add( uv[ 8, j ], temp );
+					mapping[ 0 ].Add( mediumSandBlanketHeights[ 8, j ], temp );
 			}
 
 			double r2;
@@ -721,7 +721,7 @@ namespace RoadBed.Calculations.Drainage
 		// by 1.1
 		// Определение порозаполняющего суффозионного фактора
 		// распечатка - С-23 Таблица 25a
-		private static double[,] ux =
+		private static double[,] qGeneralTable =
 		{
 			{ 15, 20, 35, 80 },
 			{ 25, 50, 80, 130 },
@@ -733,10 +733,10 @@ namespace RoadBed.Calculations.Drainage
 		};
 
 		/// <summary>
-		/// The porosity bands pick the uw column: above 0.38 gives 0, above 0.34 gives 1, above 0.3
+		/// The porosity bands pick the poreFillingFactors column: above 0.38 gives 0, above 0.34 gives 1, above 0.3
 		/// gives 2, otherwise 3. The height bands pick the row: below 20 gives 0, up to and
 		/// including 40 gives 1, above that 2. Zones III to V divide the result by 1.2. Example:
-		/// 0.35 and 30 give uw[1,1] = 0.4.
+		/// 0.35 and 30 give poreFillingFactors[1,1] = 0.4.
 		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		protected static double PoreFillingFactor( Zone zone, double sponginessFactor, double height )
@@ -758,13 +758,13 @@ namespace RoadBed.Calculations.Drainage
 				c = 1;
 
 			if( zone == Zone.Zone_III_1 || zone == Zone.Zone_III_2 || zone == Zone.Zone_III_3 || zone == Zone.Zone_IV || zone == Zone.Zone_V )
-				return uw[ c, r ] / 1.2;
+				return poreFillingFactors[ c, r ] / 1.2;
 
-			return uw[ c, r ];
+			return poreFillingFactors[ c, r ];
 		}
 
 		/// <summary>
-		/// Has the same structure as Q but reads ux. In the clay-loam group its height thresholds
+		/// Has the same structure as Q but reads qGeneralTable. In the clay-loam group its height thresholds
 		/// are swapped: 1.6 applies on Type3 and 2.2 on the others.
 		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
@@ -836,7 +836,7 @@ namespace RoadBed.Calculations.Drainage
 			}
 
 			if( row >= 0 && column >= 0 )
-				return ux[ row, column ];
+				return qGeneralTable[ row, column ];
 
 			throw new ArgumentException();
 		}
