@@ -2083,7 +2083,7 @@ namespace dl
             m_HelpProvider.SetHelpTitle(m_CopyCellValueToolStripMenuItem, "");
             m_CopyCellValueToolStripMenuItem.Name = "m_CopyCellValueToolStripMenuItem";
             m_CopyCellValueToolStripMenuItem.Size = new Size(137, 22);
-            m_CopyCellValueToolStripMenuItem.Text = "&Скопировать";
+            m_CopyCellValueToolStripMenuItem.Text = "&Изменить материал слоя";
             m_CopyCellValueToolStripMenuItem.Click += new EventHandler(ChangeMaterialMenuItem_Click);
             // 
             // m_CopyCellValueToolStripSeparator
@@ -2101,7 +2101,7 @@ namespace dl
             m_HelpProvider.SetHelpTitle(m_DefaultMaterialToolStripMenuItem, "");
             m_DefaultMaterialToolStripMenuItem.Name = "m_DefaultMaterialToolStripMenuItem";
             m_DefaultMaterialToolStripMenuItem.Size = new Size(137, 22);
-            m_DefaultMaterialToolStripMenuItem.Text = "&Добавить";
+            m_DefaultMaterialToolStripMenuItem.Text = "&Удалить слой";
             m_DefaultMaterialToolStripMenuItem.Click += new EventHandler(DeleteLayerMenuItem_Click);
             // 
             // m_CellsBindingSource
