@@ -31,5 +31,24 @@ namespace RoadBed.Tests
             Assert.Equal(21.5, phi[2, 3]);
             Assert.Equal(12.0, phi[2, 1]);
         }
+
+        [Fact]
+        public void ErrorReportSendThatCannotReachTheServerFallsBackToTheMailLink()
+        {
+            Exception crash;
+            try { throw new InvalidOperationException("plain"); } catch (Exception e) { crash = e; }
+            Type type = Assembly.Load("RoadBed").GetType("ErrorReporting.ErrorReportForm");
+            using (var timer = new Timer { Interval = 200 })
+            {
+                // the user presses Send as soon as the dialog is up
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                        if (form.GetType() == type) { timer.Stop(); form.DialogResult = DialogResult.OK; break; }
+                };
+                timer.Start();
+                type.GetMethod("ShowErrorReport").Invoke(null, new object[] { crash });
+            }
+        }
     }
 }

@@ -126,48 +126,49 @@ namespace ErrorReporting {
                 form.productInfoTextBox.Text = productInfo;
                 form.SetReportText(BuildReport(exception));
                 if (form.ShowDialog() == DialogResult.OK) {
-                    ReportRequest reportRequest = new ReportRequest();
-                    reportRequest.request = (HttpWebRequest)WebRequest.Create(new Uri(ResourceLookup.GetString(361990)));
-                    reportRequest.request.Method = ResourceLookup.GetString(362078);
-                    reportRequest.request.Headers.Add(HttpRequestHeader.AcceptLanguage, ResourceLookup.GetString(362090));
-                    reportRequest.request.Headers.Add(HttpRequestHeader.AcceptCharset, ResourceLookup.GetString(362140));
-                    reportRequest.request.Headers.Add(HttpRequestHeader.AcceptEncoding, ResourceLookup.GetString(362212));
-                    reportRequest.request.ContentType = ResourceLookup.GetString(362292);
-                    reportRequest.request.KeepAlive = true;
-                    reportRequest.request.Accept = ResourceLookup.GetString(362362);
-                    // The whole body is written to memory first so its exact byte length is known.
-                    // That lets ContentLength be set and chunked transfer be turned off.
-                    using (MemoryStream stream = new MemoryStream()) {
-                        // Encoding.Default is the system ANSI code page, so the form fields are
-                        // encoded in that code page. The Base64 copy of the report is built from
-                        // UTF-8 bytes, so the full text survives whatever that code page can't
-                        // represent.
-                        using (StreamWriter writer = new StreamWriter(stream, Encoding.Default)) {
-                            writer.Write(ResourceLookup.GetString(362600));
-                            writer.Write(ResourceLookup.GetString(362640), form.emailTextBox.Text);
-                            writer.Write(ResourceLookup.GetString(362672), productInfo);
-                            writer.Write(ResourceLookup.GetString(362704), form.commentsTextBox.Text);
-                            string escapedReport = form.GetReportText().Replace(ResourceLookup.GetString(362736), ResourceLookup.GetString(362742));
-                            writer.Write(ResourceLookup.GetString(362748), escapedReport, new string('_', 70), Convert.ToBase64String(Encoding.UTF8.GetBytes(form.GetReportText())));
-                            writer.Flush();
-                        }
-                        byte[] buffer = stream.ToArray();
-                        // Without this, HttpWebRequest may send an "Expect: 100-continue" header
-                        // and wait for the server's interim reply before sending the body.
-                        reportRequest.request.ServicePoint.Expect100Continue = false;
-                        reportRequest.request.ContentLength = buffer.Length;
-                        reportRequest.request.SendChunked = false;
-                        reportRequest.request.Referer = new Uri(ResourceLookup.GetString(361990)).AbsoluteUri;
-                        reportRequest.request.AllowAutoRedirect = true;
-                        // The body is written here, but the response is read only inside
-                        // CheckResponse, which runs under the progress dialog.
-                        Stream requestStream = reportRequest.request.GetRequestStream();
-                        requestStream.Write(buffer, 0, buffer.Length);
-                        requestStream.Close();
-                    }
                     try {
-                        // Any exception here, whether a network failure or a status other than OK,
-                        // falls through to the mail-link path.
+                        ReportRequest reportRequest = new ReportRequest();
+                        reportRequest.request = (HttpWebRequest)WebRequest.Create(new Uri(ResourceLookup.GetString(361990)));
+                        reportRequest.request.Method = ResourceLookup.GetString(362078);
+                        reportRequest.request.Headers.Add(HttpRequestHeader.AcceptLanguage, ResourceLookup.GetString(362090));
+                        reportRequest.request.Headers.Add(HttpRequestHeader.AcceptCharset, ResourceLookup.GetString(362140));
+                        reportRequest.request.Headers.Add(HttpRequestHeader.AcceptEncoding, ResourceLookup.GetString(362212));
+                        reportRequest.request.ContentType = ResourceLookup.GetString(362292);
+                        reportRequest.request.KeepAlive = true;
+                        reportRequest.request.Accept = ResourceLookup.GetString(362362);
+                        // The whole body is written to memory first so its exact byte length is known.
+                        // That lets ContentLength be set and chunked transfer be turned off.
+                        using (MemoryStream stream = new MemoryStream()) {
+                            // Encoding.Default is the system ANSI code page, so the form fields are
+                            // encoded in that code page. The Base64 copy of the report is built from
+                            // UTF-8 bytes, so the full text survives whatever that code page can't
+                            // represent.
+                            using (StreamWriter writer = new StreamWriter(stream, Encoding.Default)) {
+                                writer.Write(ResourceLookup.GetString(362600));
+                                writer.Write(ResourceLookup.GetString(362640), form.emailTextBox.Text);
+                                writer.Write(ResourceLookup.GetString(362672), productInfo);
+                                writer.Write(ResourceLookup.GetString(362704), form.commentsTextBox.Text);
+                                string escapedReport = form.GetReportText().Replace(ResourceLookup.GetString(362736), ResourceLookup.GetString(362742));
+                                writer.Write(ResourceLookup.GetString(362748), escapedReport, new string('_', 70), Convert.ToBase64String(Encoding.UTF8.GetBytes(form.GetReportText())));
+                                writer.Flush();
+                            }
+                            byte[] buffer = stream.ToArray();
+                            // Without this, HttpWebRequest may send an "Expect: 100-continue" header
+                            // and wait for the server's interim reply before sending the body.
+                            reportRequest.request.ServicePoint.Expect100Continue = false;
+                            reportRequest.request.ContentLength = buffer.Length;
+                            reportRequest.request.SendChunked = false;
+                            reportRequest.request.Referer = new Uri(ResourceLookup.GetString(361990)).AbsoluteUri;
+                            reportRequest.request.AllowAutoRedirect = true;
+                            // The body is written here, but the response is read only inside
+                            // CheckResponse, which runs under the progress dialog.
+                            Stream requestStream = reportRequest.request.GetRequestStream();
+                            requestStream.Write(buffer, 0, buffer.Length);
+                            requestStream.Close();
+                        }
+                        // Any exception in this block, whether a network failure while the body is
+                        // sent or the response is read, or a status other than OK, falls through to
+                        // the mail-link path.
                         ProgressDialog.RunWithProgress(RoadBed.Properties.Resources.sSendingReport, false, new Action(reportRequest.CheckResponse));
                     } catch {
                         string uriString = string.Format(ResourceLookup.GetString(362790), new object[] { form.reportIdTextBox.Text, form.productInfoTextBox.Text.Replace(ResourceLookup.GetString(362864), ResourceLookup.GetString(362872)).Replace(ResourceLookup.GetString(362888), ResourceLookup.GetString(362894)), form.commentsTextBox.Text.Replace(ResourceLookup.GetString(362904), ResourceLookup.GetString(362912)).Replace(ResourceLookup.GetString(362928), ResourceLookup.GetString(362934)) });
