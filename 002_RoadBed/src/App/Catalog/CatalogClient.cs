@@ -49,9 +49,8 @@ namespace App.Catalog
         #region Category part
         /// <summary>
         /// Expects an array of objects, each holding a "name" string and an "id" integer. The pair
-        /// is added as soon as both have been read. After that, the next token must end the object,
-        /// or FormatException is thrown. A non-object array item is skipped by its first token
-        /// only.
+        /// is added once the object has been read, if both were in it; other properties are read
+        /// past. A non-object array item is skipped by its first token only.
         /// </summary>
         private void makeListOfCategories(JsonReader2 json, List<KeyValuePair<string, int>> values)
         {
@@ -78,11 +77,10 @@ namespace App.Catalog
                         if (jsonToken != JsonToken.Integer) { throw new FormatException(); }
                         number = (int)jsonVar;
                     }
-                    if (name != null && number != null)
-                    {
-                        values.Add(new KeyValuePair<string, int>(name, number.Value));
-                        break;
-                    }
+                }
+                if (name != null && number != null)
+                {
+                    values.Add(new KeyValuePair<string, int>(name, number.Value));
                 }
                 if (json.ReadToken(out jsonVar) != JsonToken.ObjectEnd) { throw new FormatException(); }
             }
