@@ -177,5 +177,22 @@ public class DwgExportTests
         var stream = new MemoryStream();
         new Dwt2004ExportProvider().SaveToStream(stream, drawing, null);
         Assert.True(stream.Length > 0);
-    }}
+    }
+
+    [Fact]
+    public void Dwt2004_WritesMultilineWithRepeatedVertex()
+    {
+        var drawing = new Drawing();
+        var style = new DwgMLineStyle("Road");
+        style.Add(new DwgMLineStyleElement { Offset = 0.5, Linetype = drawing.Linetypes.ByLayer });
+        style.Add(new DwgMLineStyleElement { Offset = -0.5, Linetype = drawing.Linetypes.ByLayer });
+        var mline = new DwgMLine { Style = style };
+        foreach (var v in new[] { new Vector3D(0, 0, 0), new Vector3D(10, 0, 0), new Vector3D(10, 0, 0), new Vector3D(10, 10, 0) })
+            mline.Add(v);
+        drawing.Blocks.ModelSpace.Add(mline);
+        var stream = new MemoryStream();
+        new Dwt2004ExportProvider().SaveToStream(stream, drawing, null);
+        Assert.True(stream.Length > 0);
+    }
+}
 }

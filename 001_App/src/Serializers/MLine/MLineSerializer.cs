@@ -26,14 +26,13 @@ namespace Serializers.MLine
             writer.WriteBitShort((short)(dwgMLine.Closed ? 3 : 1));
             writer.WriteRawByte((byte)dwgMLine.Style.Count);
             writer.WriteBitShort((short)dwgMLine.Count);
-            // Duplicate points are removed from this copy only. Later loops still index it up to
-            // the original vertex count, so that count must not drop.
+            // This copy keeps every vertex, repeated ones too: later loops index it up to the
+            // original vertex count, so that count must not drop.
             List<Vector2D> centerLine = new List<Vector2D>(dwgMLine.Count);
             for (int i = 0; i < dwgMLine.Count; i++)
             {
                 centerLine.Add(dwgMLine[i].Pos);
             }
-            CadLibrary.RemoveDublicated(centerLine);
             List<List<Vector2D>> offsetLines = new List<List<Vector2D>>(dwgMLine.Style.Count);
             double maxOffset = dwgMLine.Style.MaxOffset * dwgMLine.Scale;
             double minOffset = dwgMLine.Style.MinOffset * dwgMLine.Scale;
