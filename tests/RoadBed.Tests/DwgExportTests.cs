@@ -194,5 +194,19 @@ public class DwgExportTests
         new Dwt2004ExportProvider().SaveToStream(stream, drawing, null);
         Assert.True(stream.Length > 0);
     }
+
+    [Fact]
+    public void TextStyle_ShapeFlagGoesToShapeFileBit()
+    {
+        Type bitWriter = Dwg.GetType("BitStreams.BitWriter");
+        object w = Activator.CreateInstance(bitWriter, Enum.ToObject(Dwg.GetType("at.AcadVersion"), 7), System.Text.Encoding.ASCII, (short)30);
+        object codec = Dwg.GetType("TextStyleCodecs.TextStyleCodec").GetField("Instance").GetValue(null);
+        codec.GetType().GetMethod("WriteHeaderData", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(codec, new object[] { new DwgStyle("Shapes") { IsShape = true }, new Dictionary<object, int>(), w });
+        byte[] b = (byte[])bitWriter.GetMethod("ToByteArray").Invoke(w, null);
+        // BL 0, bit, empty name (BS 0), 64-flag, BS 0, xdep: bits 0..8; then vertical (9) and shape file (10).
+        int Bit(int k) => (b[k >> 3] >> (7 - (k & 7))) & 1;
+        Assert.Equal(new[] { 0, 1 }, new[] { Bit(9), Bit(10) });
+    }
 }
 }

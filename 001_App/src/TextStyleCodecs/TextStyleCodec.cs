@@ -30,12 +30,12 @@ namespace TextStyleCodecs
             owner.WriteBit(1);
             owner.WriteBitShort(0);
             owner.WriteBit(0);
+            owner.WriteBit(0);
             // This bit marks the style as a shape file, kept in step with the empty name above.
             if(instance.IsShape)
                 owner.WriteBit(1);
             else
                 owner.WriteBit(0);
-            owner.WriteBit(0);
             owner.WriteBitDouble(instance.Height);
             owner.WriteBitDouble(instance.Ratio);
             owner.WriteBitDouble(instance.Oblique);
