@@ -190,5 +190,15 @@ namespace RoadBed.Tests
             // grades -10 above and -20 below: i = 10 / 20 = 0.5, q = 0.02 * 20 / 1 = 0.4, table 22 row 0.40 column 0.5
             Assert.Equal(1.32, (double)factor.Invoke(null, new object[] { -10.0, -20.0, 0.02, 0.0, 1.0 }), 6);
         }
+
+        [Fact]
+        public void MediumSandBlanketIsNoThinnerOnAFlatterGrade()
+        {
+            var height = typeof(DrainingCalculation).GetMethod("DrainageBlanketHeight", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            // q / Kf = 0.042 / 20 = 0.0021 (table 23b row 0.0021), grades 30 and 20 per mille
+            double steeper = (double)height.Invoke(null, new object[] { 0.042, 20.0, 30.0 });
+            double flatter = (double)height.Invoke(null, new object[] { 0.042, 20.0, 20.0 });
+            Assert.True(flatter >= steeper, flatter + " < " + steeper);
+        }
     }
 }
