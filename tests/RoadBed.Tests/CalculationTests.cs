@@ -200,5 +200,15 @@ namespace RoadBed.Tests
             double flatter = (double)height.Invoke(null, new object[] { 0.042, 20.0, 20.0 });
             Assert.True(flatter >= steeper, flatter + " < " + steeper);
         }
+
+        [Fact]
+        public void BlanketHeightReadsEveryRatioRow()
+        {
+            var height = typeof(DrainingCalculation).GetMethod("DrainageBlanketHeight", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            // medium sand (Kf 20): ratio 0.0009, grade 50 per mille is table 23b's first cell, 0
+            Assert.Equal(0.0, (double)height.Invoke(null, new object[] { 0.018, 20.0, 50.0 }), 6);
+            // coarse sand (Kf 10): ratio 0.005, grade 20 per mille lies halfway between 0.04 (0.004) and 0.08 (0.006)
+            Assert.Equal(0.06, (double)height.Invoke(null, new object[] { 0.05, 10.0, 20.0 }), 6);
+        }
     }
 }

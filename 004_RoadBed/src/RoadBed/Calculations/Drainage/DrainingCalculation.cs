@@ -624,13 +624,14 @@ namespace RoadBed.Calculations.Drainage
 				double tmp;
 
 				// Only coarseSandBlanketHeights rows 0-9 are used as keys. Row 10 (0.024) is never loaded, and row 11
-				// holds the grade keys.
+				// holds the grade keys. The ratio q / filtrationFactor is keyed in thousandths, as LinearInterpolation takes keys
+				// within ValueConverter.Epsilon (0.001) for one point.
 				for( int j = 1; j < 3; j++ )
 					for( int k = 0; k < 10; k++ )
-						mapping1[ j ].Add( coarseSandBlanketHeights[ k, 0 ], coarseSandBlanketHeights[ k, j ] );
+						mapping1[ j ].Add( coarseSandBlanketHeights[ k, 0 ] * 1000, coarseSandBlanketHeights[ k, j ] );
 
 				// A filtration factor of 0 gives infinity here, so the interpolation fails.
-				double r = q / filtrationFactor;
+				double r = q / filtrationFactor * 1000;
 
 				for( int j = 1; j < 3; j++ )
 				{
@@ -656,12 +657,12 @@ namespace RoadBed.Calculations.Drainage
 
 			double temp;
 
-			// Reads mediumSandBlanketHeights rows 0-7; row 8 holds the grade keys.
+			// Reads mediumSandBlanketHeights rows 0-7, keyed in thousandths as above; row 8 holds the grade keys.
 			for( int j = 1; j < 5; j++ )
 				for( int k = 0; k < 8; k++ )
-					mapping[ j ].Add( mediumSandBlanketHeights[ k, 0 ], mediumSandBlanketHeights[ k, j ] );
+					mapping[ j ].Add( mediumSandBlanketHeights[ k, 0 ] * 1000, mediumSandBlanketHeights[ k, j ] );
 
-			double w = q / filtrationFactor;
+			double w = q / filtrationFactor * 1000;
 
 			for( int j = 1; j < 5; j++ )
 			{
