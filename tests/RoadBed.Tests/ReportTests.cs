@@ -115,5 +115,27 @@ namespace RoadBed.Tests
             using (var zip = new ZipFile(output))
                 Assert.Contains("<p>Road &lt;1&gt;</p>", new StreamReader(zip.GetInputStream(zip.GetEntry("Object1/content.xml"))).ReadToEnd());
         }
+
+        [Fact]
+        public void RtfExportSwitchesBoldOffForTheCellsAfterABoldCell()
+        {
+            var document = new ReportDocument();
+            TableNode table = document.AddTable();
+            table.AddCell(0, 0, "Head").Bold = true;
+            table.AddCell(0, 1, "plain");
+            table.AddCell(1, 0, "next");
+            table.AddCell(1, 1, "row");
+            string file = Path.GetTempFileName();
+
+            RtfExport.Export(file, document, false);
+
+            var box = new System.Windows.Forms.RichTextBox { Rtf = File.ReadAllText(file, Encoding.Default) };
+            box.Select(box.Text.IndexOf("Head"), 4);
+            Assert.True(box.SelectionFont.Bold);
+            box.Select(box.Text.IndexOf("next"), 4);
+            Assert.False(box.SelectionFont.Bold);
+            box.Select(box.Text.IndexOf("row"), 3);
+            Assert.False(box.SelectionFont.Bold);
+        }
     }
 }

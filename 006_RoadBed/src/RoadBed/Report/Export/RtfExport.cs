@@ -16,6 +16,7 @@ namespace RoadBed.Report.Export {
         const string c_color = @"\cf{0:d}";
         const string c_alignment = @"\q{0}";
         const string c_bold = @"\b";
+        const string c_bold_off = @"\b0";
         const string c_unicode = @"\u{0:d}?";
         const string c_red = @"\red{0:d}";
         const string c_green = @"\green{0:d}";
@@ -91,7 +92,8 @@ namespace RoadBed.Report.Export {
             builder.AppendFormat(c_alignment, GetAlignment(alignment));
             // \fs counts half-points, so 20 sets 10 pt text.
             builder.AppendFormat(c_fontsize, 20);
-            if (bold) builder.Append(c_bold);
+            // Table cells share one group, so bold is switched off again for a cell that is not bold.
+            builder.Append(bold ? c_bold : c_bold_off);
             foreach (char ch in text) {
                 builder.AppendFormat(c_unicode, Convert.ToUInt32(ch)); // support foreign charactes over Unicode
             }
