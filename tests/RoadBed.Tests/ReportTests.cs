@@ -137,5 +137,56 @@ namespace RoadBed.Tests
             box.Select(box.Text.IndexOf("row"), 3);
             Assert.False(box.SelectionFont.Bold);
         }
+
+        class RowsReport : TemplateReportBuilder
+        {
+            protected override void InitalizeValues()
+            {
+                DefaultContext.Values.AppendValue("Name", "Road");
+                var first = new Context();
+                first.Values.AppendValue("Value", "120");
+                var second = new Context();
+                second.Values.AppendValue("Value", "250");
+                Contexts.Add("rows", new[] { first, second });
+                var layers = new SimpleRepeatContainer(new[] { "Layer" }, 2);
+                layers.AppendValues("Asphalt");
+                layers.AppendValues("Sand");
+                DefaultContext.Tables.Add("layers", layers);
+            }
+        }
+
+        static ZipFile RowsReportOf(params string[] entries)
+        {
+            string template = Path.GetTempFileName(), output = Path.GetTempFileName();
+            using (var zip = new ZipOutputStream(File.Create(template)))
+                for (int i = 0; i < entries.Length; i += 2)
+                {
+                    zip.PutNextEntry(new ZipEntry(entries[i]));
+                    byte[] data = Encoding.UTF8.GetBytes(entries[i + 1]);
+                    zip.Write(data, 0, data.Length);
+                }
+            new RowsReport().Execute(template, output);
+            return new ZipFile(output);
+        }
+
+        static string Entry(ZipFile zip, string name)
+        {
+            ZipEntry entry = zip.GetEntry(name);
+            return entry == null ? null : new StreamReader(zip.GetInputStream(entry)).ReadToEnd();
+        }
+
+        [Fact]
+        public void TemplateReportBuilderRepeatsATableRowPerRowOfItsTable()
+        {
+            using (ZipFile zip = RowsReportOf("content.xml",
+                "<doc xmlns:table=\"urn:t\" xmlns:text=\"urn:p\"><table:table><table:table-row><text:p>{{layers}}</text:p></table:table-row>" +
+                "<table:table-row><text:p>{{Layer}}</text:p></table:table-row></table:table></doc>"))
+            {
+                string content = Entry(zip, "content.xml");
+                Assert.Contains(">Asphalt</text:p>", content);
+                Assert.Contains(">Sand</text:p>", content);
+                Assert.DoesNotContain("{{", content);
+            }
+        }
     }
 }

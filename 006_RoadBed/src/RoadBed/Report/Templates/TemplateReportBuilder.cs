@@ -408,7 +408,7 @@ namespace RoadBed.Report.Templates
 						// optional surrounding whitespace, is treated as a data-set name.
 						if(Regex.IsMatch(input, @"^[\s]*{{[^}]*}}[\s]*$"))
 						{
-							input = input.Substring(10, input.Length - 12);
+							input = Regex.Match(input, @"{{([^}]*)}}").Groups[1].Value;
 							Context[] contexts;
 							if(this.contexts.TryGetValue(input, out contexts))
 							{
@@ -527,7 +527,7 @@ namespace RoadBed.Report.Templates
 							if(!Regex.IsMatch(text, @"^[\s]*{{[^}]*}}[\s]*$"))
 								return match.Value;
 
-							name = text.Substring(10, text.Length - 12);
+							name = Regex.Match(text, @"{{([^}]*)}}").Groups[1].Value;
 							if (!contexts.TryGetValue(name, out nameContexts))
 							{
 								nameContexts = null;
@@ -619,7 +619,7 @@ namespace RoadBed.Report.Templates
 								// The marker row is removed before the lookup, so it is gone even
 								// when no table data exists under that name.
 								child.RemoveChild(row);
-								string tableName = text.Substring(8, text.Length - 10);
+								string tableName = Regex.Match(text, @"{{([^}]*)}}").Groups[1].Value;
 								ValuesContainer container;
 								if(!context.Tables.TryGetValue(tableName, out container))
 									break;
