@@ -176,6 +176,21 @@ namespace RoadBed.Tests
         }
 
         [Fact]
+        public void TemplateReportBuilderCopiesADocumentLinkedToADataSetOncePerSet()
+        {
+            using (ZipFile zip = RowsReportOf(
+                "context.xml", "<c xmlns:field=\"urn:f\"><DocumentEntry><field:name>{{rows}}</field:name><field:link>Object1</field:link>" +
+                               "<field:type>application/vnd.oasis.opendocument.chart</field:type></DocumentEntry></c>",
+                "content.xml", "<doc><p>{{Name}}</p></doc>",
+                "Object1/content.xml", "<doc><p>{{Value}}</p></doc>"))
+            {
+                Assert.Contains("<p>Road</p>", Entry(zip, "content.xml"));
+                Assert.Contains("<p>120</p>", Entry(zip, "Object1.rows.0/content.xml"));
+                Assert.Contains("<p>250</p>", Entry(zip, "Object1.rows.1/content.xml"));
+            }
+        }
+
+        [Fact]
         public void TemplateReportBuilderRepeatsATableRowPerRowOfItsTable()
         {
             using (ZipFile zip = RowsReportOf("content.xml",

@@ -402,7 +402,8 @@ namespace RoadBed.Report.Templates
 				{
 					if(current.LocalName.Equals("DocumentEntry", StringComparison.InvariantCultureIgnoreCase))
 					{
-						Match match = Regex.Match(current.InnerXml, @"<field:name>.*?</field:name>");
+						// InnerXml writes the field namespace declaration into each child's tag.
+						Match match = Regex.Match(current.InnerXml, @"<field:name[^>]*>.*?</field:name>");
 						string input = Regex.Replace(match.Value, @"<.*?>", string.Empty);
 						// Only a field name made entirely of one "{{...}}" placeholder, with
 						// optional surrounding whitespace, is treated as a data-set name.
@@ -412,10 +413,10 @@ namespace RoadBed.Report.Templates
 							Context[] contexts;
 							if(this.contexts.TryGetValue(input, out contexts))
 							{
-								MatchCollection links = Regex.Matches(current.InnerXml, @"<field:link>.*?application/vnd.oasis.opendocument.[^>]+>");
+								MatchCollection links = Regex.Matches(current.InnerXml, @"<field:link[^>]*>([^<]*).*?application/vnd.oasis.opendocument.[^>]+>");
 
-								// Matches with no groups give an empty Groups[1] value, so all
-								// such links share the empty key.
+								// Groups[1] is the link's text: the folder of the embedded document
+								// whose entries are copied once per data set.
 								if(links.Count > 0)
 								{
 									for(int j = 0; j < links.Count; ++j)
