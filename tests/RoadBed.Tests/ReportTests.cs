@@ -191,6 +191,19 @@ namespace RoadBed.Tests
         }
 
         [Fact]
+        public void TemplateReportBuilderFillsEachCopyOfADataSetSection()
+        {
+            using (ZipFile zip = RowsReportOf("content.xml",
+                "<doc xmlns:draw=\"urn:d\" xmlns:xlink=\"urn:x\"><draw:text-box><p>{{rows}}</p><p>E = {{Value}}</p><draw:object xlink:href=\"./Object1\"/></draw:text-box></doc>"))
+            {
+                string content = Entry(zip, "content.xml");
+                Assert.Contains("<p>E = 120</p>", content);
+                Assert.Contains("<p>E = 250</p>", content);
+                Assert.Contains("xlink:href=\"./Object1.rows.1\"", content);
+            }
+        }
+
+        [Fact]
         public void TemplateReportBuilderRepeatsATableRowPerRowOfItsTable()
         {
             using (ZipFile zip = RowsReportOf("content.xml",

@@ -585,7 +585,9 @@ namespace RoadBed.Report.Templates
 									nameContext = node.InsertBefore(child.CloneNode(true), child);
 									i++;
 								}
-								nameContext.InnerXml = Regex.Replace(nameContext.InnerXml, @"{{[^}]*}}", 
+								// Links to embedded documents are pointed at this set's copy, named
+								// "dir.name.index" as the linked entries are copied.
+								nameContext.InnerXml = Regex.Replace(nameContext.InnerXml, @"(?<=<draw:object[^>]*xlink:href=""\./)([^""/]+)(?="")", 
 								  evaluator ?? (evaluator = delegate(Match match)
 								{
 									return string.Format("{0}.{1}.{2}",
