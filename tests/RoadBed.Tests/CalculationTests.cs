@@ -142,6 +142,10 @@ namespace RoadBed.Tests
             Assert.Equal(-40.0, items[0].YGost58400_2_2019);
             Assert.Equal(93.7, items[0].Gost58400_2_Summ, 6);
             Assert.True(new BitumSelectCalculation().Calculate(null, 0, 0, TrafficSpeed.Greater70, SafetyPercent.Percent98, null, station, false).HasErrors);
+            // a station's 98% minimum lies in the low grade stored for it
+            var ridge = BitumSelectCalculation.MetheoItems.First(m => m.Name == "WHARETOA  KINLOCH RIDGE");
+            r = new BitumSelectCalculation().Calculate(null, 0, 0, TrafficSpeed.Greater70, SafetyPercent.Percent98, layers, ridge, false);
+            Assert.Equal(-ridge.PG98_2, r.GetValue<IList<BitumSelectCalculation.CalculationItem>>("rItems")[0].YGost58400_2_2019);
         }
 
         [Fact]

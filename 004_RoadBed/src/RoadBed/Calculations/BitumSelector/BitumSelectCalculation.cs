@@ -1260,7 +1260,7 @@ namespace RoadBed.Calculations.BitumSelector
 				Longitude = "167.78E",
 				T98 = 49.8,
 				TB98 = 51.9,
-				TM98 = -15.6,
+				TM98 = -45.6,
 				T50 = 43.1,
 				TB50 = 45.3,
 				TM50 = -38.6,
@@ -1278,7 +1278,7 @@ namespace RoadBed.Calculations.BitumSelector
 				Longitude = "167.77E",
 				T98 = 48.4,
 				TB98 = 51.3,
-				TM98 = -15.2,
+				TM98 = -45.2,
 				T50 = 41,
 				TB50 = 44.5,
 				TM50 = -39.3,
@@ -1296,7 +1296,7 @@ namespace RoadBed.Calculations.BitumSelector
 				Longitude = "167.68E",
 				T98 = 50.1,
 				TB98 = 50.8,
-				TM98 = -12.3,
+				TM98 = -42.3,
 				T50 = 43.5,
 				TB50 = 44.3,
 				TM50 = -34.4,
@@ -1861,7 +1861,7 @@ namespace RoadBed.Calculations.BitumSelector
 				PG98_1 = 52,
 				PG98_2 = 46,
 				PG50_1 = 46,
-				PG50_2 = 10,
+				PG50_2 = 40,
 				State = "Westland"
 			},
 			new MetheoItem
@@ -2758,7 +2758,7 @@ namespace RoadBed.Calculations.BitumSelector
 				T50 = 47,
 				TB50 = 53.3,
 				TM50 = -19.4,
-				PG98_1 = 52,
+				PG98_1 = 58,
 				PG98_2 = 40,
 				PG50_1 = 52,
 				PG50_2 = 22,
@@ -3355,7 +3355,7 @@ namespace RoadBed.Calculations.BitumSelector
 				PG98_1 = 52,
 				PG98_2 = 46,
 				PG50_1 = 46,
-				PG50_2 = 10,
+				PG50_2 = 40,
 				State = "Canterbury"
 			},
 			new MetheoItem
@@ -3373,7 +3373,7 @@ namespace RoadBed.Calculations.BitumSelector
 				PG98_1 = 52,
 				PG98_2 = 46,
 				PG50_1 = 46,
-				PG50_2 = 10,
+				PG50_2 = 40,
 				State = "Canterbury"
 			},
 			new MetheoItem
@@ -5082,8 +5082,8 @@ namespace RoadBed.Calculations.BitumSelector
 				TM50 = -15.9,
 				PG98_1 = 64,
 				PG98_2 = 28,
-				PG50_1 = 46,
-				PG50_2 = 28,
+				PG50_1 = 64,
+				PG50_2 = 16,
 				State = "Marlborough"
 			},
 			new MetheoItem
@@ -5641,7 +5641,7 @@ namespace RoadBed.Calculations.BitumSelector
 				PG98_1 = 46,
 				PG98_2 = 46,
 				PG50_1 = 40,
-				PG50_2 = 10,
+				PG50_2 = 40,
 				State = "Fiordland"
 			},
 			new MetheoItem
@@ -5659,7 +5659,7 @@ namespace RoadBed.Calculations.BitumSelector
 				PG98_1 = 46,
 				PG98_2 = 46,
 				PG50_1 = 40,
-				PG50_2 = 10,
+				PG50_2 = 40,
 				State = "Fiordland"
 			},
 			new MetheoItem
